@@ -5,7 +5,7 @@ using System.Threading;
 using System.Reflection;
 using System.Resources;
 using System.Globalization;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
 
 namespace BRALAVIK

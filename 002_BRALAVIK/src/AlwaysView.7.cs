@@ -1,8 +1,6 @@
 using System;
 using System.Diagnostics;
-using ABB.DTM500.Library;
-using ABB.DTM500.Library.SVItemManager;
-using ABB.DTM500.Library.DTGMenuStateManager;
+using DRAVEVIO.DTM500.Library;
 
 namespace BRALAVIK
 {

@@ -1,13 +1,13 @@
 using System;
 using System.Resources;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 
 namespace BRALAVIK
 {
     /// <summary>
     /// This class manages the StartAlways DLG type of view within the DTM.
     /// </summary>
-    public sealed partial class AlwaysView : ABB.DTM500.Library.IView, ABB.DTM500.Library.IDTMStartAlwaysCallback, IAlwaysView, ABB.DTM500.Library.IResource, IDisposable
+    public sealed partial class AlwaysView : DRAVEVIO.DTM500.Library.IView, DRAVEVIO.DTM500.Library.IDTMStartAlwaysCallback, IAlwaysView, DRAVEVIO.DTM500.Library.IResource, IDisposable
     {
         #region IDTMStartAlwaysCallback Interfaces
         /// <summary>
@@ -249,13 +249,13 @@ namespace BRALAVIK
             // here. Any other access type leaves enumType holding whatever value it had from an
             // earlier call. This step runs after the dataset is built, and it runs even when
             // result is already false.
-            if (Type == ABB.DTM500.Library.SingleDataAccessType.Write_with_No_Checking || Type == ABB.DTM500.Library.SingleDataAccessType.Write_with_Range_Check)
+            if (Type == DRAVEVIO.DTM500.Library.SingleDataAccessType.Write_with_No_Checking || Type == DRAVEVIO.DTM500.Library.SingleDataAccessType.Write_with_Range_Check)
             {
-                enumType = ABB.DTM500.Library.ItemListtype.E_ITEMLIST_WRITEONLY;
+                enumType = DRAVEVIO.DTM500.Library.ItemListtype.E_ITEMLIST_WRITEONLY;
             }
-            else if (Type == ABB.DTM500.Library.SingleDataAccessType.Read_Dataset || Type == ABB.DTM500.Library.SingleDataAccessType.Read_Dataset_With_Scaling_Info)
+            else if (Type == DRAVEVIO.DTM500.Library.SingleDataAccessType.Read_Dataset || Type == DRAVEVIO.DTM500.Library.SingleDataAccessType.Read_Dataset_With_Scaling_Info)
             {
-                enumType = ABB.DTM500.Library.ItemListtype.E_ITEMLIST_READONLY;
+                enumType = DRAVEVIO.DTM500.Library.ItemListtype.E_ITEMLIST_READONLY;
             }
 
             // The final result is written to the trace log before it is returned, so a failed

@@ -1,20 +1,10 @@
 using System;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using DTG.DAC;
-using DTGDlgLib;
-using DTGDDC;
 using DTGResourceServerLib;
-using DTGSVItemManagerLib;
-using DRAVEVIO.DDC.DTM500;
 using System.Globalization;
-using DRAVEVIO.DDC.DTM500.Protocol.HART;
-using Resources;
 
 using UID = System.UInt16;
-using DRAVEVIO.DTM500.Library;
-using Resources.Utilities;
-using Resources.Enum;
 namespace BRALAVIK
 {
     public sealed partial class AlwaysView : IView, IDTMStartAlwaysCallback, IAlwaysView, IResource, IDisposable

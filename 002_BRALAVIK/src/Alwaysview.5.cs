@@ -18,7 +18,7 @@ namespace BRALAVIK
 			double dblReturnEngineeringUnit = 0;
 			// The unit is chosen from the measurement category of the sensor, not from the type
 			// number, except for free-style curves. Unknown categories give 1999.
-			switch (this.fncGetMeasurmentCategoryFromSensor(intSensorTypeNumber))
+			switch (fncGetMeasurmentCategoryFromSensor(intSensorTypeNumber))
 			{
 				case Constants.EnmMeasurementCategory.MCResistance:
                     dblReturnEngineeringUnit = 1281;
