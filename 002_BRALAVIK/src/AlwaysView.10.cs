@@ -1415,10 +1415,10 @@ namespace BRALAVIK
                         // name.
                         if (ds.Parameter.Contains("TB1__FIXPOINT"))   // TB1
                         {
-                            // Covers tables 0 and 1 with points 0 to 31, each with X and Y: 2 × 32
+                            // Covers tables 1 and 2 with points 0 to 31, each with X and Y: 2 × 32
                             // × 2 = 128 accepted names, such as TB1__FIXPOINT_1_Y[5]. Point 32 or
-                            // table 2 finds no match and is skipped.
-                            for (int i = 0; i <= 1; i++)
+                            // table 0 finds no match and is skipped.
+                            for (int i = 1; i <= 2; i++)
                             {
                                 for (int j = 0; j <= 31; j++)
                                 {

@@ -195,9 +195,7 @@ namespace BRALAVIK
         {
             if (this.cultureChangedHandler != null)
             {
-                // A new, empty CultureArgs is passed on, not the incoming e, so subscribers get no
-                // culture data from this event.
-                this.cultureChangedHandler(this, new CultureArgs());
+                this.cultureChangedHandler(this, e);
             }
         }
 
@@ -694,12 +692,12 @@ namespace BRALAVIK
         {
             add
             {
-                this.OnCultureChanged += CultureChanged;
+                this.OnCultureChanged += value;
             }
 
             remove
             {
-                this.OnCultureChanged -= CultureChanged;
+                this.OnCultureChanged -= value;
             }
         }
 

@@ -252,10 +252,9 @@ namespace BRALAVIK
                         // create a cultureinfo object representing the current culture
                         objCurrentCulture = new CultureInfo(intCountrycode);
 
-                        // The subscription is made only when a culture handler field is already
-                        // set.
+                        // The views that subscribed are told the new country code.
                         if (cultureChangedHandler != null)
-                            OnCultureChanged += new EventHandler<CultureArgs>(CultureChanged);
+                            CultureChanged(this, new CultureArgs(intCountrycode));
                         break;
 
                     // The level is cast straight to the enum, so a fractional level is truncated.

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using BRALAVIK;
 using DRAVEVIO.DTM500.Library;
 using Xunit;
@@ -8,11 +9,18 @@ namespace BRALAVIK.Tests
     {
         private readonly AppletItemManager store = new AppletItemManager();
         private readonly AlwaysView view = new AlwaysView();
+        private IAlwaysView Always { get { return view; } }
 
         public AlwaysViewTests()
         {
             ((IView)view).SetAppletItemManagRef(store.RegisterView(view), store);
             store.DeliverFirstReads();
+        }
+
+        private void GoOnline()
+        {
+            store.Put("&&private&&Connect", (double)ConnectState.Online);
+            store.Put("&&Menu_State&&Connect", 3.0);
         }
 
         [Fact]
@@ -37,6 +45,123 @@ namespace BRALAVIK.Tests
             Assert.Equal(212.0, (double)store.GetValue("TB1__UPPER_SENSOR_LIMIT"), 6);
             Assert.Equal(212.0, (double)store.GetValue("AI1__PV_SCALE_1"), 6);
             Assert.Equal(212.0, (double)store.GetValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE"), 6);
+        }
+
+        [Theory]
+        [InlineData(1000, 300.0, 1001, 26.85)]
+        [InlineData(1000, 300.0, 1002, 80.33)]
+        [InlineData(1000, 300.0, 1003, 540.0)]
+        [InlineData(1001, 100.0, 1000, 373.15)]
+        [InlineData(1001, 100.0, 1002, 212.0)]
+        [InlineData(1001, 100.0, 1003, 671.67)]
+        [InlineData(1002, 212.0, 1000, 373.15)]
+        [InlineData(1002, 212.0, 1001, 100.0)]
+        [InlineData(1002, 212.0, 1003, 671.67)]
+        [InlineData(1003, 540.0, 1000, 300.0)]
+        [InlineData(1003, 540.0, 1001, 26.85)]
+        [InlineData(1003, 540.0, 1002, 80.33)]
+        public void EachTemperatureUnitPairConverts(int from, double value, int to, double expected)
+        {
+            store.Put("TB1__PRIMARY_VALUE_UNIT", from);
+            store.Put("TB1__UPPER_SENSOR_LIMIT", value);
+            store.Put("TB1__PRIMARY_VALUE_UNIT", to);
+            Assert.Equal(expected, (double)store.GetValue("TB1__UPPER_SENSOR_LIMIT"), 2);
+        }
+
+        [Theory]
+        [InlineData(100, 101, new[] { 255, 255, 255, 255, 255, 255 }, "Print.xml")]
+        [InlineData(246, 100, new[] { 255, 255, 0, 0, 0, 0 }, "Print.xml")]
+        [InlineData(247, 246, new[] { 255, 255, 0, 0, 0, 0 }, "Print.xml")]
+        [InlineData(100, 251, new[] { 255, 0, 0, 0, 0, 0 }, "Print_S2Off.xml")]
+        public void SensorCategoriesDecideTheDeviceVariables(int sensor1, int sensor2, int[] variables, string printFile)
+        {
+            store.Put("TB1__LIN_TYPE2", sensor2);
+            store.Put("TB1__LIN_TYPE", sensor1);
+            Assert.Equal(variables, store.GetValue("&&ObjectLimit&&TB1__SENSOR_MEAS_TYPE"));
+            Assert.EndsWith(" " + printFile, (string)store.GetValue("&&private&&PRINT_FILE"));
+        }
+
+        [Fact]
+        public void FreeStyleCurveTakesTheCategoryOfItsOutputUnit()
+        {
+            store.Put("TB1__FIXPOINT_OUT_UNIT_1", 1001);
+            store.Put("TB1__LIN_TYPE2", 100);
+            store.Put("TB1__LIN_TYPE", 240);
+            Assert.Equal(new[] { 255, 255, 255, 255, 255, 255 }, store.GetValue("&&ObjectLimit&&TB1__SENSOR_MEAS_TYPE"));
+        }
+
+        [Fact]
+        public void TagAndDescriptorAreCopiedToTheFrameItems()
+        {
+            store.Put("TAG", "tank 4 inlet");
+            store.Put("PB__DESCRIPTOR", "return line");
+            Assert.Equal("TANK 4 INLET", store.GetValue("&&private_PM&&TagName"));
+            Assert.Equal("RETURN LINE", store.GetValue("&&private_PM&&Descriptor"));
+        }
+
+        [Fact]
+        public void WriteLockingOtherThan999ProtectsTheDevice()
+        {
+            store.Put("PB__WRITE_LOCKING", 0);
+            Assert.True(Always.IsWriteProtcted);
+            store.Put("PB__WRITE_LOCKING", 0x999);
+            Assert.False(Always.IsWriteProtcted);
+        }
+
+        [Fact]
+        public void FdtLockRaisesLockStatusAndUserLevelIsKept()
+        {
+            var raised = new List<CustomEventArgs>();
+            view.FDTLockStatus += (s, e) => raised.Add(e);
+            store.Put("&&private_Fdt&&Locked", true);
+            store.Put("&&private&&UserLevel", (double)SV4USER.OPERATOR);
+            Assert.Single(raised);
+            Assert.True(Always.GetFDTLockStatus);
+            Assert.Equal(SV4USER.OPERATOR, Always.UserLevel);
+        }
+
+        [Fact]
+        public void LanguageChangeReachesTheViewsWithTheNewCode()
+        {
+            var codes = new List<int>();
+            Always.OnCultureChanged += (s, e) => codes.Add(e.CountryCode());
+            store.Put("&&private&&CountryCode", 1031);
+            Assert.Equal(new[] { 1031 }, codes);
+            Assert.Equal(1031, Always.GetCountryCode);
+        }
+
+        [Fact]
+        public void PaOptionsAndVersionAreAnswered()
+        {
+            store.GeneralSection["DTMVersion"] = "1.2.3";
+            store.Put("&&private&&PAModulesAreMutuallyExclusive", false);
+            store.Put("Version", "?", 0x08);
+            Assert.Equal(true, store.GetValue("&&private&&PAModulesAreMutuallyExclusive"));
+            Assert.Equal("1.2.3", store.GetValue("Version"));
+        }
+
+        [Theory]
+        [InlineData("DOWNLOAD")]
+        [InlineData("READ_DIAG_SIMLN")]
+        [InlineData("WRITE_PNO_ID")]
+        public void SequenceEndRaisesTheViewsEvent(string sequence)
+        {
+            var raised = new List<string>();
+            Always.OnDoReload += (s, e) => raised.Add("DOWNLOAD");
+            Always.OnDiagSimulate += (s, e) => raised.Add("READ_DIAG_SIMLN");
+            Always.OnProfileRead += (s, e) => raised.Add("WRITE_PNO_ID");
+            GoOnline();
+            raised.Clear();
+            Assert.Equal(GeneralCodes.DTM_OK, Always.StartSequence(sequence, false));
+            Assert.Equal(new[] { sequence }, raised);
+        }
+
+        [Fact]
+        public void ReleaseUnregistersAlwaysView()
+        {
+            store.Put("&&private&&PreparetoRelease", true);
+            store.Put("TAG", "after release");
+            Assert.NotEqual("AFTER RELEASE", store.GetValue("&&private_PM&&TagName"));
         }
     }
 }
