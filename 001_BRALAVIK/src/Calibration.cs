@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using DRAVEVIO.DTM500.Library;
-using ABBDTM500TTX300PASAV.Classes;
 using Telerik.WinControls.UI;
 using System.Collections;
 using System.Globalization;

@@ -17,6 +17,22 @@ namespace BRALAVIK
     public delegate void RemoveRadTreeNode(RadTreeNode node);
 
     /// <summary>
+    /// Carries a diagnosis node that became active and its value to the recording subscribers
+    /// </summary>
+    public class CustomDiagnosisInfo : System.EventArgs
+    {
+        public CustomDiagnosisInfo(RadTreeNode node, int value)
+        {
+            Node = node;
+            Value = value;
+        }
+
+        public RadTreeNode Node { get; private set; }
+
+        public int Value { get; private set; }
+    }
+
+    /// <summary>
     /// This structure is used for storing message and severity in configure severity
     /// </summary>
     internal struct MessageConditionStruct

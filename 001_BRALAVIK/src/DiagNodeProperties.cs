@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Globalization;
 using Telerik.WinControls.UI;
-using DTGCtrlItemHandler;
 using DRAVEVIO.DTM500.Library;
 
 namespace BRALAVIK

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;
 using DRAVEVIO.DTM500.Library;
+using DTGResourceServerLib;
 using Telerik.WinControls.UI;
 using System.Globalization;
 using System.Timers;
@@ -11,7 +12,6 @@ using System.IO;
 
 namespace BRALAVIK
 {
-    public delegate void RadTreeNodeData(RadTreeNode node, int value);
     public sealed class DiagnosisTree : UserControl, IView, IResource, IRegUnregister
     {
         /// <summary>

@@ -278,12 +278,12 @@ namespace BRALAVIK
         #region Implementation of Interface IResource
         Icon IResource.GetIconFromResource(string ResourceId)
         {
-            return objAlwaysView.LoadResIcon(ResourceId);
+            return (Icon)objAlwaysView.LoadResIcon(ResourceId);
         }
 
         Image IResource.GetImageFromResource(string ResourceId)
         {
-            return objAlwaysView.LoadResImage(ResourceId);
+            return (Image)objAlwaysView.LoadResImage(ResourceId);
         }
 
         string IResource.GetTextFromResource(string ResourceId)

@@ -9,7 +9,6 @@ using System.Runtime.Serialization.Formatters;
 using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using BRALAVIK.Resources;
 using System.IO.Ports;
 using Telerik.WinControls.UI;
 using Jigfdt.Fdt100;

@@ -4,9 +4,7 @@ using System.Collections;
 using System.Windows.Forms;
 
 using Jigfdt.Fdt100;
-using DTGInterfaces;
 using DRAVEVIO.DTM500.Library;
-using BRALAVIKSAV;
 
 namespace BRALAVIK
 {

@@ -8,7 +8,6 @@ using Telerik.WinControls.UI.Data;
 using BRALAVIK;
 using System.Drawing.Imaging;
 using System.Diagnostics;
-using DRAVEVIO.DTM500.Control;
 
 
 namespace BRALAVIK

@@ -190,7 +190,7 @@ namespace BRALAVIK
         {
             // The event carries the group box visibility as it stands at the moment of raising.
             ShowHideEventArgs e = new ShowHideEventArgs(this.gbDriftMonitoring.Visible);
-            this.bt(this, e);
+            this.OnDriftChanged?.Invoke(this, e);
         }
 
         /// <summary>

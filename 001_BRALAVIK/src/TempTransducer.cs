@@ -1,12 +1,9 @@
 namespace BRALAVIK
 {
-    using DRAVEVIO.DTM.Library.TTX300PA;
     using DRAVEVIO.DTM500.Library;
-    using DTGControls;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using DRAVEVIO.DTM.Common.TTX300PA.Library;
 
     //****************************************************
     // The parameterize-Temperature Tranducer view

@@ -21,6 +21,7 @@ namespace DRAVEVIO.DTM500.Library
             public object Value;
             public object OldValue;
             public readonly List<int> Views = new List<int>();
+            public readonly HashSet<int> ShadowViews = new HashSet<int>();
         }
 
         private readonly Dictionary<string, Entry> byName = new Dictionary<string, Entry>();
@@ -85,16 +86,26 @@ namespace DRAVEVIO.DTM500.Library
             return name.StartsWith("&&", StringComparison.Ordinal);
         }
 
-        internal void Subscribe(Entry e, int viewHandle)
+        /// <summary>Registers a view for an item. A device parameter that no view held is first read from the device when online.</summary>
+        internal void Subscribe(Entry e, int viewHandle, bool shadow = false)
         {
-            if (e.Views.Contains(viewHandle)) return;
+            object deviceValue;
+            if (e.Views.Count == 0 && !IsPrivate(e.Name) && IsOnline && Device.TryGetValue(e.Name, out deviceValue))
+                Put(e.Name, Copy(deviceValue), 0x01);
             e.Views.Add(viewHandle);
+            if (e.Views.Count(v => v == viewHandle) > 1) return;
+            if (shadow) e.ShadowViews.Add(viewHandle);
             if (e.Value != null) firstReads.Add(new KeyValuePair<int, Entry>(viewHandle, e));
         }
 
-        internal void Unsubscribe(Entry e, int viewHandle)
+        /// <summary>Takes back one registration of a view (all of them with all); true while the view still holds the item.</summary>
+        internal bool Unsubscribe(Entry e, int viewHandle, bool all = false)
         {
             e.Views.Remove(viewHandle);
+            if (all) e.Views.RemoveAll(v => v == viewHandle);
+            if (e.Views.Contains(viewHandle)) return true;
+            e.ShadowViews.Remove(viewHandle);
+            return false;
         }
 
         /// <summary>Delivers the first-read notification of every item a view registered that holds a value.</summary>
@@ -116,6 +127,15 @@ namespace DRAVEVIO.DTM500.Library
             return e.Value;
         }
 
+        /// <summary>The shadow value of a device parameter is the device's own (online) value; other items have one value.</summary>
+        public object GetValue(string name, bool shadow)
+        {
+            object deviceValue;
+            if (shadow && name != null && !IsPrivate(name) && Device.TryGetValue(name, out deviceValue))
+                return Copy(deviceValue);
+            return GetValue(name);
+        }
+
         private object DefaultOf(Entry e)
         {
             if (e.Name.StartsWith("&&ObjectLimit&&", StringComparison.Ordinal))
@@ -123,7 +143,7 @@ namespace DRAVEVIO.DTM500.Library
                 string en;
                 List<KeyValuePair<int, string>> list;
                 if (ItemEnumerations.TryGetValue(e.Name.Substring(15), out en) && Enumerations.TryGetValue(en, out list))
-                    return Enumerable.Repeat(1, list.Count).ToArray();
+                    return Enumerable.Repeat(0xFF, list.Count).ToArray();
                 return new int[0];
             }
             switch (e.Type)
@@ -144,7 +164,7 @@ namespace DRAVEVIO.DTM500.Library
             if (Same(e.Value, value)) return GeneralCodes.OK;
             e.OldValue = e.Value;
             e.Value = value;
-            foreach (int v in e.Views.ToList())
+            foreach (int v in e.Views.Distinct().ToList())
                 Post(() => NotifyView(v, e, stateInfo));
             return GeneralCodes.OK;
         }
@@ -153,7 +173,14 @@ namespace DRAVEVIO.DTM500.Library
         {
             IView view = ViewOf(viewHandle);
             if (view != null && e.Views.Contains(viewHandle))
-                view.NotifyChanged(e.Handle, false, stateInfo, 0);
+                view.NotifyChanged(e.Handle, e.ShadowViews.Contains(viewHandle), stateInfo, 0);
+        }
+
+        /// <summary>Runs an action now; the notifications it raises are delivered after it ends.</summary>
+        public void Run(Action action)
+        {
+            if (dispatching) action();
+            else Post(action);
         }
 
         /// <summary>Runs an action after every notification already queued; outside a dispatch it runs at once.</summary>
@@ -223,7 +250,9 @@ namespace DRAVEVIO.DTM500.Library
             Entry e = Find(handle);
             if (e == null) return 1;
             object v = GetValue(e.Name);
-            value = v is int[] ? string.Join(" ", (int[])v) : Convert.ToString(v, CultureInfo.InvariantCulture);
+            int[] octets = v as int[];
+            if (octets != null) fncOctets2Ascii(ref octets, ref value);
+            else value = Convert.ToString(v, CultureInfo.InvariantCulture);
             return 0;
         }
 
@@ -236,6 +265,7 @@ namespace DRAVEVIO.DTM500.Library
             if (current is double && double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
                 return Put(e.Name, number);
             if (current is bool) return Put(e.Name, bool.Parse(value));
+            if (current is int[]) return Put(e.Name, value.PadRight(((int[])current).Length, '\0').Select(c => (int)c).ToArray());
             return Put(e.Name, value);
         }
 
@@ -249,9 +279,21 @@ namespace DRAVEVIO.DTM500.Library
         {
             foreach (var pair in views.Where(p => p.Value == view).ToList())
             {
-                foreach (Entry e in byHandle) e.Views.Remove(pair.Key);
+                foreach (Entry e in byHandle) Unsubscribe(e, pair.Key, true);
                 views.Remove(pair.Key);
             }
+        }
+
+        /// <summary>Starts a view: hands it this store (its registrations' notifications follow it), then its first reads.</summary>
+        public GeneralCodes fncStartFormbyRef(ref IView view, string formName)
+        {
+            IView form = view;
+            if (form == null) return GeneralCodes.Failed;
+            int handle = views.FirstOrDefault(p => p.Value == form).Key;
+            if (handle == 0) handle = RegisterView(form);
+            Run(() => form.SetAppletItemManagRef(handle, this));
+            Run(DeliverFirstReads);
+            return GeneralCodes.OK;
         }
 
         #endregion

@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace DRAVEVIO.DTM500.Library
 {
-    public class DTGSVItem
+    public partial class DTGSVItem
     {
         public DTGSVItem() { }
 
@@ -60,7 +60,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             item.ItemType = e.ItemType;
             item.GroupHandle = e.Group;
-            store.Subscribe(e, viewHandle);
+            store.Subscribe(e, viewHandle, shadow);
             return item;
         }
 
@@ -69,12 +69,16 @@ namespace DRAVEVIO.DTM500.Library
             return Register(type, name, shadow, 0, itemType);
         }
 
+        /// <summary>Takes back one registration; the item stays registered while the view still holds it.</summary>
         public void UnRegister(ulong handle)
         {
+            UnRegister(handle, false);
+        }
+
+        private void UnRegister(ulong handle, bool all)
+        {
             AppletItemManager.Entry e = store.Find((int)handle);
-            if (e == null) return;
-            store.Unsubscribe(e, viewHandle);
-            items.Remove(e.Name);
+            if (e != null && !store.Unsubscribe(e, viewHandle, all)) items.Remove(e.Name);
         }
 
         public DTGSVItem GetItemByHandle(int handle)
@@ -99,7 +103,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public object GetItemCurrentValue(string name, bool shadow)
         {
-            return store.GetValue(name);
+            return store.GetValue(name, shadow);
         }
 
         public object GetItemCurrentValue(ulong handle)
@@ -155,7 +159,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public void Dispose()
         {
-            foreach (DTGSVItem item in items.Values.ToList()) UnRegister(item);
+            foreach (DTGSVItem item in items.Values.ToList()) UnRegister(item, true);
         }
     }
 

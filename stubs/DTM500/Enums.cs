@@ -12,6 +12,10 @@
 // ConnectState: Online = DTG_CONNECTED = CONNECT_ONLINE; Offline = CONNECT_DISCONNECTED.
 // DTGSVItemType: the sequence kind Sequence = DTGeDS = DTG_SVI_TYPE_ITEM_EVENTS; the others are plain items.
 // DataState: DATA_UNCHANGED = DataUpToDate; DATA_MODIFIED = DataModified = DATA_DIRTY.
+// Field icons: no icon None = NoIcon = NoneIconView = NoneIconEdit; a value the user changed (not yet applied)
+//   DEFAULT_PARAM = PARAMETER_FIELD_DEFAULT = Default = CHK_DEFAULT_PARAM; an editable field Normal = Writable.
+// DeviceDiagnosisStatus: DiagOk = e_DIAG_OKAY = DeviceDiagnosisOK; DiagFailure = e_DIAG_FAILURE;
+//   DiagFuncCheck = e_DIAG_FUNCTION_CHECK; DiagOutOfSpecification = e_DIAG_OUT_OF_SPEC; DiagMaintReqd = e_DIAG_MAINTENANCE_REQUEST.
 namespace DRAVEVIO.DTM500.Library
 {
     public enum ViewResult
@@ -126,4 +130,51 @@ namespace DRAVEVIO.DTM500.Library
         MajorFault = 2, CRITICAL = 2,
         Fatal = 3, slFatalErr = 3
     }
+
+    public enum ParameterIcon
+    {
+        None = 0, NoIcon = 0, NoneIconView = 0, NoneIconEdit = 0,
+        DEFAULT_PARAM = 1,
+        ReadIcon = 2,
+        Cyclic = 3,
+        Suspend = 4,
+        PARAMETER_NOTICE = 5,
+        WriteProtected = 6
+    }
+
+    public enum ComboParameterIcon
+    {
+        None = 0, NoneIconView = 0,
+        PARAMETER_FIELD_DEFAULT = 1, Default = 1,
+        Normal = 2, Writable = 2,
+        PARAMETER_FIELD_DISABLED = 3,
+        PARAMETER_NOTICE = 5
+    }
+
+    public enum ChkParameterIcon
+    {
+        NoneIconEdit = 0,
+        CHK_DEFAULT_PARAM = 1,
+        PARAMETER_NOTICE = 5
+    }
+
+    public enum DeviceDiagnosisStatus
+    {
+        DiagOk = 0, e_DIAG_OKAY = 0, DeviceDiagnosisOK = 0,
+        DiagFailure = 1, e_DIAG_FAILURE = 1,
+        DiagFuncCheck = 2, e_DIAG_FUNCTION_CHECK = 2,
+        DiagOutOfSpecification = 3, e_DIAG_OUT_OF_SPEC = 3,
+        DiagMaintReqd = 4, e_DIAG_MAINTENANCE_REQUEST = 4,
+        DiagUndifined = 5
+    }
+
+    public enum ConnectionState { InitialStart, NotLoaded }
+
+    public enum DataSource { None, Database }
+
+    public enum InstanceDataSet { NotSet, GV }
+
+    /// <summary>Bits of a notification's state info beyond those the views list (0x01 ... 0x80).</summary>
+    [System.Flags]
+    public enum DTG_NOTIFICATIONITEMSTATE { DTG_STATE_FORMATCHANGED = 0x100 }
 }

@@ -38,11 +38,10 @@ namespace DRAVEVIO.DTM500.Library
 
     public interface IFDTManagerCallback
     {
-        object FetchStartAlwaysView();
+        IDTMStartAlwaysCallback FetchStartAlwaysView();
         IAppletItemManager FetchAppletItemmanager();
-        int InvokeSVAppletRegisterView(IView view);
-        bool fncStartFormbyRef(object form, string functionCall);
-        bool NormalSequenceRequest(string sequenceName, string parameter);
+        bool InvokeSVAppletRegisterView(ref IView view, string invokeId, string functionCall);
+        bool NormalSequenceRequest(string requestId, string sequenceName);
         void OnItemListChanged(ItemListtype type);
         void ReleaseStartAlwaysViewRef();
         void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo);
@@ -57,12 +56,22 @@ namespace DRAVEVIO.DTM500.Library
         GeneralCodes fncPutValueAsString(int handle, string value);
         int fncOctets2Ascii(ref int[] octets, ref string text);
         void fncUnRegisterView(IView view);
+        GeneralCodes fncStartFormbyRef(ref IView view, string formName);
+        GeneralCodes fncRegisterView(IView view);
+        GeneralCodes fncRegisterViewAtAppletItem(string itemName, bool shadow, int viewHandle, ref int itemHandle, int reserved1, int reserved2);
+        int fncUnRegisterViewAtAppletItem(int viewHandle, int itemHandle, bool shadow);
+        GeneralCodes fncPutStringValue(int itemHandle, string value);
     }
 
     public interface IDlg
     {
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string helpFile, int helpId);
         void CleanUp();
+        DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int options, string caption);
+        void DTGErrorMsg(string component, SeverityLevel severity, string message);
+        DialogResult DTGInputDlgForOEM();
+        string GetInstallationRoot { get; }
+        System.Globalization.CultureInfo GetOSCultureInfo { get; }
     }
 
     public interface IResourceServer

@@ -82,7 +82,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (action == RecordState.RECORD_ABORT)
                 foreach (string seq in SequenceLog) aborted.Add(seq);
-            else if (action == RecordState.RECORD_IDLE)
+            if (action == RecordState.RECORD_ABORT || action == RecordState.RECORD_IDLE)
                 Put(identifier, (double)RecordState.RECORD_IDLE);
         }
 
@@ -141,12 +141,15 @@ namespace DRAVEVIO.DTM500.Library
 
         public DTGSequenceManager(DTGSVItems items) { this.items = items; }
 
-        public GeneralCodes RegisterSequence(string identifier, short mode)
+        /// <summary>Registers a sequence (once); returns it, or null when its item cannot be registered.</summary>
+        public DTGSequence RegisterSequence(string identifier, short mode)
         {
-            if (GetSequenceByIdentifier(identifier) != null) return GeneralCodes.OK;
-            if (items.Register(DataTypeId.DataInteger, identifier, false, DTGSVItemType.Sequence) == null) return GeneralCodes.Failed;
-            sequences.Add(new DTGSequence(identifier, items));
-            return GeneralCodes.OK;
+            DTGSequence sequence = GetSequenceByIdentifier(identifier);
+            if (sequence != null) return sequence;
+            if (items.Register(DataTypeId.DataInteger, identifier, false, DTGSVItemType.Sequence) == null) return null;
+            sequence = new DTGSequence(identifier, items);
+            sequences.Add(sequence);
+            return sequence;
         }
 
         public DTGSequence GetSequenceByIdentifier(string identifier)

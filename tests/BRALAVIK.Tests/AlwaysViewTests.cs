@@ -1,26 +1,22 @@
 using System.Collections.Generic;
 using BRALAVIK;
 using DRAVEVIO.DTM500.Library;
+using Frame;
 using Xunit;
 
 namespace BRALAVIK.Tests
 {
+    /// <summary>AlwaysView's reactions to items put as the frame or a view puts them, through the frame's runtime.</summary>
     public class AlwaysViewTests
     {
-        private readonly AppletItemManager store = new AppletItemManager();
-        private readonly AlwaysView view = new AlwaysView();
-        private IAlwaysView Always { get { return view; } }
+        private readonly Runtime runtime = new Runtime();
+        private readonly AppletItemManager store;
+        private IAlwaysView Always { get { return (IAlwaysView)runtime.StartAlways; } }
 
         public AlwaysViewTests()
         {
-            ((IView)view).SetAppletItemManagRef(store.RegisterView(view), store);
-            store.DeliverFirstReads();
-        }
-
-        private void GoOnline()
-        {
-            store.Put("&&private&&Connect", (double)ConnectState.Online);
-            store.Put("&&Menu_State&&Connect", 3.0);
+            runtime.Start();
+            store = runtime.Manager;
         }
 
         [Fact]
@@ -112,7 +108,7 @@ namespace BRALAVIK.Tests
         public void FdtLockRaisesLockStatusAndUserLevelIsKept()
         {
             var raised = new List<CustomEventArgs>();
-            view.FDTLockStatus += (s, e) => raised.Add(e);
+            ((AlwaysView)Always).FDTLockStatus += (s, e) => raised.Add(e);
             store.Put("&&private_Fdt&&Locked", true);
             store.Put("&&private&&UserLevel", (double)SV4USER.OPERATOR);
             Assert.Single(raised);
@@ -150,7 +146,7 @@ namespace BRALAVIK.Tests
             Always.OnDoReload += (s, e) => raised.Add("DOWNLOAD");
             Always.OnDiagSimulate += (s, e) => raised.Add("READ_DIAG_SIMLN");
             Always.OnProfileRead += (s, e) => raised.Add("WRITE_PNO_ID");
-            GoOnline();
+            runtime.GoOnline();
             raised.Clear();
             Assert.Equal(GeneralCodes.DTM_OK, Always.StartSequence(sequence, false));
             Assert.Equal(new[] { sequence }, raised);

@@ -1,0 +1,101 @@
+// Stand-in for the FDT frame application: starts the DTM online on the simulated transmitter and lists its functions.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+
+namespace Frame
+{
+    public static class Program
+    {
+        /// <summary>Function name to the code that opens its view; a function not listed has no view built yet.</summary>
+        public static readonly Dictionary<string, Func<Runtime, Form>> Openers = new Dictionary<string, Func<Runtime, Form>>();
+
+        [STAThread]
+        public static void Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            var runtime = new Runtime();
+            runtime.Start();
+            runtime.GoOnline();
+            runtime.SetDeviceValues(args.Skip(1));
+            var main = new MainWindow(runtime);
+            if (args.Length > 0) main.Shown += (s, e) => main.Open(args[0]);
+            Application.Run(main);
+        }
+    }
+
+    /// <summary>The frame's window: the DTM's functions (its menus, enabled or hidden as their states say).</summary>
+    public sealed class MainWindow : Form
+    {
+        private readonly Runtime runtime;
+        private readonly ListView list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, MultiSelect = false };
+        private readonly Label status = new Label { Dock = DockStyle.Bottom, Height = 44 };
+
+        public MainWindow(Runtime runtime)
+        {
+            this.runtime = runtime;
+            Text = "Frame - DTM functions";
+            ClientSize = new Size(460, 520);
+            list.Columns.Add("Function", 200);
+            list.Columns.Add("Kind", 80);
+            list.Columns.Add("State", 140);
+            list.ItemActivate += (s, e) => Open(list.SelectedItems[0].Text);
+            var dataset = new ToolStripMenuItem("Dataset");
+            foreach (string callback in Runtime.Callbacks)
+                dataset.DropDownItems.Add(callback, null, (s, e) => Open(((ToolStripItem)s).Text));
+            var menus = new MenuStrip();
+            menus.Items.Add(dataset);
+            Controls.Add(list);
+            Controls.Add(status);
+            Controls.Add(menus);
+            MainMenuStrip = menus;
+            Activated += (s, e) => Fill();
+            Fill();
+        }
+
+        private void Fill()
+        {
+            list.Items.Clear();
+            foreach (var menu in runtime.Manager.Menus)
+            {
+                int bits = runtime.MenuBits(menu.Key);
+                if ((bits & (int)MenuStates.Visible) == 0) continue;
+                bool enabled = (bits & (int)MenuStates.Enabled) != 0;
+                var item = new ListViewItem(new[] { menu.Key, menu.Value.ToString(), enabled ? "enabled" : "disabled" });
+                if (!enabled) item.ForeColor = SystemColors.GrayText;
+                list.Items.Add(item);
+            }
+            string tag = string.Empty;
+            runtime.Manager.GetItemHandle("TAG", out int handle);
+            runtime.Manager.fncGetAsString(handle, ref tag, false);
+            status.Text = (runtime.Manager.IsOnline ? "Online" : "Offline") + ", device " + tag + ", user level "
+                + Convert.ToInt32(runtime.Manager.GetValue("&&private&&UserLevel")) + "\nSequences run: " + string.Join(", ", runtime.Manager.SequenceLog)
+                + (status.Tag == null ? string.Empty : "\n" + status.Tag);
+        }
+
+        /// <summary>Opens the view of a function, or says that its view is not built yet; a dataset callback shows what it returned.</summary>
+        public void Open(string function)
+        {
+            if (Runtime.Callbacks.Contains(function))
+            {
+                string report = runtime.Callback(function);
+                Console.WriteLine(report);
+                var text = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, Text = report };
+                var window = new Form { Text = function, ClientSize = new Size(620, 420) };
+                window.Controls.Add(text);
+                window.Show(this);
+                return;
+            }
+            var menu = runtime.Manager.Menus.FirstOrDefault(m => m.Key == function);
+            Func<Runtime, Form> opener;
+            if (menu.Key == null) status.Tag = "'" + function + "' is not a function of this DTM.";
+            else if ((runtime.MenuBits(function) & (int)MenuStates.Enabled) == 0) status.Tag = "'" + function + "' is not enabled.";
+            else if (!Program.Openers.TryGetValue(function, out opener)) status.Tag = "'" + function + "': its view is not built yet.";
+            else { status.Tag = null; opener(runtime).Show(this); }
+            Fill();
+        }
+    }
+}

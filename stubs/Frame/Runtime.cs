@@ -1,0 +1,201 @@
+// Stand-in for the FDT frame's DTM runtime: the item store over the simulated transmitter (loaded from
+// Device.txt), the DTM's StartAlways object, and the IFDTManagerCallback the DTM calls.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using DRAVEVIO.DTM500.Library;
+
+namespace Frame
+{
+    public sealed class Runtime : IFDTManagerCallback
+    {
+        public const string StartAlwaysType = "BRALAVIK.AlwaysView";
+
+        public AppletItemManager Manager { get; } = new AppletItemManager();
+        public IDTMStartAlwaysCallback StartAlways { get; private set; }
+        public List<string> AuditTrail { get; } = new List<string>();
+
+        public Runtime(string dataFile = null)
+        {
+            Load(dataFile ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Device.txt"));
+        }
+
+        /// <summary>Creates the DTM's StartAlways object from the DTM assembly, hands it this runtime and the store.</summary>
+        public void Start()
+        {
+            Type type = Assembly.Load("002_BRALAVIK").GetType(StartAlwaysType, true);
+            IView view = (IView)Activator.CreateInstance(type);
+            StartAlways = (IDTMStartAlwaysCallback)view;
+            StartAlways.Initialize(this);
+            Manager.fncStartFormbyRef(ref view, StartAlwaysType);
+        }
+
+        /// <summary>Goes online as a frame does: language, user, lock, communication set (Connect menu bit 2), then Connect online.</summary>
+        public void GoOnline(SV4USER userLevel = SV4USER.engineer)
+        {
+            Manager.Put("&&private&&CountryCode", 1033.0, 0x01);
+            Manager.Put("&&private&&UserLevel", (double)userLevel, 0x01);
+            Manager.Put("&&private_Fdt&&Locked", false, 0x01);
+            Manager.Put("&&Menu_State&&Connect", (double)(MenuBits("Connect") | (int)MenuStates.Enabled), 0x01);
+            Manager.Put("&&private&&Connect", (double)ConnectState.Online, 0x01);
+        }
+
+        public void GoOffline()
+        {
+            Manager.Put("&&private&&Connect", (double)ConnectState.Offline, 0x01);
+            Manager.Put("&&Menu_State&&Connect", (double)(MenuBits("Connect") & ~(int)MenuStates.Enabled), 0x01);
+        }
+
+        public int MenuBits(string menu)
+        {
+            return Convert.ToInt32(Manager.GetValue("&&Menu_State&&" + menu) ?? 0.0, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The frame's dataset callbacks on the DTM, each one a frame command.</summary>
+        public static readonly string[] Callbacks =
+        {
+            "FetchDatasetforDiagnosisComparison", "CompareOnlineDiagnosisDataset", "GetOnlineDeviceStatus", "VerifyDataset",
+            "FetchDatasetforSingleDataAccess", "VerifyDatasetandUpdateforSingleDataAccess"
+        };
+
+        private DatasetItem[] singleAccessDataset = new DatasetItem[0];
+
+        /// <summary>Calls a dataset callback on the DTM and tells what came back: entries, status flag, status entries, result.</summary>
+        public string Callback(string name)
+        {
+            var lines = new List<string>();
+            DatasetItem[] dataset = null;
+            StatusInformation[] info = null;
+            bool result;
+            switch (name)
+            {
+                case "FetchDatasetforDiagnosisComparison":
+                    result = StartAlways.FetchDatasetforDiagnosisComparison(ref dataset);
+                    break;
+                case "CompareOnlineDiagnosisDataset":
+                    var comparison = DatasetComparisonStatusFlag.DatasetStatus_Compatible;
+                    result = StartAlways.CompareOnlineDiagnosisDataset(ref comparison, ref info);
+                    lines.Add("Status: " + comparison);
+                    break;
+                case "GetOnlineDeviceStatus":
+                    var status = DeviceStatusFlag.OK;
+                    result = StartAlways.GetOnlineDeviceStatus(ref status, ref info);
+                    lines.Add("Status: " + status);
+                    break;
+                case "VerifyDataset":
+                    result = StartAlways.VerifyDataset();
+                    break;
+                case "FetchDatasetforSingleDataAccess":
+                    result = StartAlways.FetchDatasetforSingleDataAccess(ref dataset, SingleDataAccessType.Read_Dataset);
+                    singleAccessDataset = Entries(dataset);
+                    break;
+                case "VerifyDatasetandUpdateforSingleDataAccess":
+                    dataset = singleAccessDataset;
+                    result = StartAlways.VerifyDatasetandUpdateforSingleDataAccess(ref dataset, ref info, SingleDataAccessType.WriteViewData);
+                    break;
+                default:
+                    return "'" + name + "' is not a dataset callback.";
+            }
+            lines.AddRange(Entries(dataset).Select(d => d.Parameter + " = " + d.Value));
+            lines.AddRange((info ?? new StatusInformation[0]).Where(i => i.name != null).Select(i => i.index + ": " + i.name + ": " + i.description));
+            lines.Add(name + " returned " + result);
+            return string.Join(Environment.NewLine, lines);
+        }
+
+        /// <summary>A dataset's entries: the slots that hold a parameter (a frame keeps no empty slots).</summary>
+        public static DatasetItem[] Entries(DatasetItem[] dataset)
+        {
+            return (dataset ?? new DatasetItem[0]).Where(d => d.Parameter != null).ToArray();
+        }
+
+        /// <summary>Sets device parameters from NAME=value texts (values as in Device.txt).</summary>
+        public void SetDeviceValues(IEnumerable<string> assignments)
+        {
+            foreach (string text in assignments)
+            {
+                int eq = text.IndexOf('=');
+                Manager.Device[text.Substring(0, eq).Trim()] = Parse(text.Substring(eq + 1).Trim());
+            }
+        }
+
+        #region IFDTManagerCallback
+
+        public IDTMStartAlwaysCallback FetchStartAlwaysView() { return StartAlways; }
+
+        public IAppletItemManager FetchAppletItemmanager() { return Manager; }
+
+        public bool InvokeSVAppletRegisterView(ref IView view, string invokeId, string functionCall)
+        {
+            if (view == null) return false;
+            Manager.RegisterView(view);
+            return true;
+        }
+
+        public bool NormalSequenceRequest(string requestId, string sequenceName)
+        {
+            return Manager.StartSequence(sequenceName) == GeneralCodes.OK;
+        }
+
+        public void OnItemListChanged(ItemListtype type)
+        {
+            Trace.WriteLine("Frame: item list changed (" + type + ")");
+        }
+
+        public void ReleaseStartAlwaysViewRef() { StartAlways = null; }
+
+        public void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo)
+        {
+            AuditTrail.Add(parameterName + ": " + changedFrom + " -> " + changedTo);
+        }
+
+        #endregion
+
+        /// <summary>Reads the device data file (its format is described at its top).</summary>
+        private void Load(string path)
+        {
+            string section = null;
+            List<KeyValuePair<int, string>> enumeration = null;
+            foreach (string raw in File.ReadAllLines(path))
+            {
+                string line = raw.Trim();
+                if (line.Length == 0 || line.StartsWith("#", StringComparison.Ordinal)) continue;
+                if (line.StartsWith("[", StringComparison.Ordinal))
+                {
+                    section = line.Trim('[', ']');
+                    if (section.StartsWith("enum ", StringComparison.Ordinal))
+                        Manager.Enumerations[section.Substring(5)] = enumeration = new List<KeyValuePair<int, string>>();
+                    continue;
+                }
+                if (section == "records") { Manager.Records.Add(line); continue; }
+                int eq = line.IndexOf('=');
+                if (eq < 0) throw new FormatException(path + ": " + line);
+                string key = line.Substring(0, eq).Trim(), value = line.Substring(eq + 1).Trim();
+                if (section == "general") Manager.GeneralSection[key] = value;
+                else if (section == "items") Manager.ItemEnumerations[key] = value;
+                else if (section == "device") Manager.Device[key] = Parse(value);
+                else if (enumeration != null) enumeration.Add(new KeyValuePair<int, string>((int)Number(key), value));
+            }
+        }
+
+        private static object Parse(string value)
+        {
+            if (value == "true" || value == "false") return value == "true";
+            if (value.StartsWith("\"", StringComparison.Ordinal)) return value.Trim('"');
+            if (value.StartsWith("octets ", StringComparison.Ordinal)) return value.Substring(7).Trim().Trim('"').Select(c => (int)c).ToArray();
+            if (value.StartsWith("[", StringComparison.Ordinal))
+                return value.Trim('[', ']').Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(v => (int)Number(v)).ToArray();
+            return Number(value);
+        }
+
+        private static double Number(string text)
+        {
+            return text.StartsWith("0x", StringComparison.OrdinalIgnoreCase)
+                ? Convert.ToInt32(text.Substring(2), 16)
+                : double.Parse(text, NumberStyles.Float, CultureInfo.InvariantCulture);
+        }
+    }
+}
