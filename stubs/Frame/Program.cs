@@ -5,13 +5,40 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
+using Jigfdt.Fdt100;
 
 namespace Frame
 {
     public static class Program
     {
         /// <summary>Function name to the code that opens its view; a function not listed has no view built yet.</summary>
-        public static readonly Dictionary<string, Func<Runtime, Form>> Openers = new Dictionary<string, Func<Runtime, Form>>();
+        public static readonly Dictionary<string, Func<Runtime, Form>> Openers = new Dictionary<string, Func<Runtime, Form>>
+        {
+            { "Simulation", runtime => OpenActiveX(runtime, "BRALAVIK.Simulation", "Simulation") },
+            { "Calibration", runtime => OpenActiveX(runtime, "BRALAVIK.Calibration", "Calibration") },
+        };
+
+        /// <summary>Opens an FDT ActiveX view of the DTM in a window as a frame does: Init with an invoke id, the
+        /// function call and the DTM; closing the window, or the view asking to close, releases and destroys it.</summary>
+        public static Form OpenActiveX(Runtime runtime, string viewType, string functionCall)
+        {
+            var view = (Control)Activator.CreateInstance(Type.GetType(viewType + ", 001_BRALAVIK", true));
+            string invokeId = Guid.NewGuid().ToString();
+            var window = new Form { Text = functionCall, ClientSize = view.Size };
+            view.Dock = DockStyle.Fill;
+            window.Controls.Add(view);
+            Action<string> close = id => { if (id == invokeId) window.Close(); };
+            runtime.Manager.ActiveXCloseRequested += close;
+            window.FormClosed += (s, e) =>
+            {
+                runtime.Manager.ActiveXCloseRequested -= close;
+                ((IDtmActiveXControl)view).PrepareToRelease();
+                ((IView)view).Destroy();
+            };
+            if (!((IDtmActiveXControl)view).Init(invokeId, functionCall, runtime))
+                throw new InvalidOperationException(functionCall + ": Init failed");
+            return window;
+        }
 
         [STAThread]
         public static void Main(string[] args)

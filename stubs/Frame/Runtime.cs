@@ -8,10 +8,11 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using DRAVEVIO.DTM500.Library;
+using Jigfdt.Fdt100;
 
 namespace Frame
 {
-    public sealed class Runtime : IFDTManagerCallback
+    public sealed class Runtime : IFDTManagerCallback, IDtm
     {
         public const string StartAlwaysType = "BRALAVIK.AlwaysView";
 
