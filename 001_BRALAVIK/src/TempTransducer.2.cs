@@ -1,8 +1,6 @@
 using DRAVEVIO.DTM500.Library;
 using System;
 using System.Windows.Forms;
-using Telerik.WinControls;
-using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
 using BRALAVIK;
