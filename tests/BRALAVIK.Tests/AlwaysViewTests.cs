@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
 using BRALAVIK;
 using DRAVEVIO.DTM500.Library;
 using Frame;
@@ -7,6 +9,7 @@ using Xunit;
 namespace BRALAVIK.Tests
 {
     /// <summary>AlwaysView's reactions to items put as the frame or a view puts them, through the frame's runtime.</summary>
+    [Collection("Dlg")]
     public class AlwaysViewTests
     {
         private readonly Runtime runtime = new Runtime();
@@ -158,6 +161,58 @@ namespace BRALAVIK.Tests
             store.Put("&&private&&PreparetoRelease", true);
             store.Put("TAG", "after release");
             Assert.NotEqual("AFTER RELEASE", store.GetValue("&&private_PM&&TagName"));
+        }
+
+        [Theory]
+        [InlineData("Slot8_Index72_Read_Write", 187, "Trim value", false, 1.0)]
+        [InlineData("Slot8_Index73_Read_Write", 177, "Write error", false, 1.0)]
+        [InlineData("Slot8_Index77_Read_Write", 182, "Write protection", true, 0.25)]
+        public void WriteFailureCodesAreAnswered(string record, int code, string caption, bool writeProtected, double written)
+        {
+            runtime.GoOnline();
+            Dlg.Answer = DialogResult.OK;
+            Dlg.Shown.Clear();
+            runtime.Manager.RecordErrors[record] = code;
+            store.Put("TB1__BIAS_1", 1.0);
+
+            Always.StartSequence("DOWNLOAD", false);
+
+            Assert.StartsWith(caption + ": ", Assert.Single(Dlg.Shown));
+            Assert.Equal(writeProtected, Always.IsWriteProtcted);
+            Assert.Equal(written, store.Device["TB1__BIAS_1"]);
+        }
+
+        [Fact]
+        public void FourWireSensorOneSwitchesSensorTwoOff()
+        {
+            store.Put("TB1__LIN_TYPE", 102);
+            store.Put("TB1__LIN_TYPE2", 100);
+            store.Put("TB1__SENSOR_CONNECTION", 1);
+            store.Put("TB1__SENSOR_CONNECTION", 2);
+            Assert.Equal(251.0, store.GetValue("TB1__LIN_TYPE2"));
+        }
+
+        [Fact]
+        public void CurveEndPointsSetTheLimitsOfAFreeStyleSensor()
+        {
+            store.Put("TB1__LIN_TYPE", 240);
+            store.Put("PRIMARY_SENSOR_UNITS", 1001);
+            store.Put("TB1__FIXPOINT_1_Y[0]", -20.0);
+            store.Put("TB1__FIXPOINT_1_Y[31]", 80.0);
+            Assert.Equal(-20.0, store.GetValue("TB1__LOWER_SENSOR_LIMIT"));
+            Assert.Equal(80.0, store.GetValue("TB1__UPPER_SENSOR_LIMIT"));
+        }
+
+        [Fact]
+        public void ServicesAnswerFromTheStoreAndTheStringTable()
+        {
+            var resource = (IResource)Always;
+            Assert.Equal("Read error", resource.GetTextFromResource("READ_ERROR"));
+            Assert.Equal("NO_SUCH_TEXT", Always.LoadResString("NO_SUCH_TEXT"));
+            Assert.False(Always.IsCommunicationSet());
+            runtime.GoOnline();
+            Assert.True(Always.IsCommunicationSet());
+            Assert.NotNull(Always.GetMenu("Calibration"));
         }
     }
 }
