@@ -391,10 +391,10 @@ namespace BRALAVIK
                     }
                     else
                     {
-                        // A non-empty unit item means the binding is already in a known state, and
-                        // only then is it rebound to the standard unit index. If the unit item is
-                        // empty, the binding is left untouched.
-                        if (string.IsNullOrEmpty(dtgLTUAI1Value.ObjectNameUnit) == false)
+                        // An empty unit item means the user-defined branch cleared it, and only
+                        // then is it rebound to the standard unit index. A unit item that is still
+                        // set is left untouched.
+                        if (string.IsNullOrEmpty(dtgLTUAI1Value.ObjectNameUnit) == true)
                         {
                             //Un Register Value handler from AppletHandler
                             objRegUnReg = dtgLTUAI1Value;
@@ -408,7 +408,7 @@ namespace BRALAVIK
                             rc = objRegUnReg.Register(objAppManager, this);
                         }
 
-                        if (string.IsNullOrEmpty(dtgAI1_value.ObjectNameUnit) == false)
+                        if (string.IsNullOrEmpty(dtgAI1_value.ObjectNameUnit) == true)
                         {
                             //Un Register Value handler from AppletHandler
                             dtgAI1_value.UnRegister();
@@ -518,9 +518,9 @@ namespace BRALAVIK
                     }
                     else
                     {
-                        // The binding is rebuilt only when the unit item is non-empty, so an empty
-                        // unit item is left as it is.
-                        if (string.IsNullOrEmpty(dtgLTUAI2Sensor1.ObjectNameUnit) == false)
+                        // The binding is rebuilt only when the unit item is empty, so a unit item
+                        // that is still set is left as it is.
+                        if (string.IsNullOrEmpty(dtgLTUAI2Sensor1.ObjectNameUnit) == true)
                         {
                             //Un Register Value handler from AppletHandler
                             objRegUnReg = dtgLTUAI2Sensor1;
@@ -532,7 +532,7 @@ namespace BRALAVIK
                             rc = objRegUnReg.Register(objAppManager, this);
                         }
 
-                        if (string.IsNullOrEmpty(dtgAI2_value.ObjectNameUnit) == false)
+                        if (string.IsNullOrEmpty(dtgAI2_value.ObjectNameUnit) == true)
                         {
                             //Un Register Value handler from AppletHandler
                             objRegUnReg = dtgAI2_value;
@@ -627,7 +627,7 @@ namespace BRALAVIK
                     }
                     else
                     {
-                        if (string.IsNullOrEmpty(dtgLTUAI3Sensor2.ObjectNameUnit) == false)
+                        if (string.IsNullOrEmpty(dtgLTUAI3Sensor2.ObjectNameUnit) == true)
                         {
                             //Un Register Value handler from AppletHandler
                             objRegUnReg = dtgLTUAI3Sensor2;
@@ -641,7 +641,7 @@ namespace BRALAVIK
                             rc = objRegUnReg.Register(objAppManager, this);
                         }
 
-                        if (string.IsNullOrEmpty(dtgAI3_value.ObjectNameUnit) == false)
+                        if (string.IsNullOrEmpty(dtgAI3_value.ObjectNameUnit) == true)
                         {
                             //Un Register Value handler from AppletHandler
                             objRegUnReg = dtgAI3_value;
@@ -739,7 +739,7 @@ namespace BRALAVIK
                     }
                     else
                     {
-                        if (string.IsNullOrEmpty(dtgLTUAI4DevTemp.ObjectNameUnit) == false)
+                        if (string.IsNullOrEmpty(dtgLTUAI4DevTemp.ObjectNameUnit) == true)
                         {
                             //Un Register Value handler from AppletHandler
                             objRegUnReg = dtgLTUAI4DevTemp;
@@ -753,7 +753,7 @@ namespace BRALAVIK
                             rc = objRegUnReg.Register(objAppManager, this);
                         }
 
-                        if (string.IsNullOrEmpty(dtgAI4_value.ObjectNameUnit) == false)
+                        if (string.IsNullOrEmpty(dtgAI4_value.ObjectNameUnit) == true)
                         {
                             //Un Register Value handler from AppletHandler
                             objRegUnReg = dtgAI4_value;

@@ -518,6 +518,7 @@ namespace BRALAVIK
 		
 		private void CloseToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
 		{
+		   blnOkCancelClick = true;
 		   CloseGUI();
 		}
 		

@@ -81,18 +81,18 @@ namespace DRAVEVIO.DTM500.Library
         public bool EnableNavigationButton { get { return navigationButton.Enabled; } set { navigationButton.Enabled = value; } }
         public bool EnableIdentificationButton { get { return identificationButton.Enabled; } set { identificationButton.Enabled = value; } }
 
-        /// <summary>Menu and identification strip (false hides the identification strip).</summary>
+        /// <summary>Menu and identification strip without the toolbar; false gives the full header (menu, identification, toolbar).</summary>
         public bool ShowMenuAndIdent
         {
             get { return HeaderBarMenuStrip.Visible && identification.Visible; }
-            set { HeaderBarMenuStrip.Visible = true; identification.Visible = value; }
+            set { HeaderBarMenuStrip.Visible = true; identification.Visible = true; toolBar.Visible = !value; }
         }
 
-        /// <summary>Menu and toolbar (false hides the toolbar).</summary>
+        /// <summary>Menu and toolbar without the identification strip; false gives the full header.</summary>
         public bool ShowMenuAndTool
         {
             get { return HeaderBarMenuStrip.Visible && toolBar.Visible; }
-            set { HeaderBarMenuStrip.Visible = true; toolBar.Visible = value; }
+            set { HeaderBarMenuStrip.Visible = true; toolBar.Visible = true; identification.Visible = !value; }
         }
 
         public bool ShowOnlyMenuBar

@@ -326,7 +326,8 @@ namespace DRAVEVIO.DTM500.Library
         public int LeftText { get { return leftText; } set { leftText = value; DoLayout(); } }
         public int LeftUnit { get { return leftUnit; } set { leftUnit = value; DoLayout(); } }
         public int WidthLabel { get { return widthLabel; } set { widthLabel = value; DoLayout(); } }
-        public int TextWidth { get { return textWidth; } set { textWidth = value; DoLayout(); } }
+        /// <summary>The text box's width; a unit that sat right behind the text (the designers' 6 px gap) follows it.</summary>
+        public int TextWidth { get { return textWidth; } set { if (leftUnit == leftText + textWidth + 6) leftUnit = leftText + value + 6; textWidth = value; DoLayout(); } }
         public int WidthUnit { get { return widthUnit; } set { widthUnit = value; DoLayout(); } }
         public bool VisibleLabel { get { return label.Visible; } set { label.Visible = value; } }
         public bool VisibleUnit { get { return unit.Visible; } set { unit.Visible = value; } }

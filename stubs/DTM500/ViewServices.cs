@@ -40,7 +40,13 @@ namespace DRAVEVIO.DTM500.Library
         public GeneralCodes fncPutStringValue(int itemHandle, string value)
         {
             Entry e = Find(itemHandle);
-            return e == null ? GeneralCodes.Failed : Put(e.Name, value);
+            if (e == null) return GeneralCodes.Failed;
+            GeneralCodes rc = Put(e.Name, value);
+            // The frame opens the view a view asks for with the operation item; the only one it knows is the About box.
+            if (e.Name == "&&private_FDT&&FDT_Operation" && value == "IFdtActiveX::OpenActiveXControlRequest"
+                && Convert.ToString(GetValue("&&private_FDT&&ActiveX_Viewname")) == typeof(DTGAbout).FullName)
+                DTGAbout.Open(this, Convert.ToString(GetValue("&&private_FDT&&FDT_InvokeId")));
+            return rc;
         }
 
         internal void CloseActiveX(string invokeId)

@@ -1,4 +1,4 @@
-// Stand-in for the DTM500 library's frame windows and helpers the views use: context help (IContextHelp, DlgHelp), the print view (DTMPrintView), XML reading (XMLDTMHelper).
+// Stand-in for the DTM500 library's frame windows and helpers the views use: context help (IContextHelp, DlgHelp), the print view (DTMPrintView), the About box (DTGAbout), XML reading (XMLDTMHelper).
 using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
@@ -68,6 +68,21 @@ namespace DRAVEVIO.DTM500.Library
             window?.Close();
             store?.fncUnRegisterView(this);
             return ViewResult.OK;
+        }
+    }
+
+    /// <summary>The About box: the DTM's version and the invoke id of the view that asked for it.</summary>
+    public static class DTGAbout
+    {
+        /// <summary>The invoke id of every request, for a test to read.</summary>
+        public static List<string> Requests { get; } = new List<string>();
+
+        internal static void Open(AppletItemManager store, string invokeId)
+        {
+            string version;
+            store.GeneralSection.TryGetValue("DTMVersion", out version);
+            Requests.Add(invokeId);
+            TextView.Open("About", new[] { "DTM version: " + version, "Asked by the view " + invokeId });
         }
     }
 

@@ -18,14 +18,27 @@ namespace Frame
             { "Calibration", runtime => OpenActiveX(runtime, "BRALAVIK.Calibration", "Calibration") },
         };
 
+        /// <summary>The child pages' functions, each under the DTM menu it belongs to; each opens the DTM's page host with its name.</summary>
+        public static readonly Dictionary<string, string> PageMenus = new Dictionary<string, string>
+        {
+            { "TempTransducer", "Parameterize" }, { "UserDefinedCurves", "Parameterize" }, { "WinAdvSettings", "Parameterize" },
+            { "DiagnosisOverview", "Diagnosis" }, { "DiagnosisSimulation", "Diagnosis" }, { "DiagnosisOutput1", "Diagnosis" }, { "DiagnosisOutput2", "Diagnosis" },
+            { "DeviceReset", "Reset" }, { "PNO_ID", "Reset" },
+        };
+
+        static Program()
+        {
+            foreach (string page in PageMenus.Keys)
+                Openers[page] = runtime => OpenActiveX(runtime, "BRALAVIK.PageHost", page);
+        }
+
         /// <summary>Opens an FDT ActiveX view of the DTM in a window as a frame does: Init with an invoke id, the
         /// function call and the DTM; closing the window, or the view asking to close, releases and destroys it.</summary>
         public static Form OpenActiveX(Runtime runtime, string viewType, string functionCall)
         {
             var view = (Control)Activator.CreateInstance(Type.GetType(viewType + ", 001_BRALAVIK", true));
             string invokeId = Guid.NewGuid().ToString();
-            var window = new Form { Text = functionCall, ClientSize = view.Size };
-            view.Dock = DockStyle.Fill;
+            var window = new Form { Text = functionCall };
             window.Controls.Add(view);
             Action<string> close = id => { if (id == invokeId) window.Close(); };
             runtime.Manager.ActiveXCloseRequested += close;
@@ -37,6 +50,8 @@ namespace Frame
             };
             if (!((IDtmActiveXControl)view).Init(invokeId, functionCall, runtime))
                 throw new InvalidOperationException(functionCall + ": Init failed");
+            window.ClientSize = view.Size;
+            view.Dock = DockStyle.Fill;
             return window;
         }
 
@@ -69,12 +84,20 @@ namespace Frame
             list.Columns.Add("Function", 200);
             list.Columns.Add("Kind", 80);
             list.Columns.Add("State", 140);
-            list.ItemActivate += (s, e) => Open(list.SelectedItems[0].Text);
+            list.ItemActivate += (s, e) => Open(list.SelectedItems[0].Text.Trim());
             var dataset = new ToolStripMenuItem("Dataset");
             foreach (string callback in Runtime.Callbacks)
                 dataset.DropDownItems.Add(callback, null, (s, e) => Open(((ToolStripItem)s).Text));
+            var frame = new ToolStripMenuItem("Frame");
+            frame.DropDownItems.Add("Go online", null, (s, e) => { runtime.GoOnline((SV4USER)Convert.ToInt32(runtime.Manager.GetValue("&&private&&UserLevel"))); Fill(); });
+            frame.DropDownItems.Add("Go offline", null, (s, e) => { runtime.GoOffline(); Fill(); });
+            frame.DropDownItems.Add("Lock", null, (s, e) => runtime.Manager.Put("&&private_Fdt&&Locked", true, 0x01));
+            frame.DropDownItems.Add("Unlock", null, (s, e) => runtime.Manager.Put("&&private_Fdt&&Locked", false, 0x01));
+            frame.DropDownItems.Add("Language: German", null, (s, e) => runtime.Manager.Put("&&private&&CountryCode", 1031.0, 0x01));
+            frame.DropDownItems.Add("Language: English", null, (s, e) => runtime.Manager.Put("&&private&&CountryCode", 1033.0, 0x01));
             var menus = new MenuStrip();
             menus.Items.Add(dataset);
+            menus.Items.Add(frame);
             Controls.Add(list);
             Controls.Add(status);
             Controls.Add(menus);
@@ -94,6 +117,8 @@ namespace Frame
                 var item = new ListViewItem(new[] { menu.Key, menu.Value.ToString(), enabled ? "enabled" : "disabled" });
                 if (!enabled) item.ForeColor = SystemColors.GrayText;
                 list.Items.Add(item);
+                foreach (var page in Program.PageMenus.Where(p => p.Value == menu.Key))
+                    list.Items.Add(new ListViewItem(new[] { "    " + page.Key, "page", item.SubItems[2].Text }) { ForeColor = item.ForeColor });
             }
             string tag = string.Empty;
             runtime.Manager.GetItemHandle("TAG", out int handle);
@@ -116,10 +141,12 @@ namespace Frame
                 window.Show(this);
                 return;
             }
-            var menu = runtime.Manager.Menus.FirstOrDefault(m => m.Key == function);
+            string owner;
+            if (!Program.PageMenus.TryGetValue(function, out owner)) owner = function;
+            var menu = runtime.Manager.Menus.FirstOrDefault(m => m.Key == owner);
             Func<Runtime, Form> opener;
             if (menu.Key == null) status.Tag = "'" + function + "' is not a function of this DTM.";
-            else if ((runtime.MenuBits(function) & (int)MenuStates.Enabled) == 0) status.Tag = "'" + function + "' is not enabled.";
+            else if ((runtime.MenuBits(owner) & (int)MenuStates.Enabled) == 0) status.Tag = "'" + function + "' is not enabled.";
             else if (!Program.Openers.TryGetValue(function, out opener)) status.Tag = "'" + function + "': its view is not built yet.";
             else { status.Tag = null; opener(runtime).Show(this); }
             Fill();

@@ -113,13 +113,16 @@ namespace Frame
             return (dataset ?? new DatasetItem[0]).Where(d => d.Parameter != null).ToArray();
         }
 
-        /// <summary>Sets device parameters from NAME=value texts (values as in Device.txt).</summary>
+        /// <summary>Sets device parameters from NAME=value texts (values as in Device.txt); a private item (&&...,
+        /// such as &&private&&UserLevel or &&private_Fdt&&Locked) is the frame's own and is put into the store.</summary>
         public void SetDeviceValues(IEnumerable<string> assignments)
         {
             foreach (string text in assignments)
             {
                 int eq = text.IndexOf('=');
-                Manager.Device[text.Substring(0, eq).Trim()] = Parse(text.Substring(eq + 1).Trim());
+                string name = text.Substring(0, eq).Trim();
+                if (name.StartsWith("&&", StringComparison.Ordinal)) Manager.Put(name, Parse(text.Substring(eq + 1).Trim()), 0x01);
+                else Manager.Device[name] = Parse(text.Substring(eq + 1).Trim());
             }
         }
 

@@ -1,0 +1,282 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Jigfdt.Fdt100;
+using DRAVEVIO.DTM500.Library;
+
+namespace BRALAVIK
+{
+    /// <summary>
+    /// The parent view of the child pages: an FDT ActiveX view that creates the page its function
+    /// call names, hands it the always-view, starts it with the item manager and runs its setup.
+    /// The page's bound controls take this view as their IResource.
+    /// </summary>
+    public sealed class PageHost : UserControl, IDtmActiveXControl, IView, IResource
+    {
+        #region Fields
+
+        private IFDTManagerCallback objFDTManagerRef;
+        private IAlwaysView objAlwaysView;
+        private IAppletItemManager objAppManager;
+        private IView objIView;
+        private Control objPage;
+        private string strFunctionCall;
+        private DTGCtrlItemHandler dtgCtrlItemHandler1 = new DTGCtrlItemHandler { Visible = false };
+
+        #endregion
+
+        #region "activeX methods"
+
+        bool IDtmActiveXControl.Init(string invokeId, string functionCall, IDtm dtm)
+        {
+            this.objFDTManagerRef = dtm as IFDTManagerCallback;
+            if (this.objFDTManagerRef == null)
+            {
+                return false;
+            }
+            this.objAlwaysView = (IAlwaysView)this.objFDTManagerRef.FetchStartAlwaysView();
+            this.objIView = this;
+            if (!this.objFDTManagerRef.InvokeSVAppletRegisterView(ref this.objIView, invokeId, functionCall))
+            {
+                return false;
+            }
+            this.objAppManager = this.objFDTManagerRef.FetchAppletItemmanager();
+            this.strFunctionCall = functionCall;
+
+            // The page gets the always-view before it is started, since its SetAppletItemManagRef
+            // uses it (the diagnosis tree takes it later, in Initialize).
+            switch (functionCall)
+            {
+                case "TempTransducer":
+                    TempTransducer objTempTransducer = new TempTransducer();
+                    objTempTransducer.SetAlwaysViewObject(this.objAlwaysView);
+                    this.objPage = objTempTransducer;
+                    break;
+                case "UserDefinedCurves":
+                    UserDefinedCurves objCurves = new UserDefinedCurves();
+                    objCurves.SetAlwaysViewObject(this.objAlwaysView);
+                    this.objPage = objCurves;
+                    break;
+                case "WinAdvSettings":
+                    WinAdvSettings objAdvSettings = new WinAdvSettings();
+                    objAdvSettings.SetAlwaysViewObject(this.objAlwaysView);
+                    this.objPage = objAdvSettings;
+                    break;
+                case "DiagnosisOverview":
+                case "DiagnosisSimulation":
+                    this.objPage = new DiagnosisTree { ConfigFileName = DiagConstants.XMLFILENAME };
+                    break;
+                case "DiagnosisOutput1":
+                    this.objPage = new DiagnosisTree { ConfigFileName = DiagConstants.OUTPUT1_XMLFILENAME };
+                    break;
+                case "DiagnosisOutput2":
+                    this.objPage = new DiagnosisTree { ConfigFileName = DiagConstants.OUTPUT2_XMLFILENAME };
+                    break;
+                case "DeviceReset":
+                    DeviceReset objDeviceReset = new DeviceReset();
+                    objDeviceReset.SetStartAlwView(this.objAlwaysView);
+                    this.objPage = objDeviceReset;
+                    break;
+                case "PNO_ID":
+                    PNO_ID objPnoId = new PNO_ID();
+                    objPnoId.SetStartAlwaysViewObject(this.objAlwaysView);
+                    this.objPage = objPnoId;
+                    break;
+                default:
+                    return false;
+            }
+            this.Size = this.objPage.Size;
+            this.objPage.Dock = DockStyle.Fill;
+            this.Controls.Add(this.objPage);
+
+            IView objPageView = (IView)this.objPage;
+            if (this.objAppManager.fncStartFormbyRef(ref objPageView, "BRALAVIK." + this.objPage.GetType().Name) != GeneralCodes.OK)
+            {
+                return false;
+            }
+            SetupPage();
+            return true;
+        }
+
+        /// <summary>
+        /// The page's own setup after it is started, in the order its code needs; pages that do
+        /// not register their bound controls themselves get them registered here.
+        /// </summary>
+        private void SetupPage()
+        {
+            bool blnConnected = this.objAlwaysView.IsConnected;
+            switch (this.strFunctionCall)
+            {
+                case "TempTransducer":
+                    ((TempTransducer)this.objPage).RefreshStrings(this.objAlwaysView);
+                    RegisterControls(this.objPage);
+                    break;
+                case "UserDefinedCurves":
+                    UserDefinedCurves objCurves = (UserDefinedCurves)this.objPage;
+                    objCurves.RefreshStringsCurve1(this.objAlwaysView);
+                    objCurves.RefreshStringsCurve2(this.objAlwaysView);
+                    objCurves.RefreshStringsCvdCoeff(this.objAlwaysView);
+                    objCurves.ShowCurve1();
+                    objCurves.CheckAcess(blnConnected);
+                    objCurves.IsFDTLocked(this.objAlwaysView.GetFDTLockStatus, blnConnected);
+                    RegisterControls(this.objPage);
+                    break;
+                case "WinAdvSettings":
+                    WinAdvSettings objAdvSettings = (WinAdvSettings)this.objPage;
+                    objAdvSettings.RefreshStrings(this.objAlwaysView);
+                    objAdvSettings.blnConnect = blnConnected;
+                    objAdvSettings.SetPNOIDSel_Active();
+                    objAdvSettings.EnableDisableChecBoxes(objAdvSettings.CheckLogin());
+                    RegisterControls(this.objPage);
+                    break;
+                case "DiagnosisOverview":
+                    ((DiagnosisTree)this.objPage).Initialize(this.objAlwaysView, DiagnosisControlType.Overview);
+                    ((DiagnosisTree)this.objPage).EnableTimer(true);
+                    RegisterControls(this);
+                    break;
+                case "DiagnosisSimulation":
+                    ((DiagnosisTree)this.objPage).Initialize(this.objAlwaysView, DiagnosisControlType.OverviewSimulation);
+                    ((DiagnosisTree)this.objPage).EnableTimer(true);
+                    RegisterControls(this);
+                    break;
+                case "DiagnosisOutput1":
+                    ((DiagnosisTree)this.objPage).Initialize(this.objAlwaysView, DiagnosisControlType.DiagOutput1);
+                    RegisterControls(this);
+                    break;
+                case "DiagnosisOutput2":
+                    ((DiagnosisTree)this.objPage).Initialize(this.objAlwaysView, DiagnosisControlType.DiagOutput2);
+                    RegisterControls(this);
+                    break;
+                case "DeviceReset":
+                    ((DeviceReset)this.objPage).UpdateDisplay();
+                    break;
+                case "PNO_ID":
+                    ((PNO_ID)this.objPage).UpdateDisplay();
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Registers the bound controls of the owner (the page's, or the diagnosis tree itself when
+        /// the owner is this view) with this view as their IResource.
+        /// </summary>
+        private void RegisterControls(Control objOwner)
+        {
+            objOwner.Controls.Add(this.dtgCtrlItemHandler1);
+            this.dtgCtrlItemHandler1.Register(this.objAppManager, this);
+        }
+
+        /// <summary>
+        /// Undoes the page's registrations through its own members; Destroy then hides and
+        /// destroys it.
+        /// </summary>
+        bool IDtmActiveXControl.PrepareToRelease()
+        {
+            if (this.objPage is WinAdvSettings)
+            {
+                ((WinAdvSettings)this.objPage).UnRegisterEvents();
+            }
+            else if (this.objPage is DeviceReset)
+            {
+                ((DeviceReset)this.objPage).UnRegisterEvents();
+            }
+            else if (this.objPage is PNO_ID)
+            {
+                ((PNO_ID)this.objPage).UnRegisterEvents();
+            }
+            this.dtgCtrlItemHandler1.UnRegister();
+            if (this.objPage is DiagnosisTree)
+            {
+                ((DiagnosisTree)this.objPage).CleanUp();
+            }
+            if (this.objAppManager != null)
+            {
+                if (this.objPage != null)
+                {
+                    this.objAppManager.fncUnRegisterView((IView)this.objPage);
+                }
+                this.objAppManager.fncUnRegisterView(this);
+            }
+            return true;
+        }
+
+        #endregion
+
+        #region IView
+
+        ViewResult IView.Destroy()
+        {
+            if (this.objPage != null)
+            {
+                ((IView)this.objPage).Hide();
+                ((IView)this.objPage).Destroy();
+            }
+            return ViewResult.OK;
+        }
+
+        ViewResult IView.Hide()
+        {
+            return ViewResult.OK;
+        }
+
+        ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
+        {
+            return ViewResult.OK;
+        }
+
+        ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
+        {
+            return ViewResult.OK;
+        }
+
+        ViewResult IView.Show()
+        {
+            return ViewResult.OK;
+        }
+
+        #endregion
+
+        #region IResource
+
+        Icon IResource.GetIconFromResource(string ResourceId)
+        {
+            return ((IResource)this.objAlwaysView).GetIconFromResource(ResourceId);
+        }
+
+        Image IResource.GetImageFromResource(string ResourceId)
+        {
+            return ((IResource)this.objAlwaysView).GetImageFromResource(ResourceId);
+        }
+
+        string IResource.GetTextFromResource(string ResourceId)
+        {
+            return ((IResource)this.objAlwaysView).GetTextFromResource(ResourceId);
+        }
+
+        bool IResource.IsLaunchedfromMDI
+        {
+            set
+            {
+            }
+        }
+
+        void IResource.PerformAuditTrailVariableEvent(string ParameterName, string ChangedFrom, string ChangedTo)
+        {
+            this.objFDTManagerRef.ProcessAuditTrailVariableEvent(ParameterName, ChangedFrom, ChangedTo);
+        }
+
+        void IResource.UpdateParameterDataState(string ObjectName, DataState ParameterState)
+        {
+        }
+
+        void IResource.IsLaunchedFromEasySetUp()
+        {
+        }
+
+        void IResource.NextClickedinEasySetup(ref int NextControlIndex, ref bool IsLastControl, ref bool IsError)
+        {
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,500 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BRALAVIK;
+using DRAVEVIO.DTM500.Library;
+using Frame;
+using Xunit;
+
+namespace BRALAVIK.Tests
+{
+    /// <summary>The Simulation view opened as the frame opens it, online on the simulated transmitter.</summary>
+    [Collection("Dlg")]
+    public class SimulationTests : IDisposable
+    {
+        private readonly Runtime runtime = new Runtime();
+        private Form window;
+        private Simulation view;
+
+        /// <summary>Starts online, sets device parameters (NAME=value as on the frame's command line), opens the view.</summary>
+        private void Open(params string[] device)
+        {
+            Dlg.Answer = DialogResult.Yes;
+            Dlg.Shown.Clear();
+            runtime.Start();
+            runtime.GoOnline();
+            runtime.SetDeviceValues(device);
+            window = Program.Openers["Simulation"](runtime);
+            window.Show();
+            view = (Simulation)window.Controls[0];
+        }
+
+        public void Dispose()
+        {
+            if (window != null && !window.IsDisposed) window.Close();
+            Dlg.Answer = null;
+        }
+
+        private T Get<T>(string field)
+        {
+            return (T)typeof(Simulation).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+        }
+
+        private void Call(string handler)
+        {
+            typeof(Simulation).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { view, EventArgs.Empty });
+        }
+
+        /// <summary>Ticks or clears a box as a click does (CheckState, so both CheckedChanged and CheckStateChanged come).</summary>
+        private void Tick(string box, bool on) { Get<CheckBox>(box).CheckState = on ? CheckState.Checked : CheckState.Unchecked; }
+
+        /// <summary>Types a text into a value field and leaves it.</summary>
+        private void Type(string field, string text)
+        {
+            DTGLabelTextUnit control = Get<DTGLabelTextUnit>(field);
+            control.Controls.OfType<TextBox>().Single().Text = text;
+            typeof(DTGLabelTextUnit).GetMethod("TakeEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, null);
+        }
+
+        private static string Unit(DTGLabelTextUnit control) { return control.Controls.OfType<Label>().Last().Text; }
+
+        private void Press(string text)
+        {
+            Get<DTGButtonControl>("dtgButtonControl1").Controls[0].Controls.OfType<Button>().Single(b => b.Text == text).PerformClick();
+        }
+
+        private object Device(string name) { return runtime.Manager.Device[name]; }
+        private object Store(string name) { return runtime.Manager.GetValue(name); }
+
+
+        [Fact]
+        public void Dbg()
+        {
+            Open();
+            Tick("chkSimulationMode", true);
+            Tick("chkSimlnAI1", true);
+            foreach (string n in new[] { "dtgLCUAI1Status", "dtgAI1_value", "dtgLTUAI1Value", "gbDataSimulation" })
+            {
+                Control c = Get<Control>(n);
+                Console.Error.WriteLine("DBG " + n + " " + c.Bounds + " vis=" + c.Visible + " en=" + c.Enabled + " parent=" + c.Parent.Name + " idx=" + c.Parent.Controls.GetChildIndex(c));
+                foreach (Control k in c.Controls) Console.Error.WriteLine("DBG   " + k.GetType().Name + " " + k.Bounds + " vis=" + k.Visible + " text=" + k.Text);
+            }
+        }
+
+        [Fact]
+        public void OpeningRegistersItemsReadsSimulationAndSuspendsLiveValues()
+        {
+            Open();
+            Assert.Contains("READ_SIMULATE", runtime.Manager.SequenceLog);
+            Assert.Equal(128.0, Store("AI1__SIMULATE__Simulate_Status"));
+            Assert.Equal(ParameterIcon.Suspend, Get<DTGLabelTextUnit>("dtgAI1_value").SetIcon);
+            Assert.False(Get<DTGLabelTextUnit>("dtgAI1_value").Enabled);
+            Assert.False(Get<CheckBox>("chkSimulationMode").Checked);
+            Assert.True(Get<CheckBox>("chkSimulationMode").Enabled);
+            Assert.False(Get<DTGCheckBox>("chkSimlnAI1").Enabled);
+            Assert.Empty(Dlg.Shown);
+        }
+
+        [Fact]
+        public void DeviceInSimulationTicksModeAndChannelWithoutPrompt()
+        {
+            Open("AI2__SIMULATE__Simulate_Enabled=1");
+            Assert.True(Get<CheckBox>("chkSimulationMode").Checked);
+            Assert.True(Get<DTGCheckBox>("chkSimlnAI2").Checked);
+            Assert.False(Get<DTGCheckBox>("chkSimlnAI1").Checked);
+            Assert.True(Get<DTGCheckBox>("chkSimlnAI1").Enabled);
+            Assert.Empty(Dlg.Shown);
+        }
+
+        [Fact]
+        public void CondensedFeatureBindsTemporaryStatuses()
+        {
+            Open("PB__FEATURE__Enabled=[1 0 0 0]");
+            Assert.Equal("AI1__SIMULATE__Simulate_Status_Temp", Get<DTGLblCmbUnit>("dtgLCUAI1Status").ObjectNameCombo);
+            Assert.False(Get<bool>("blnExpStatus"));
+        }
+
+        [Fact]
+        public void ExpandedFeatureBindsStatuses()
+        {
+            Open("PB__FEATURE__Enabled=[2 0 0 0]");
+            Assert.Equal("AI4__SIMULATE__Simulate_Status", Get<DTGLblCmbUnit>("dtgLCUAI4Status").ObjectNameCombo);
+            Assert.True(Get<bool>("blnExpStatus"));
+        }
+
+        [Fact]
+        public void ModeOnAsksAndEnablesChannels()
+        {
+            Open();
+            Tick("chkSimulationMode", true);
+            Assert.Equal(new[] { "Simulation: During simulation the device sends simulated values. Do you want to start the simulation?" }, Dlg.Shown);
+            Assert.True(Get<DTGCheckBox>("chkSimlnAI1").Enabled);
+        }
+
+        [Fact]
+        public void ModeOnAnsweredNoKeepsModeOff()
+        {
+            Open();
+            Dlg.Answer = DialogResult.No;
+            Tick("chkSimulationMode", true);
+            Assert.False(Get<CheckBox>("chkSimulationMode").Checked);
+            Assert.False(Get<DTGCheckBox>("chkSimlnAI1").Enabled);
+            Assert.Single(Dlg.Shown);
+        }
+
+        [Fact]
+        public void ModeOffAsksResetsAndWritesToDevice()
+        {
+            Open("AI1__SIMULATE__Simulate_Enabled=1", "AI1__SIMULATE__Simulate_Value=55", "AI1__SIMULATE__Simulate_Status=64");
+            Tick("chkSimulationMode", false);
+            Assert.Equal(new[] { "Simulation: Do you want to switch off the simulation?" }, Dlg.Shown);
+            Assert.Contains("WRITE_SIMULATE_COND_STATUS", runtime.Manager.SequenceLog);
+            Assert.Equal(0.0, Device("AI1__SIMULATE__Simulate_Enabled"));
+            Assert.Equal(0.0, Device("AI1__SIMULATE__Simulate_Value"));
+            Assert.Equal(128.0, Device("AI1__SIMULATE__Simulate_Status"));
+            Assert.False(Get<DTGCheckBox>("chkSimlnAI1").Checked);
+            Assert.False(Get<DTGCheckBox>("chkSimlnAI1").Enabled);
+        }
+
+        [Fact]
+        public void ModeOffAnsweredNoKeepsDeviceSimulating()
+        {
+            Open("AI1__SIMULATE__Simulate_Enabled=1", "AI1__SIMULATE__Simulate_Value=55");
+            Dlg.Answer = DialogResult.No;
+            Tick("chkSimulationMode", false);
+            Assert.True(Get<CheckBox>("chkSimulationMode").Checked);
+            Assert.True(Get<DTGCheckBox>("chkSimlnAI1").Checked);
+            Assert.Equal(1.0, Device("AI1__SIMULATE__Simulate_Enabled"));
+            Assert.Equal(55.0, Device("AI1__SIMULATE__Simulate_Value"));
+            Assert.DoesNotContain("WRITE_SIMULATE_COND_STATUS", runtime.Manager.SequenceLog);
+        }
+
+        [Fact]
+        public void TickingAnAIStartsItsLiveValueAndApplyWritesIt()
+        {
+            Open();
+            Tick("chkSimulationMode", true);
+            Tick("chkSimlnAI3", true);
+            Assert.True(Get<DTGLabelTextUnit>("dtgLTUAI3Sensor2").Enabled);
+            Assert.Equal(ParameterIcon.Cyclic, Get<DTGLabelTextUnit>("dtgAI3_value").SetIcon);
+            Press("Apply");
+            Assert.Equal(1.0, Device("AI3__SIMULATE__Simulate_Enabled"));
+            Tick("chkSimlnAI3", false);
+            Assert.Equal(ParameterIcon.Suspend, Get<DTGLabelTextUnit>("dtgAI3_value").SetIcon);
+            Press("Apply");
+            Assert.Equal(0.0, Device("AI3__SIMULATE__Simulate_Enabled"));
+        }
+
+        [Fact]
+        public void UserDefinedUnitShowsTextAndStandardUnitComesBack()
+        {
+            Open("AI1__OUT_SCALE__Units_Index=1995", "AI1__OUT_UNIT_TEXT=octets \"degC\"");
+            Tick("chkSimulationMode", true);
+            Tick("chkSimlnAI1", true);
+            Assert.Equal("degC", Unit(Get<DTGLabelTextUnit>("dtgLTUAI1Value")));
+            Assert.Equal("degC", Unit(Get<DTGLabelTextUnit>("dtgAI1_value")));
+            Assert.Equal(string.Empty, Get<DTGLabelTextUnit>("dtgAI1_value").ObjectNameUnit);
+
+            runtime.Manager.Device["AI1__OUT_SCALE__Units_Index"] = 1001.0;
+            runtime.Manager.Put("AI1__OUT_SCALE__Units_Index", 1001.0, 0x01);
+            Tick("chkSimlnAI1", false);
+            Tick("chkSimlnAI1", true);
+            Assert.Equal("AI1__OUT_SCALE__Units_Index", Get<DTGLabelTextUnit>("dtgLTUAI1Value").ObjectNameUnit);
+            Assert.Equal("AI1__OUT_SCALE__Units_Index", Get<DTGLabelTextUnit>("dtgAI1_value").ObjectNameUnit);
+            Assert.Equal("°C", Unit(Get<DTGLabelTextUnit>("dtgLTUAI1Value")));
+            Assert.Equal("°C", Unit(Get<DTGLabelTextUnit>("dtgAI1_value")));
+        }
+
+        [Fact]
+        public void TickingAOSetsManualModeAndUntickingAuto()
+        {
+            Open();
+            Tick("chkSimulationMode", true);
+            Tick("chkSimlnAO", true);
+            Assert.Equal(16.0, Device("AO__TARGET_MODE"));
+            Assert.Equal(1.0, Device("AO__SIMULATE__Simulate_Enabled"));
+            Assert.Equal(ParameterIcon.ReadIcon, Get<DTGLabelTextUnit>("dtgAO_value").SetIcon);
+            Tick("chkSimlnAO", false);
+            Assert.Equal(8.0, Device("AO__TARGET_MODE"));
+            Assert.Equal(ParameterIcon.NoIcon, Get<DTGLabelTextUnit>("dtgAO_value").SetIcon);
+        }
+
+        [Fact]
+        public void TickingDIsStartsTheirValues()
+        {
+            Open();
+            Tick("chkSimulationMode", true);
+            Tick("chkSimlnDI", true);
+            Tick("chkSimlnDI2", true);
+            Assert.Equal(ParameterIcon.ReadIcon, Get<DTGLabelTextUnit>("dtgDI1_value").SetIcon);
+            Assert.True(Get<DTGLabelTextUnit>("dtgLTUDigitalInput2").Enabled);
+            Assert.Equal(1.0, Store("DI2__SIMULATE__Simulate_Enabled"));
+            Tick("chkSimlnDI", false);
+            Assert.Equal(ParameterIcon.NoIcon, Get<DTGLabelTextUnit>("dtgDI1_value").SetIcon);
+            Assert.Equal(0.0, Store("DI1__SIMULATE__Simulate_Enabled"));
+        }
+
+        [Fact]
+        public void AllOnTicksEveryChannelAndAllOffClearsThem()
+        {
+            Open();
+            Tick("chkSimulationMode", true);
+            Tick("ChkAllSimlnValues", true);
+            Assert.Equal(1.0, Store("AI1__SIMULATE__Simulate_Enabled"));
+            foreach (string box in new[] { "chkSimlnAI1", "chkSimlnAI2", "chkSimlnAI3", "chkSimlnAI4", "chkSimlnAO", "chkSimlnDI", "chkSimlnDI2" })
+                Assert.True(Get<DTGCheckBox>(box).Checked, box);
+            Assert.Equal(1.0, Store("SIMLN_ON_OFF"));
+            Assert.Equal(ParameterIcon.Cyclic, Get<DTGLabelTextUnit>("dtgDI2_value").SetIcon);
+            Tick("ChkAllSimlnValues", false);
+            Assert.Equal(0.0, Store("AI4__SIMULATE__Simulate_Enabled"));
+            Assert.False(Get<DTGCheckBox>("chkSimlnAI4").Checked);
+        }
+
+        [Fact]
+        public void ApplyWritesEditedValueWithCondensedStatus()
+        {
+            Open();
+            Tick("chkSimulationMode", true);
+            Tick("chkSimlnAI1", true);
+            Type("dtgLTUAI1Value", "42.5");
+            Press("Apply");
+            Assert.Contains("WRITE_SIMULATE_COND_STATUS", runtime.Manager.SequenceLog);
+            Assert.Equal(42.5, Device("AI1__SIMULATE__Simulate_Value"));
+            Assert.Equal(1.0, Device("AI1__SIMULATE__Simulate_Enabled"));
+            Assert.Contains("AI1__SIMULATE__Simulate_Value: 0 -> 42.5", runtime.AuditTrail);
+            Assert.Equal(DataState.DATA_UNCHANGED, Get<DTGCtrlItemHandler>("dtgCtrlItemHandler1").ControlDataModifiedStatus());
+        }
+
+        [Fact]
+        public void ApplyWritesEditedValueWithExpandedStatus()
+        {
+            Open("PB__FEATURE__Enabled=[2 0 0 0]");
+            Tick("chkSimulationMode", true);
+            Tick("chkSimlnAI1", true);
+            Type("dtgLTUAI1Value", "7");
+            Press("Apply");
+            Assert.Contains("WRITE_SIMULATE", runtime.Manager.SequenceLog);
+            Assert.DoesNotContain("WRITE_SIMULATE_COND_STATUS", runtime.Manager.SequenceLog);
+            Assert.Equal(7.0, Device("AI1__SIMULATE__Simulate_Value"));
+        }
+
+        [Fact]
+        public void ApplyOfAnEditedAOPutsTheOutput()
+        {
+            Open();
+            Tick("chkSimulationMode", true);
+            Tick("chkSimlnAO", true);
+            Type("dtgLTUAOSensor1", "12.5");
+            Press("Apply");
+            Assert.Equal(12.5, Device("AO__SIMULATE__Simulate_Value"));
+            Assert.Equal(12.5, Device("AO__OUT__value"));
+        }
+
+        [Fact]
+        public void ApplyOfInvalidDataAsksAndDiscards()
+        {
+            Open();
+            Tick("chkSimulationMode", true);
+            Tick("chkSimlnAI1", true);
+            Press("Apply");
+            Type("dtgLTUAI1Value", "abc");
+            Dlg.Shown.Clear();
+            Press("Apply");
+            Assert.Equal(new[] { "Invalid data: Some entries are invalid. Do you want to discard the changes?" }, Dlg.Shown);
+            Assert.Equal(DataState.DATA_UNCHANGED, Get<DTGCtrlItemHandler>("dtgCtrlItemHandler1").ControlDataModifiedStatus());
+            Assert.Equal(0.0, Device("AI1__SIMULATE__Simulate_Value"));
+        }
+
+        [Fact]
+        public void ApplyOfInvalidDataAnsweredNoKeepsTheEntry()
+        {
+            Open();
+            Tick("chkSimulationMode", true);
+            Tick("chkSimlnAI1", true);
+            Type("dtgLTUAI1Value", "abc");
+            Dlg.Answer = DialogResult.No;
+            Press("Apply");
+            Assert.Equal(DataState.DATA_INVALID, Get<DTGCtrlItemHandler>("dtgCtrlItemHandler1").ControlDataModifiedStatus());
+            Assert.DoesNotContain("WRITE_SIMULATE_COND_STATUS", runtime.Manager.SequenceLog);
+        }
+
+        [Fact]
+        public void CancelWithModeOffClosesTheView()
+        {
+            Open();
+            Press("Cancel");
+            Assert.True(window.IsDisposed);
+            Assert.Null(Get<DTGSVItems>("objSvItems"));
+        }
+
+        [Fact]
+        public void OkWithDeviceSimulatingAsksSwitchesOffAndCloses()
+        {
+            Open("DI1__SIMULATE__Simulate_Enabled=1", "DI1__SIMULATE__Simulate_Value=1");
+            Press("OK");
+            Assert.Equal(new[] { "Simulation: Do you want to switch off the simulation?" }, Dlg.Shown);
+            Assert.Equal(0.0, Device("DI1__SIMULATE__Simulate_Enabled"));
+            Assert.Equal(0.0, Device("DI1__SIMULATE__Simulate_Value"));
+            Assert.True(window.IsDisposed);
+        }
+
+        [Fact]
+        public void CloseMenuWithSimulationOffClosesWithoutPrompt()
+        {
+            Open();
+            Tick("chkSimulationMode", true);
+            Dlg.Shown.Clear();
+            Get<DTGHeaderBar>("dtgHeaderBar1").CloseToolStripMenuItem.PerformClick();
+            Assert.True(window.IsDisposed);
+            Assert.Empty(Dlg.Shown);
+        }
+
+        [Fact]
+        public void NavigationMenuShowsAndHidesTheTree()
+        {
+            Open();
+            SplitContainer split = Get<SplitContainer>("splitContainer1");
+            ToolStripMenuItem navigation = Get<DTGHeaderBar>("dtgHeaderBar1").NavigationToolStripMenuItem;
+            navigation.Checked = false;
+            navigation.PerformClick();
+            Assert.False(split.Panel1Collapsed);
+            Assert.Equal("Simulation", Get<Telerik.WinControls.UI.RadTreeView>("radTreeView1").Nodes[0].Text);
+            navigation.PerformClick();
+            Assert.True(split.Panel1Collapsed);
+        }
+
+        [Fact]
+        public void IdentificationAndToolbarMenusPickTheHeaderLayout()
+        {
+            Open();
+            DTGHeaderBar header = Get<DTGHeaderBar>("dtgHeaderBar1");
+            header.IdentficationToolStripMenuItem.PerformClick();
+            Assert.False(header.CheckIdentificationButton);
+            Assert.True(header.ShowMenuAndTool);
+            Assert.False(header.ShowMenuAndIdent);
+            header.IdentficationToolStripMenuItem.PerformClick();
+            Assert.True(header.ShowMenuAndTool && header.ShowMenuAndIdent);
+            header.ToolBarToolStripMenuItem.PerformClick();
+            Assert.True(header.ShowMenuAndIdent);
+            Assert.False(header.ShowMenuAndTool);
+        }
+
+        [Fact]
+        public void HelpShowsTheHelpFileAtTheViewsTopic()
+        {
+            Open();
+            DlgHelp.Requests.Clear();
+            Get<DTGHeaderBar>("dtgHeaderBar1").HeaderBarToolStripHelpButton.PerformClick();
+            Get<DTGHeaderBar>("dtgHeaderBar1").HelpDTMToolStripMenuItem.PerformClick();
+            Assert.Equal(new[] { "BRALAVIK.chm#1079@1033", "BRALAVIK.chm#1079@1033" }, DlgHelp.Requests);
+        }
+
+        [Fact]
+        public void AboutAsksTheFrameForTheAboutBox()
+        {
+            Open();
+            DTGAbout.Requests.Clear();
+            Get<DTGHeaderBar>("dtgHeaderBar1").AboutToolStripMenuItem.PerformClick();
+            Assert.Equal(new[] { Get<string>("strInvokeID") }, DTGAbout.Requests);
+            Assert.Equal("DRAVEVIO.DTM500.Library.DTGAbout", Store("&&private_FDT&&ActiveX_Viewname"));
+        }
+
+        [Fact]
+        public void PrintShowsTheValues()
+        {
+            Open("AI2__SIMULATE__Simulate_Value=55");
+            Get<DTGHeaderBar>("dtgHeaderBar1").HeaderBarToolStripPrintButton.PerformClick();
+            Form print = Application.OpenForms.Cast<Form>().Last(f => f.Text == "Print");
+            Assert.Contains("AI2__SIMULATE__Simulate_Value = 55", print.Controls.OfType<TextBox>().Single().Lines);
+            print.Close();
+        }
+
+        [Fact]
+        public void NotificationsFollowConnectionAndAOAndReleaseRequest()
+        {
+            Open();
+            runtime.GoOffline();
+            Assert.False(view.Enabled);
+            runtime.GoOnline();
+            Assert.True(view.Enabled);
+            runtime.Manager.Put("&&private&&Connect", 0.0, 0x10);
+            Assert.True(view.Enabled);
+            runtime.Manager.Put("AO__SIMULATE__Simulate_Value", 3.5, 0x01);
+            Assert.Equal(3.5, Get<double>("dblAOValue"));
+            runtime.Manager.Put("&&private&&PreparetoRelease", true, 0x01);
+            Assert.True(window.IsDisposed);
+        }
+
+        [Fact]
+        public void ReleaseWithDeviceSimulatingTellsAndSwitchesOff()
+        {
+            Open("AI4__SIMULATE__Simulate_Enabled=1", "AI4__SIMULATE__Simulate_Status_Temp=64");
+            Dlg.Answer = DialogResult.OK;
+            window.Close();
+            Assert.Equal(new[] { "Simulation: Simulation is active. It will now be switched off." }, Dlg.Shown);
+            Assert.Equal(0.0, Device("AI4__SIMULATE__Simulate_Enabled"));
+            Assert.Equal(128.0, Device("AI4__SIMULATE__Simulate_Status_Temp"));
+        }
+
+        [Fact]
+        public void ReleaseWithModeOnButDeviceNotSimulatingResetsSilently()
+        {
+            Open();
+            Tick("chkSimulationMode", true);
+            Tick("chkSimlnAI1", true);
+            Dlg.Shown.Clear();
+            window.Close();
+            Assert.Empty(Dlg.Shown);
+            Assert.Equal(0.0, Store("AI1__SIMULATE__Simulate_Enabled"));
+            Assert.Equal(0.0, Device("AI1__SIMULATE__Simulate_Enabled"));
+        }
+
+        [Fact]
+        public void ReloadAfterDownloadTakesTheNewUnit()
+        {
+            Open();
+            Tick("chkSimulationMode", true);
+            Tick("chkSimlnAI2", true);
+            runtime.Manager.Put("AI2__OUT_SCALE__Units_Index", 1995.0);
+            runtime.Manager.Put("AI2__OUT_UNIT_TEXT", "Grad".Select(c => (int)c).ToArray());
+            ((IAlwaysView)runtime.StartAlways).StartSequence("DOWNLOAD", false);
+            Assert.Equal(1995.0, Device("AI2__OUT_SCALE__Units_Index"));
+            Assert.Equal("Grad", Unit(Get<DTGLabelTextUnit>("dtgLTUAI2Sensor1")));
+            Assert.True(Get<CheckBox>("chkSimlnAI2").Checked);
+        }
+
+        [Fact]
+        public void LockingTheDeviceTakesEditingAway()
+        {
+            Open();
+            runtime.Manager.Put("&&private_Fdt&&Locked", true, 0x01);
+            Assert.False(Get<CheckBox>("chkSimulationMode").Enabled);
+            Assert.True(Get<DTGButtonControl>("dtgButtonControl1").ShowButton4);
+            Assert.False(Get<DTGButtonControl>("dtgButtonControl1").ShowButton3);
+        }
+
+        [Fact]
+        public void LanguageChangeTakesTheNewCulture()
+        {
+            Open();
+            runtime.Manager.Put("&&private&&CountryCode", 1031.0, 0x01);
+            Assert.Equal(1031, Get<System.Globalization.CultureInfo>("objCurrentCulture").LCID);
+            Assert.Equal("Simulation", Get<Label>("lblWindowTextName").Text);
+        }
+
+        [Fact]
+        public void ResourcesHelpIdAndMdiLaunch()
+        {
+            Open();
+            IResource resource = view;
+            Assert.Equal("Simulation", resource.GetTextFromResource("SIMULATION"));
+            Assert.Equal(1079, ((IContextHelp)view).ContextHelpID);
+            resource.PerformAuditTrailVariableEvent("AO__TARGET_MODE", "8", "16");
+            Assert.Contains("AO__TARGET_MODE: 8 -> 16", runtime.AuditTrail);
+            resource.IsLaunchedfromMDI = true;
+            Assert.False(Get<DTGStatusBar>("dtgStatusBar1").Visible);
+            Assert.Empty(Get<DTGHeaderBar>("dtgHeaderBar1").HeaderBarMenuStrip.Items);
+        }
+    }
+}
