@@ -6,6 +6,9 @@ using DRAVEVIO.DTM500.Library;
 using Frame;
 using Xunit;
 
+// The views and the stand-ins share static state (message box answers, the views' shared helper), so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace BRALAVIK.Tests
 {
     /// <summary>AlwaysView's reactions to items put as the frame or a view puts them, through the frame's runtime.</summary>
@@ -213,6 +216,28 @@ namespace BRALAVIK.Tests
             runtime.GoOnline();
             Assert.True(Always.IsCommunicationSet());
             Assert.NotNull(Always.GetMenu("Calibration"));
+        }
+
+        [Fact]
+        public void SensorUnitAndOutputUnitChangesFollowThrough()
+        {
+            store.Put("TB1__SENSOR_MEAS_TYPE", 0);
+            store.Put("PRIMARY_SENSOR_UNITS", 1003);
+            Assert.Equal(1003.0, store.GetValue("TB1__PRIMARY_VALUE_UNIT"));
+
+            store.Put("AI1__OUT_SCALE__Units_Index", 1001);
+            store.Put("AI1__OUT_SCALE__EU_at_100", 100.0);
+            store.Put("AI1__OUT_SCALE__Units_Index", 1000);
+            Assert.Equal(373.15, (double)store.GetValue("AI1__OUT_SCALE__EU_at_100"), 2);
+        }
+
+        [Fact]
+        public void FeatureBitsOfTheDeviceSetTheStatusKind()
+        {
+            store.Device["PB__FEATURE__Enabled"] = new[] { 2, 0, 0, 0 };
+            store.Put("PB__FEATURE__Enabled", new[] { 2, 0, 0, 0 });
+            Assert.Equal(false, store.GetValue("&&private&&PROFIBUSCondensedStatus"));
+            Assert.Equal(true, store.GetValue("&&private&&PROFIBUSExpandedStatus"));
         }
     }
 }
