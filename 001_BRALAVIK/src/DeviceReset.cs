@@ -203,8 +203,8 @@ namespace BRALAVIK
                 }
                 switch (objItem.ItemType)
                 {
-                    case DTGSVItemType.Parameter:
-                        // Parameters without a sequence registered under their name are ignored.
+                    case DTGSVItemType.Sequence:
+                        // Sequence items without a sequence registered under their name are ignored.
                         objSequenceManager.GetSequenceByIdentifier(objItem.ItemName)
                             ?.RaiseEvent(objItem.ItemName, ItemValue, lStateInfo, bShadowValue);                       
                         break;

@@ -1,8 +1,10 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using Jigfdt.Fdt100;
 using DRAVEVIO.DTM500.Library;
+using Telerik.WinControls.UI;
 
 namespace BRALAVIK
 {
@@ -53,6 +55,8 @@ namespace BRALAVIK
                     this.objPage = objTempTransducer;
                     break;
                 case "UserDefinedCurves":
+                case "UserDefinedCurve2":
+                case "CvdCoefficients":
                     UserDefinedCurves objCurves = new UserDefinedCurves();
                     objCurves.SetAlwaysViewObject(this.objAlwaysView);
                     this.objPage = objCurves;
@@ -110,13 +114,31 @@ namespace BRALAVIK
                 case "TempTransducer":
                     ((TempTransducer)this.objPage).RefreshStrings(this.objAlwaysView);
                     RegisterControls(this.objPage);
+                    // The controls took their captions from their text ids; the page is told the
+                    // measurement type again so that the primary value's caption follows it.
+                    int intHandle;
+                    this.objAppManager.GetItemHandle("TB1__SENSOR_MEAS_TYPE", out intHandle);
+                    ((IView)this.objPage).NotifyChanged(intHandle, false, 0x01, 0);
                     break;
                 case "UserDefinedCurves":
+                case "UserDefinedCurve2":
+                case "CvdCoefficients":
                     UserDefinedCurves objCurves = (UserDefinedCurves)this.objPage;
                     objCurves.RefreshStringsCurve1(this.objAlwaysView);
                     objCurves.RefreshStringsCurve2(this.objAlwaysView);
                     objCurves.RefreshStringsCvdCoeff(this.objAlwaysView);
-                    objCurves.ShowCurve1();
+                    if (this.strFunctionCall == "UserDefinedCurve2")
+                    {
+                        objCurves.ShowCurve2();
+                    }
+                    else if (this.strFunctionCall == "CvdCoefficients")
+                    {
+                        objCurves.ShowCvdCoeff();
+                    }
+                    else
+                    {
+                        objCurves.ShowCurve1();
+                    }
                     objCurves.CheckAcess(blnConnected);
                     objCurves.IsFDTLocked(this.objAlwaysView.GetFDTLockStatus, blnConnected);
                     RegisterControls(this.objPage);
@@ -124,8 +146,9 @@ namespace BRALAVIK
                 case "WinAdvSettings":
                     WinAdvSettings objAdvSettings = (WinAdvSettings)this.objPage;
                     objAdvSettings.RefreshStrings(this.objAlwaysView);
-                    objAdvSettings.blnConnect = blnConnected;
-                    objAdvSettings.SetPNOIDSel_Active();
+                    // This view is started too: its Connect notifications hand the page the connection state.
+                    IView objHostView = this;
+                    this.objAppManager.fncStartFormbyRef(ref objHostView, "BRALAVIK.PageHost");
                     objAdvSettings.EnableDisableChecBoxes(objAdvSettings.CheckLogin());
                     RegisterControls(this.objPage);
                     break;
@@ -137,14 +160,17 @@ namespace BRALAVIK
                 case "DiagnosisSimulation":
                     ((DiagnosisTree)this.objPage).Initialize(this.objAlwaysView, DiagnosisControlType.OverviewSimulation);
                     ((DiagnosisTree)this.objPage).EnableTimer(true);
+                    ShowCheckStates((DiagnosisTree)this.objPage);
                     RegisterControls(this);
                     break;
                 case "DiagnosisOutput1":
                     ((DiagnosisTree)this.objPage).Initialize(this.objAlwaysView, DiagnosisControlType.DiagOutput1);
+                    ShowCheckStates((DiagnosisTree)this.objPage);
                     RegisterControls(this);
                     break;
                 case "DiagnosisOutput2":
                     ((DiagnosisTree)this.objPage).Initialize(this.objAlwaysView, DiagnosisControlType.DiagOutput2);
+                    ShowCheckStates((DiagnosisTree)this.objPage);
                     RegisterControls(this);
                     break;
                 case "DeviceReset":
@@ -154,6 +180,29 @@ namespace BRALAVIK
                     ((PNO_ID)this.objPage).UpdateDisplay();
                     break;
             }
+        }
+
+        /// <summary>
+        /// Shows the device's enable items (simulation or output mask) as the checks of the tree's
+        /// message nodes. The tree counts check changes as edits once it is initialized, so the
+        /// checks are then committed as its saved state and the page is marked up to date.
+        /// </summary>
+        private void ShowCheckStates(DiagnosisTree objTree)
+        {
+            foreach (RadTreeNode objArea in objTree.tvwDiagnosisSettings.Nodes[0].Nodes)
+            {
+                foreach (RadTreeNode objNode in objArea.Nodes)
+                {
+                    DiagNodeProperties objProperties = objNode.Tag as DiagNodeProperties;
+                    if (objProperties != null && objProperties.objSvItemEnable != null
+                        && Convert.ToBoolean(objProperties.objSvItems.GetItemCurrentValue(objProperties.objSvItemEnable), CultureInfo.InvariantCulture))
+                    {
+                        objTree.SetCheckState(objNode.Name);
+                    }
+                }
+            }
+            objTree.CommitChanges();
+            objTree.SetDataSetStatus();
         }
 
         /// <summary>
@@ -221,11 +270,18 @@ namespace BRALAVIK
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
+            WinAdvSettings objAdvSettings = this.objPage as WinAdvSettings;
+            if (objAdvSettings != null)
+            {
+                objAdvSettings.blnConnect = this.objAlwaysView.IsConnected;
+                objAdvSettings.SetPNOIDSel_Active();
+            }
             return ViewResult.OK;
         }
 
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
+            new DTGSVItems(clsAppletItemManager, lViewHandle).Register(DataTypeId.UInt16, "&&private&&Connect");
             return ViewResult.OK;
         }
 

@@ -20,6 +20,8 @@ namespace DRAVEVIO.DTM500.Library
             public int Group;
             public object Value;
             public object OldValue;
+            /// <summary>A client wrote the value and the device does not hold it yet.</summary>
+            public bool Written;
             public readonly List<int> Views = new List<int>();
             public readonly HashSet<int> ShadowViews = new HashSet<int>();
         }
@@ -164,9 +166,24 @@ namespace DRAVEVIO.DTM500.Library
             if (Same(e.Value, value)) return GeneralCodes.OK;
             e.OldValue = e.Value;
             e.Value = value;
+            e.Written = stateInfo == 0x02;
             foreach (int v in e.Views.Distinct().ToList())
                 Post(() => NotifyView(v, e, stateInfo));
             return GeneralCodes.OK;
+        }
+
+        /// <summary>The runtime's cyclic read while online: the device's values of the Device items views hold, except a
+        /// value a client wrote that the device does not hold yet.</summary>
+        public void ReadCyclic()
+        {
+            if (!IsOnline) return;
+            foreach (Entry e in byHandle.Where(x => x.ItemType == DTGSVItemType.Device && x.Views.Count > 0 && !IsPrivate(x.Name)).ToList())
+            {
+                object deviceValue;
+                if (!Device.TryGetValue(e.Name, out deviceValue)) continue;
+                if (Same(e.Value, deviceValue)) e.Written = false;
+                else if (!e.Written) Put(e.Name, Copy(deviceValue), 0x01);
+            }
         }
 
         private void NotifyView(int viewHandle, Entry e, int stateInfo)

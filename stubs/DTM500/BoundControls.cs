@@ -171,9 +171,10 @@ namespace DRAVEVIO.DTM500.Library
             return Enumeration(name, false).Where(p => p.Key == code).Select(p => p.Value).FirstOrDefault();
         }
 
+        /// <summary>A number with the given decimals (none given: as it is, e.g. 1 or 3.9083E-03), octets as text, other values as text.</summary>
         internal static string Format(object value, int precision)
         {
-            if (value is double) return ((double)value).ToString("F" + Math.Max(0, precision), CultureInfo.CurrentCulture);
+            if (value is double) return ((double)value).ToString(precision > 0 ? "F" + precision : "G", CultureInfo.CurrentCulture);
             int[] octets = value as int[];
             if (octets != null) return new string(octets.Where(o => o != 0).Select(o => (char)o).ToArray());
             return Convert.ToString(value, CultureInfo.CurrentCulture) ?? string.Empty;

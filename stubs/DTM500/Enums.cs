@@ -10,7 +10,8 @@
 //   engineer = isPLANNINGENGINEER = USER_ENGR = ROLE_ENGINEER = USR_SV4_EXPERT = SUPERVISOR;
 //   USER_SERVICE = ROLE_SERVICE = OPERATOR_OR_SERVICE (OEM service).
 // ConnectState: Online = DTG_CONNECTED = CONNECT_ONLINE; Offline = CONNECT_DISCONNECTED.
-// DTGSVItemType: the sequence kind Sequence = DTGeDS = DTG_SVI_TYPE_ITEM_EVENTS; the others are plain items.
+// DTGSVItemType: the sequence kind Sequence = DTGeDS = DTG_SVI_TYPE_ITEM_EVENTS; an item the runtime keeps read from the
+//   device (its notification raises the item's ValueChanged) Device = FdtSrv; the others are plain items.
 // DataState: DATA_UNCHANGED = DataUpToDate; DATA_MODIFIED = DataModified = DATA_DIRTY.
 // Field icons: no icon None = NoIcon = NoneIconView = NoneIconEdit; a value the user changed (not yet applied)
 //   DEFAULT_PARAM = PARAMETER_FIELD_DEFAULT = Default = CHK_DEFAULT_PARAM; an editable field Normal = Writable.
@@ -49,11 +50,11 @@ namespace DRAVEVIO.DTM500.Library
     public enum DTGSVItemType
     {
         PARAMETER = 0, Parameter = 0, NORMAL = 0, ItemType_Monitor = 0, DTG_TYPE_ITEM = 0, DTG_SVI_TYPE_CURRENT_VALUE = 0,
-        SVItemTypeVariable = 0, DI = 0, FdtSrv = 0,
+        SVItemTypeVariable = 0, DI = 0,
         dtCyclic = 1,
         Sequence = 2, DTGeDS = 2, DTG_SVI_TYPE_ITEM_EVENTS = 2,
         Record = 3,
-        Device = 4
+        Device = 4, FdtSrv = 4
     }
 
     public enum ConnectState

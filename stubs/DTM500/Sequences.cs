@@ -19,6 +19,10 @@ namespace DRAVEVIO.DTM500.Library
         public List<KeyValuePair<string, MenuType>> Menus { get; } = new List<KeyValuePair<string, MenuType>>();
         /// <summary>Each started sequence in order (for the frame's log).</summary>
         public List<string> SequenceLog { get; } = new List<string>();
+        /// <summary>Raised after a write sequence took the store's values to the device (the frame's device acts on them).</summary>
+        public event Action DeviceWritten;
+        /// <summary>Raised before a write sequence takes the store's values to the device.</summary>
+        public event Action DeviceWriting;
 
         public bool IsOnline
         {
@@ -94,8 +98,10 @@ namespace DRAVEVIO.DTM500.Library
                 foreach (var p in Device.ToList()) Put(p.Key, Copy(p.Value), 0x01);
                 return;
             }
+            DeviceWriting?.Invoke();
             foreach (Entry e in byHandle.Where(x => !IsPrivate(x.Name) && x.ItemType != DTGSVItemType.Sequence && x.ItemType != DTGSVItemType.Record && x.Value != null))
                 Device[e.Name] = Copy(e.Value);
+            DeviceWritten?.Invoke();
         }
     }
 

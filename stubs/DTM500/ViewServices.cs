@@ -11,6 +11,8 @@ namespace DRAVEVIO.DTM500.Library
     {
         /// <summary>Raised with the invoke id when a view asks the frame to close it.</summary>
         public event Action<string> ActiveXCloseRequested;
+        /// <summary>Raised when a view asks the frame to connect again; the frame goes offline, then online.</summary>
+        public event Action ConnectRequested;
 
         public GeneralCodes fncRegisterView(IView view)
         {
@@ -54,6 +56,11 @@ namespace DRAVEVIO.DTM500.Library
             ActiveXCloseRequested?.Invoke(invokeId);
         }
 
+        internal void RequestConnect()
+        {
+            ConnectRequested?.Invoke();
+        }
+
         /// <summary>The device parameters that hold a value, by name (what a print view shows).</summary>
         internal List<KeyValuePair<string, object>> ParameterValues()
         {
@@ -95,10 +102,10 @@ namespace DRAVEVIO.DTM500.Library
             store.CloseActiveX(invokeId);
         }
 
-        /// <summary>Goes online again (after a device restart): the private Connect item becomes Online.</summary>
+        /// <summary>Asks the frame to connect again (after a device restart).</summary>
         public void Connect(string parameter)
         {
-            store.Put("&&private&&Connect", (double)ConnectState.Online, 0x01);
+            store.RequestConnect();
         }
 
         /// <summary>The DTM's help file as the general section names it (relative to the installation root).</summary>

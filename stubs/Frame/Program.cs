@@ -21,7 +21,8 @@ namespace Frame
         /// <summary>The child pages' functions, each under the DTM menu it belongs to; each opens the DTM's page host with its name.</summary>
         public static readonly Dictionary<string, string> PageMenus = new Dictionary<string, string>
         {
-            { "TempTransducer", "Parameterize" }, { "UserDefinedCurves", "Parameterize" }, { "WinAdvSettings", "Parameterize" },
+            { "TempTransducer", "Parameterize" }, { "UserDefinedCurves", "Parameterize" }, { "UserDefinedCurve2", "Parameterize" },
+            { "CvdCoefficients", "Parameterize" }, { "WinAdvSettings", "Parameterize" },
             { "DiagnosisOverview", "Diagnosis" }, { "DiagnosisSimulation", "Diagnosis" }, { "DiagnosisOutput1", "Diagnosis" }, { "DiagnosisOutput2", "Diagnosis" },
             { "DeviceReset", "Reset" }, { "PNO_ID", "Reset" },
         };

@@ -19,13 +19,23 @@ namespace Frame
         public AppletItemManager Manager { get; } = new AppletItemManager();
         public IDTMStartAlwaysCallback StartAlways { get; private set; }
         public List<string> AuditTrail { get; } = new List<string>();
+        private readonly System.Windows.Forms.Timer cyclicRead = new System.Windows.Forms.Timer { Interval = 1000 };
+
+        /// <summary>The transmitter's restart commands (Device.txt [restart]): parameter and the value that restarts it
+        /// (null: a setting whose new value restarts it), and those settings' values before the write.</summary>
+        private readonly Dictionary<string, object> restarts = new Dictionary<string, object>();
+        private Dictionary<string, object> settingsBefore = new Dictionary<string, object>();
 
         public Runtime(string dataFile = null)
         {
             Load(dataFile ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Device.txt"));
+            Manager.DeviceWriting += () => settingsBefore = restarts.Keys.Where(Manager.Device.ContainsKey).ToDictionary(k => k, k => Manager.Device[k]);
+            Manager.DeviceWritten += Restart;
+            Manager.ConnectRequested += Reconnect;
         }
 
-        /// <summary>Creates the DTM's StartAlways object from the DTM assembly, hands it this runtime and the store.</summary>
+        /// <summary>Creates the DTM's StartAlways object from the DTM assembly, hands it this runtime and the store, and
+        /// starts the cyclic read (every second).</summary>
         public void Start()
         {
             Type type = Assembly.Load("002_BRALAVIK").GetType(StartAlwaysType, true);
@@ -33,6 +43,8 @@ namespace Frame
             StartAlways = (IDTMStartAlwaysCallback)view;
             StartAlways.Initialize(this);
             Manager.fncStartFormbyRef(ref view, StartAlwaysType);
+            cyclicRead.Tick += (s, e) => Manager.ReadCyclic();
+            cyclicRead.Start();
         }
 
         /// <summary>Goes online as a frame does: language, user, lock, communication set (Connect menu bit 2), then Connect online.</summary>
@@ -41,8 +53,32 @@ namespace Frame
             Manager.Put("&&private&&CountryCode", 1033.0, 0x01);
             Manager.Put("&&private&&UserLevel", (double)userLevel, 0x01);
             Manager.Put("&&private_Fdt&&Locked", false, 0x01);
+            Connect();
+        }
+
+        private void Connect()
+        {
             Manager.Put("&&Menu_State&&Connect", (double)(MenuBits("Connect") | (int)MenuStates.Enabled), 0x01);
             Manager.Put("&&private&&Connect", (double)ConnectState.Online, 0x01);
+        }
+
+        /// <summary>What a frame does when the DTM asks to connect again: offline, then online once the views were told.</summary>
+        public void Reconnect()
+        {
+            GoOffline();
+            Manager.Post(Connect);
+        }
+
+        /// <summary>A restart command written to the transmitter restarts it: the command reads 0 again and communication drops.
+        /// A restart setting written with a new value restarts it too, keeping the value.</summary>
+        private void Restart()
+        {
+            foreach (var command in restarts.Where(c => Manager.Device.ContainsKey(c.Key) && (c.Value == null
+                ? !settingsBefore.ContainsKey(c.Key) || !Equals(settingsBefore[c.Key], Manager.Device[c.Key]) : Equals(Manager.Device[c.Key], c.Value))).ToList())
+            {
+                if (command.Value != null) Manager.Device[command.Key] = 0.0;
+                GoOffline();
+            }
         }
 
         public void GoOffline()
@@ -181,6 +217,7 @@ namespace Frame
                 if (section == "general") Manager.GeneralSection[key] = value;
                 else if (section == "items") Manager.ItemEnumerations[key] = value;
                 else if (section == "device") Manager.Device[key] = Parse(value);
+                else if (section == "restart") restarts[key] = value == "new" ? null : Parse(value);
                 else if (enumeration != null) enumeration.Add(new KeyValuePair<int, string>((int)Number(key), value));
             }
         }

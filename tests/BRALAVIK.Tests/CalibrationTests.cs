@@ -263,7 +263,10 @@ namespace BRALAVIK.Tests
             Open();
             DlgHelp.Requests.Clear();
             Header.HelpDTMToolStripMenuItem.PerformClick();
-            Assert.Equal(new[] { "BRALAVIK.chm#1075@1033" }, DlgHelp.Requests);
+            Header.IdentficationToolStripMenuItem.PerformClick(); // shows the toolbar
+            Header.HeaderBarToolStripHelpButton.PerformClick();
+            typeof(Control).GetMethod("OnHelpRequested", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(View, new object[] { new HelpEventArgs(System.Drawing.Point.Empty) }); // F1
+            Assert.Equal(Enumerable.Repeat("BRALAVIK.chm#1075@1033", 3), DlgHelp.Requests);
             Assert.Contains("Help file: BRALAVIK.chm", Lines("Help"));
             Assert.Contains("Topic: 1075", Lines("Help"));
         }
@@ -301,11 +304,9 @@ namespace BRALAVIK.Tests
         public void HeaderLayoutFollowsTheViewMenu()
         {
             Open();
-            Assert.False(Header.ShowMenuAndTool);
-            Assert.False(Header.ShowMenuAndIdent);
-
             Header.IdentficationToolStripMenuItem.PerformClick();
             Assert.True(Header.ShowMenuAndTool);
+            Assert.False(Header.ShowMenuAndIdent);
             Assert.False(Header.CheckIdentificationButton);
 
             Header.ToolBarToolStripMenuItem.PerformClick();
@@ -313,6 +314,7 @@ namespace BRALAVIK.Tests
 
             Header.IdentficationToolStripMenuItem.PerformClick();
             Assert.True(Header.ShowMenuAndIdent);
+            Assert.False(Header.ShowMenuAndTool);
             Assert.True(Header.CheckIdentificationButton);
         }
 

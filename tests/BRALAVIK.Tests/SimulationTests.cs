@@ -41,11 +41,6 @@ namespace BRALAVIK.Tests
             return (T)typeof(Simulation).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
         }
 
-        private void Call(string handler)
-        {
-            typeof(Simulation).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { view, EventArgs.Empty });
-        }
-
         /// <summary>Ticks or clears a box as a click does (CheckState, so both CheckedChanged and CheckStateChanged come).</summary>
         private void Tick(string box, bool on) { Get<CheckBox>(box).CheckState = on ? CheckState.Checked : CheckState.Unchecked; }
 
@@ -66,21 +61,6 @@ namespace BRALAVIK.Tests
 
         private object Device(string name) { return runtime.Manager.Device[name]; }
         private object Store(string name) { return runtime.Manager.GetValue(name); }
-
-
-        [Fact]
-        public void Dbg()
-        {
-            Open();
-            Tick("chkSimulationMode", true);
-            Tick("chkSimlnAI1", true);
-            foreach (string n in new[] { "dtgLCUAI1Status", "dtgAI1_value", "dtgLTUAI1Value", "gbDataSimulation" })
-            {
-                Control c = Get<Control>(n);
-                Console.Error.WriteLine("DBG " + n + " " + c.Bounds + " vis=" + c.Visible + " en=" + c.Enabled + " parent=" + c.Parent.Name + " idx=" + c.Parent.Controls.GetChildIndex(c));
-                foreach (Control k in c.Controls) Console.Error.WriteLine("DBG   " + k.GetType().Name + " " + k.Bounds + " vis=" + k.Visible + " text=" + k.Text);
-            }
-        }
 
         [Fact]
         public void OpeningRegistersItemsReadsSimulationAndSuspendsLiveValues()
@@ -372,12 +352,10 @@ namespace BRALAVIK.Tests
             header.IdentficationToolStripMenuItem.PerformClick();
             Assert.False(header.CheckIdentificationButton);
             Assert.True(header.ShowMenuAndTool);
-            Assert.False(header.ShowMenuAndIdent);
-            header.IdentficationToolStripMenuItem.PerformClick();
-            Assert.True(header.ShowMenuAndTool && header.ShowMenuAndIdent);
             header.ToolBarToolStripMenuItem.PerformClick();
+            Assert.True(header.ShowOnlyMenuBar);
+            header.IdentficationToolStripMenuItem.PerformClick();
             Assert.True(header.ShowMenuAndIdent);
-            Assert.False(header.ShowMenuAndTool);
         }
 
         [Fact]
