@@ -1,0 +1,352 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BRALAVIK;
+using DRAVEVIO.DTM500.Library;
+using Frame;
+using Xunit;
+
+namespace BRALAVIK.Tests
+{
+    /// <summary>The Extras pages DeviceReset and PNO_ID opened as the frame opens them (through the page host), online on the simulated transmitter.</summary>
+    [Collection("Dlg")]
+    public class ExtrasTests : IDisposable
+    {
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        private readonly Runtime runtime = new Runtime();
+        private readonly List<string> connects = new List<string>();
+        private readonly List<string> progress = new List<string>();
+        private Form window;
+
+        /// <summary>The device holds the given values; the DTM goes online at the level (locked or not) and the frame opens the page.</summary>
+        private void Open(string function, SV4USER level, bool locked, params string[] device)
+        {
+            Dlg.Shown.Clear();
+            runtime.SetDeviceValues(device);
+            runtime.Start();
+            runtime.GoOnline(level);
+            if (locked) runtime.Manager.Put("&&private_Fdt&&Locked", true, 0x01);
+            window = Program.Openers[function](runtime);
+            window.Show();
+            new Watch(runtime.Manager, "&&private&&Connect", connects);
+        }
+
+        private void Open(string function, params string[] device) { Open(function, SV4USER.engineer, false, device); }
+
+        public void Dispose()
+        {
+            if (window != null && !window.IsDisposed) window.Close();
+            Dlg.Answer = null;
+        }
+
+        private T Page<T>() where T : Control { return window.Controls[0].Controls.OfType<T>().Single(); }
+
+        private T Get<T>(string name) where T : Control { return (T)window.Controls.Find(name, true).Single(); }
+
+        private static ComboBox Combo(DTGLblCmbUnit field) { return field.Controls.OfType<ComboBox>().Single(); }
+
+        /// <summary>Picks an entry in a combo as a user does (the choice is committed by the user's action).</summary>
+        private void Choose(string field, string text)
+        {
+            ComboBox combo = Combo(Get<DTGLblCmbUnit>(field));
+            combo.SelectedIndex = combo.Items.IndexOf(text);
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", Private).Invoke(combo, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>When the page's restart progress window shows, its own timer's ticks are raised at once (21 ticks
+        /// close it) instead of waiting 21 or 31.5 s; each showing is noted with its title and message.</summary>
+        private void DriveProgress(Control page)
+        {
+            var form = (Form)page.GetType().GetField("frmShowProgress", Private).GetValue(page);
+            var timer = (Timer)page.GetType().GetField("tmrTimer", Private).GetValue(page);
+            form.Shown += (s, e) =>
+            {
+                progress.Add(form.Text + ": " + form.Controls.OfType<Label>().Last().Text);
+                for (int tick = 0; tick < 21; tick++)
+                    typeof(Timer).GetMethod("OnTick", Private).Invoke(timer, new object[] { EventArgs.Empty });
+            };
+        }
+
+        private string Connect { get { return Convert.ToString(runtime.Manager.GetValue("&&private&&Connect")); } }
+
+        private const string Restart = "Reset: The device is restarting. Please wait...";
+        private const string PnoRestart = "Ident number setting: The device is restarting. Please wait...";
+        /// <summary>The Connect notifications of a reconnect: offline, then online (ConnectState values).</summary>
+        private static readonly string[] Reconnected = { "0", "1" };
+
+        /// <summary>Records the values notified for one item, as a view registered for it sees them.</summary>
+        private sealed class Watch : IView
+        {
+            private readonly DTGSVItems items;
+            private readonly List<string> values;
+
+            public Watch(AppletItemManager store, string name, List<string> values)
+            {
+                this.values = values;
+                items = new DTGSVItems(store, store.RegisterView(this));
+                items.Register(DataTypeId.DataUnknown, name);
+                store.DeliverFirstReads();
+                values.Clear();
+            }
+
+            public ViewResult NotifyChanged(int handle, bool shadow, int stateInfo, int userlong)
+            {
+                values.Add(Convert.ToString(items.GetItemCurrentValue((ulong)handle)));
+                return ViewResult.OK;
+            }
+
+            public ViewResult Destroy() { return ViewResult.OK; }
+            public ViewResult Hide() { return ViewResult.OK; }
+            public ViewResult Show() { return ViewResult.OK; }
+            public ViewResult SetAppletItemManagRef(int handle, IAppletItemManager manager) { return ViewResult.OK; }
+        }
+
+        // ---- DeviceReset ----
+
+        [Fact]
+        public void DeviceResetCaptionsAreTranslated()
+        {
+            Open("DeviceReset");
+            Assert.Equal("Reset", Get<Button>("btnReset").Text);
+            Assert.Equal("Device reset", Get<GroupBox>("gbDeviceReset").Text);
+            Assert.Equal("No reset", Combo(Get<DTGLblCmbUnit>("dtgLblCmbUnit1")).Text);
+        }
+
+        [Fact]
+        public void DeviceResetWithRestartRunsMasterResetWaitsForTheRestartAndReconnects()
+        {
+            Open("DeviceReset");
+            var page = Page<DeviceReset>();
+            DriveProgress(page);
+            var active = new List<string>();
+            new Watch(runtime.Manager, "&&private&&CommunicationActive", active);
+            Dlg.Answer = DialogResult.Yes;
+
+            Choose("dtgLblCmbUnit1", "Restart with defaults");
+            Get<Button>("btnReset").PerformClick();
+
+            Assert.Equal(new[] { "Reset: Do you really want to reset the device?" }, Dlg.Shown);
+            Assert.Equal(new[] { "READ_FEATURE", "MASTERRESET", "READ_FEATURE" }, runtime.Manager.SequenceLog);
+            Assert.Equal(new[] { Restart }, progress);
+            // The restart dropped communication; after the wait the page asked to connect and the frame went online again.
+            Assert.Equal(Reconnected, connects);
+            Assert.True(((IAlwaysView)runtime.StartAlways).IsConnected);
+            // The 10 s fallback was armed with CommunicationActive and cancelled by the connection.
+            Assert.Equal(new[] { "True", "False" }, active);
+            Assert.False(((System.Timers.Timer)typeof(DeviceReset).GetField("tmrElapTimer", Private).GetValue(page)).Enabled);
+            // The transmitter executed the command (it reads 0 again) and the page shows the value read after the reconnect.
+            Assert.Equal(0.0, runtime.Manager.Device["PB__FACTORY_RESET"]);
+            Assert.Equal("No reset", Combo(Get<DTGLblCmbUnit>("dtgLblCmbUnit1")).Text);
+        }
+
+        [Fact]
+        public void DeviceResetFallbackConnectsAfterTenSecondsWhenTheFirstRequestBroughtNoConnection()
+        {
+            Open("DeviceReset");
+            var page = Page<DeviceReset>();
+            DriveProgress(page);
+            var active = new List<string>();
+            new Watch(runtime.Manager, "&&private&&CommunicationActive", active);
+            Dlg.Answer = DialogResult.Yes;
+            runtime.Manager.ConnectRequested -= runtime.Reconnect; // the frame does not answer the first request
+            Choose("dtgLblCmbUnit1", "Restart with defaults");
+            Get<Button>("btnReset").PerformClick();
+            var fallback = (System.Timers.Timer)typeof(DeviceReset).GetField("tmrElapTimer", Private).GetValue(page);
+            Assert.Equal("0", Connect);
+            Assert.True(fallback.Enabled);
+            Assert.Equal(new[] { "True" }, active);
+
+            runtime.Manager.ConnectRequested += runtime.Reconnect;
+            // The fallback timer's own Elapsed handler, raised now instead of after 10 s.
+            typeof(DeviceReset).GetMethod("tmrElapTimer_Elapsed", Private).Invoke(page, new object[] { fallback, null });
+
+            Assert.False(fallback.Enabled);
+            Assert.Equal(new[] { "True", "False" }, active);
+            Assert.Equal("1", Connect);
+            Assert.Equal(new[] { "READ_FEATURE", "MASTERRESET", "READ_FEATURE" }, runtime.Manager.SequenceLog);
+        }
+
+        [Fact]
+        public void DeviceResetNoDoesNothing()
+        {
+            Open("DeviceReset");
+            DriveProgress(Page<DeviceReset>());
+            Dlg.Answer = DialogResult.No;
+            Choose("dtgLblCmbUnit1", "Restart with defaults");
+            Get<Button>("btnReset").PerformClick();
+
+            Assert.Single(Dlg.Shown);
+            Assert.Equal(new[] { "READ_FEATURE" }, runtime.Manager.SequenceLog);
+            Assert.Equal(0.0, runtime.Manager.Device["PB__FACTORY_RESET"]);
+            Assert.Empty(progress);
+            Assert.Empty(connects);
+        }
+
+        [Fact]
+        public void DeviceResetOtherKindIsWrittenWithoutTheRestartWait()
+        {
+            Open("DeviceReset");
+            DriveProgress(Page<DeviceReset>());
+            Dlg.Answer = DialogResult.Yes;
+            Choose("dtgLblCmbUnit1", "Warm start");
+            Get<Button>("btnReset").PerformClick();
+
+            Assert.Equal(new[] { "READ_FEATURE", "MASTERRESET" }, runtime.Manager.SequenceLog);
+            Assert.Equal(2506.0, runtime.Manager.Device["PB__FACTORY_RESET"]);
+            Assert.Empty(progress);
+            Assert.Empty(connects);
+        }
+
+        [Fact]
+        public void DeviceResetOnAWriteProtectedDeviceShowsNoRestartWait()
+        {
+            Open("DeviceReset");
+            DriveProgress(Page<DeviceReset>());
+            runtime.Manager.RecordErrors["Slot8_Index77_Read_Write"] = 182;
+            Dlg.Answer = DialogResult.Yes;
+            Choose("dtgLblCmbUnit1", "Restart with defaults");
+            Get<Button>("btnReset").PerformClick();
+
+            Assert.Contains("Write protection: The device is write protected.", Dlg.Shown);
+            Assert.True(((IAlwaysView)runtime.StartAlways).IsWriteProtcted);
+            Assert.Equal(0.0, runtime.Manager.Device["PB__FACTORY_RESET"]);
+            Assert.Empty(progress);
+            Assert.Empty(connects);
+        }
+
+        [Theory]
+        [InlineData(SV4USER.USER_SERVICE, false, true)]
+        [InlineData(SV4USER.engineer, false, true)]
+        [InlineData(SV4USER.maintain, false, false)]
+        [InlineData(SV4USER.OPERATOR, false, false)]
+        [InlineData(SV4USER.engineer, true, false)]
+        public void DeviceResetButtonFollowsLockAndUserLevel(SV4USER level, bool locked, bool enabled)
+        {
+            Open("DeviceReset", level, locked);
+            Assert.Equal(enabled, Get<Button>("btnReset").Enabled);
+        }
+
+        // ---- PNO_ID ----
+
+        [Fact]
+        public void PnoIdCaptionsAreTranslated()
+        {
+            Open("PNO_ID");
+            Assert.Equal("Reset to default", Get<Button>("btnResetToDefault").Text);
+            Assert.Equal("Apply", Get<Button>("bTNaPPLY").Text);
+            Assert.Equal("Ident number setting", Get<GroupBox>("gbPNO_ID").Text);
+            Assert.Equal("Manufacturer specific", Combo(Get<DTGLblCmbUnit>("dtgLCUidentNo")).Text);
+        }
+
+        [Fact]
+        public void PnoIdApplyWritesTheSelectorWaitsForTheRestartAndReconnects()
+        {
+            Open("PNO_ID");
+            DriveProgress(Page<PNO_ID>());
+            Dlg.Answer = DialogResult.OK;
+            Choose("dtgLCUidentNo", "Profile specific");
+            Get<Button>("bTNaPPLY").PerformClick();
+
+            Assert.Equal(new[] { "Change ident number: The ident number selection will be written to the device. Do you want to continue?" }, Dlg.Shown);
+            Assert.Equal(0.0, runtime.Manager.Device["PB__IDENT_NUMBER_SELECTOR"]);
+            Assert.Equal(new[] { "READ_FEATURE", "WRITE_PNO_ID", "READ_FEATURE" }, runtime.Manager.SequenceLog);
+            Assert.Equal(new[] { PnoRestart }, progress);
+            Assert.Equal(Reconnected, connects);
+            Assert.True(((IAlwaysView)runtime.StartAlways).IsConnected);
+            Assert.Equal("Profile specific", Combo(Get<DTGLblCmbUnit>("dtgLCUidentNo")).Text);
+        }
+
+        [Fact]
+        public void PnoIdApplyCancelledWritesNothing()
+        {
+            Open("PNO_ID");
+            DriveProgress(Page<PNO_ID>());
+            Dlg.Answer = DialogResult.Cancel;
+            Choose("dtgLCUidentNo", "Profile specific");
+            Get<Button>("bTNaPPLY").PerformClick();
+
+            Assert.Single(Dlg.Shown);
+            Assert.Equal(1.0, runtime.Manager.Device["PB__IDENT_NUMBER_SELECTOR"]);
+            Assert.Equal(new[] { "READ_FEATURE" }, runtime.Manager.SequenceLog);
+            Assert.Empty(progress);
+            Assert.Empty(connects);
+        }
+
+        [Fact]
+        public void PnoIdApplyOfflineOnlyCommits()
+        {
+            Open("PNO_ID");
+            Choose("dtgLCUidentNo", "Profile specific");
+            runtime.GoOffline();
+            connects.Clear();
+            Get<Button>("bTNaPPLY").PerformClick();
+
+            Assert.Empty(Dlg.Shown);
+            Assert.Equal(0.0, runtime.Manager.GetValue("PB__IDENT_NUMBER_SELECTOR"));
+            Assert.Equal(1.0, runtime.Manager.Device["PB__IDENT_NUMBER_SELECTOR"]);
+            Assert.Equal(new[] { "READ_FEATURE" }, runtime.Manager.SequenceLog);
+            Assert.Equal(DataState.DATA_UNCHANGED, Get<DTGCtrlItemHandler>("dtgCtrlItemHandler1").ControlDataModifiedStatus());
+        }
+
+        [Fact]
+        public void PnoIdResetToDefaultPutsOneWritesItAndReconnects()
+        {
+            Open("PNO_ID", "PB__IDENT_NUMBER_SELECTOR=0");
+            DriveProgress(Page<PNO_ID>());
+            Dlg.Answer = DialogResult.OK;
+            Get<Button>("btnResetToDefault").PerformClick();
+
+            Assert.Equal(new[] { "Default ident number: The ident number selection will be reset to its default. Do you want to continue?" }, Dlg.Shown);
+            Assert.Equal(1.0, runtime.Manager.Device["PB__IDENT_NUMBER_SELECTOR"]);
+            Assert.Equal(new[] { "READ_FEATURE", "WRITE_PNO_ID", "READ_FEATURE" }, runtime.Manager.SequenceLog);
+            Assert.Equal(new[] { PnoRestart }, progress);
+            Assert.Equal(Reconnected, connects);
+            Assert.Equal("Manufacturer specific", Combo(Get<DTGLblCmbUnit>("dtgLCUidentNo")).Text);
+        }
+
+        [Fact]
+        public void PnoIdResetToDefaultCancelledWritesNothing()
+        {
+            Open("PNO_ID", "PB__IDENT_NUMBER_SELECTOR=0");
+            Dlg.Answer = DialogResult.Cancel;
+            Get<Button>("btnResetToDefault").PerformClick();
+
+            Assert.Single(Dlg.Shown);
+            Assert.Equal(0.0, runtime.Manager.Device["PB__IDENT_NUMBER_SELECTOR"]);
+            Assert.Equal(0.0, runtime.Manager.GetValue("PB__IDENT_NUMBER_SELECTOR"));
+            Assert.Equal(new[] { "READ_FEATURE" }, runtime.Manager.SequenceLog);
+        }
+
+        [Fact]
+        public void PnoIdOnAWriteProtectedDeviceShowsNoRestartWait()
+        {
+            Open("PNO_ID");
+            DriveProgress(Page<PNO_ID>());
+            runtime.Manager.RecordErrors["Slot8_Index77_Read_Write"] = 182;
+            Dlg.Answer = DialogResult.OK;
+            Choose("dtgLCUidentNo", "Profile specific");
+            Get<Button>("bTNaPPLY").PerformClick();
+
+            Assert.Contains("Write protection: The device is write protected.", Dlg.Shown);
+            Assert.Equal(1.0, runtime.Manager.Device["PB__IDENT_NUMBER_SELECTOR"]);
+            Assert.Empty(progress);
+            Assert.Empty(connects);
+        }
+
+        [Theory]
+        [InlineData(SV4USER.ROLE_SERVICE, false, true)]
+        [InlineData(SV4USER.ROLE_ENGINEER, false, true)]
+        [InlineData(SV4USER.maintain, false, false)]
+        [InlineData(SV4USER.OPERATOR, false, false)]
+        [InlineData(SV4USER.ROLE_ENGINEER, true, false)]
+        public void PnoIdButtonsFollowLockAndUserLevel(SV4USER level, bool locked, bool enabled)
+        {
+            Open("PNO_ID", level, locked);
+            Assert.Equal(enabled, Get<Button>("bTNaPPLY").Enabled);
+            Assert.Equal(enabled, Get<Button>("btnResetToDefault").Enabled);
+        }
+    }
+}
