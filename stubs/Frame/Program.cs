@@ -76,6 +76,8 @@ namespace Frame
         private readonly Runtime runtime;
         private readonly ListView list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, MultiSelect = false };
         private readonly Label status = new Label { Dock = DockStyle.Bottom, Height = 44 };
+        private readonly Timer refresh = new Timer { Interval = 1000 };
+        private string listedStates;
 
         public MainWindow(Runtime runtime)
         {
@@ -103,11 +105,26 @@ namespace Frame
             Controls.Add(status);
             Controls.Add(menus);
             MainMenuStrip = menus;
-            Activated += (s, e) => Fill();
+            refresh.Tick += (s, e) => Fill();
+            refresh.Start();
             Fill();
         }
 
+        /// <summary>Shows the functions as their menu states say (again only when those changed) and the runtime's status.</summary>
         private void Fill()
+        {
+            string states = string.Join(",", runtime.Manager.Menus.Select(m => runtime.MenuBits(m.Key)));
+            if (states != listedStates) FillList();
+            listedStates = states;
+            string tag = string.Empty;
+            runtime.Manager.GetItemHandle("TAG", out int handle);
+            runtime.Manager.fncGetAsString(handle, ref tag, false);
+            status.Text = (runtime.Manager.IsOnline ? "Online" : "Offline") + ", device " + tag + ", user level "
+                + Convert.ToInt32(runtime.Manager.GetValue("&&private&&UserLevel")) + "\nSequences run: " + string.Join(", ", runtime.Manager.SequenceLog)
+                + (status.Tag == null ? string.Empty : "\n" + status.Tag);
+        }
+
+        private void FillList()
         {
             list.Items.Clear();
             foreach (var menu in runtime.Manager.Menus)
@@ -121,12 +138,6 @@ namespace Frame
                 foreach (var page in Program.PageMenus.Where(p => p.Value == menu.Key))
                     list.Items.Add(new ListViewItem(new[] { "    " + page.Key, "page", item.SubItems[2].Text }) { ForeColor = item.ForeColor });
             }
-            string tag = string.Empty;
-            runtime.Manager.GetItemHandle("TAG", out int handle);
-            runtime.Manager.fncGetAsString(handle, ref tag, false);
-            status.Text = (runtime.Manager.IsOnline ? "Online" : "Offline") + ", device " + tag + ", user level "
-                + Convert.ToInt32(runtime.Manager.GetValue("&&private&&UserLevel")) + "\nSequences run: " + string.Join(", ", runtime.Manager.SequenceLog)
-                + (status.Tag == null ? string.Empty : "\n" + status.Tag);
         }
 
         /// <summary>Opens the view of a function, or says that its view is not built yet; a dataset callback shows what it returned.</summary>
