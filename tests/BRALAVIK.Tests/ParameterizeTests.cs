@@ -15,43 +15,10 @@ namespace BRALAVIK.Tests
     /// <summary>The Parameterize pages TempTransducer, UserDefinedCurves and WinAdvSettings opened as the frame opens them
     /// (through the page host), online on the simulated transmitter.</summary>
     [Collection("Dlg")]
-    public class ParameterizeTests : IDisposable
+    public class ParameterizeTests : PageTests
     {
-        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-
-        private readonly Runtime runtime = new Runtime();
-        private readonly List<string> connects = new List<string>();
-        private readonly List<string> progress = new List<string>();
-        private Form window;
-
-        /// <summary>The device holds the given values; the DTM goes online at the level (locked or not) and the frame opens the page.</summary>
-        private void Open(string function, SV4USER level, bool locked, params string[] device)
-        {
-            Dlg.Shown.Clear();
-            runtime.SetDeviceValues(device);
-            runtime.Start();
-            runtime.GoOnline(level);
-            if (locked) runtime.Manager.Put("&&private_Fdt&&Locked", true, 0x01);
-            window = Program.Openers[function](runtime);
-            window.Show();
-            new Watch(runtime.Manager, "&&private&&Connect", connects);
-        }
-
-        private void Open(string function, params string[] device) { Open(function, SV4USER.engineer, false, device); }
-
-        public void Dispose()
-        {
-            if (window != null && !window.IsDisposed) window.Close();
-            Dlg.Answer = null;
-        }
-
-        private T Page<T>() where T : Control { return window.Controls[0].Controls.OfType<T>().Single(); }
-
-        private T Get<T>(string name) where T : Control { return (T)window.Controls.Find(name, true).Single(); }
 
         private bool Visible(string name) { return Get<Control>(name).Visible; }
-
-        private static ComboBox Combo(DTGLblCmbUnit field) { return field.Controls.OfType<ComboBox>().Single(); }
 
         /// <summary>The text the named bound control shows (its combo's or text box's).</summary>
         private string Shown(string name)
@@ -62,15 +29,6 @@ namespace BRALAVIK.Tests
 
         /// <summary>The caption of a bound control (its first label).</summary>
         private string Caption(string name) { return Get<Control>(name).Controls.OfType<Label>().First().Text; }
-
-        /// <summary>Picks an entry in a combo as a user does (the choice is committed by the user's action).</summary>
-        private void Choose(string field, string text)
-        {
-            ComboBox combo = Combo(Get<DTGLblCmbUnit>(field));
-            combo.SelectedIndex = combo.Items.IndexOf(text);
-            Assert.NotEqual(-1, combo.SelectedIndex);
-            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", Private).Invoke(combo, new object[] { EventArgs.Empty });
-        }
 
         /// <summary>Types a text into a bound text field and leaves it with Enter, as a user does.</summary>
         private void Type(string field, string text)
@@ -83,33 +41,6 @@ namespace BRALAVIK.Tests
         private object Store(string name) { return runtime.Manager.GetValue(name); }
 
         private static string Number(double value, int decimals = 2) { return value.ToString("F" + decimals, CultureInfo.CurrentCulture); }
-
-        /// <summary>Records the values notified for one item, as a view registered for it sees them.</summary>
-        private sealed class Watch : IView
-        {
-            private readonly DTGSVItems items;
-            private readonly List<string> values;
-
-            public Watch(AppletItemManager store, string name, List<string> values)
-            {
-                this.values = values;
-                items = new DTGSVItems(store, store.RegisterView(this));
-                items.Register(DataTypeId.DataUnknown, name);
-                store.DeliverFirstReads();
-                values.Clear();
-            }
-
-            public ViewResult NotifyChanged(int handle, bool shadow, int stateInfo, int userlong)
-            {
-                values.Add(Convert.ToString(items.GetItemCurrentValue((ulong)handle)));
-                return ViewResult.OK;
-            }
-
-            public ViewResult Destroy() { return ViewResult.OK; }
-            public ViewResult Hide() { return ViewResult.OK; }
-            public ViewResult Show() { return ViewResult.OK; }
-            public ViewResult SetAppletItemManagRef(int handle, IAppletItemManager manager) { return ViewResult.OK; }
-        }
 
         // ---- TempTransducer ----
 
@@ -504,20 +435,6 @@ namespace BRALAVIK.Tests
         }
 
         // ---- WinAdvSettings ----
-
-        /// <summary>When the page's restart progress window shows, its own timer's ticks are raised at once (21 ticks
-        /// close it) instead of waiting 21 s; each showing is noted with its title and message.</summary>
-        private void DriveProgress(Control page)
-        {
-            var form = (Form)page.GetType().GetField("frmShowProgress", Private).GetValue(page);
-            var timer = (System.Windows.Forms.Timer)page.GetType().GetField("tmrTimer", Private).GetValue(page);
-            form.Shown += (s, e) =>
-            {
-                progress.Add(form.Text + ": " + form.Controls.OfType<Label>().Last().Text);
-                for (int tick = 0; tick < 21; tick++)
-                    typeof(System.Windows.Forms.Timer).GetMethod("OnTick", Private).Invoke(timer, new object[] { EventArgs.Empty });
-            };
-        }
 
         private bool Ticked(string box) { return Get<CheckBox>(box).Checked; }
 

@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BRALAVIK;
+using DRAVEVIO.DTM500.Library;
+using Frame;
+using Xunit;
+
+namespace BRALAVIK.Tests
+{
+    /// <summary>A page opened as the frame opens it (through the page host), online on the simulated transmitter;
+    /// what the tests of the Parameterize and Extras pages share.</summary>
+    public abstract class PageTests : IDisposable
+    {
+        protected const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        protected readonly Runtime runtime = new Runtime();
+        protected readonly List<string> connects = new List<string>();
+        protected readonly List<string> progress = new List<string>();
+        protected Form window;
+
+        /// <summary>The device holds the given values; the DTM goes online at the level (locked or not) and the frame opens the page.</summary>
+        protected void Open(string function, SV4USER level, bool locked, params string[] device)
+        {
+            Dlg.Shown.Clear();
+            runtime.SetDeviceValues(device);
+            runtime.Start();
+            runtime.GoOnline(level);
+            if (locked) runtime.Manager.Put("&&private_Fdt&&Locked", true, 0x01);
+            window = Program.Openers[function](runtime);
+            window.Show();
+            new Watch(runtime.Manager, "&&private&&Connect", connects);
+        }
+
+        protected void Open(string function, params string[] device) { Open(function, SV4USER.engineer, false, device); }
+
+        public void Dispose()
+        {
+            if (window != null && !window.IsDisposed) window.Close();
+            Dlg.Answer = null;
+        }
+
+        protected T Page<T>() where T : Control { return window.Controls[0].Controls.OfType<T>().Single(); }
+
+        protected T Get<T>(string name) where T : Control { return (T)window.Controls.Find(name, true).Single(); }
+
+        protected static ComboBox Combo(DTGLblCmbUnit field) { return field.Controls.OfType<ComboBox>().Single(); }
+
+        /// <summary>Picks an entry in a combo as a user does (the choice is committed by the user's action).</summary>
+        protected void Choose(string field, string text)
+        {
+            ComboBox combo = Combo(Get<DTGLblCmbUnit>(field));
+            combo.SelectedIndex = combo.Items.IndexOf(text);
+            Assert.NotEqual(-1, combo.SelectedIndex);
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", Private).Invoke(combo, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>When the page's restart progress window shows, its own timer's ticks are raised at once (21 ticks
+        /// close it) instead of waiting 21 or 31.5 s; each showing is noted with its title and message.</summary>
+        protected void DriveProgress(Control page)
+        {
+            var form = (Form)page.GetType().GetField("frmShowProgress", Private).GetValue(page);
+            var timer = (Timer)page.GetType().GetField("tmrTimer", Private).GetValue(page);
+            form.Shown += (s, e) =>
+            {
+                progress.Add(form.Text + ": " + form.Controls.OfType<Label>().Last().Text);
+                for (int tick = 0; tick < 21; tick++)
+                    typeof(Timer).GetMethod("OnTick", Private).Invoke(timer, new object[] { EventArgs.Empty });
+            };
+        }
+
+        /// <summary>Records the values notified for one item, as a view registered for it sees them.</summary>
+        protected sealed class Watch : IView
+        {
+            private readonly DTGSVItems items;
+            private readonly List<string> values;
+
+            public Watch(AppletItemManager store, string name, List<string> values)
+            {
+                this.values = values;
+                items = new DTGSVItems(store, store.RegisterView(this));
+                items.Register(DataTypeId.DataUnknown, name);
+                store.DeliverFirstReads();
+                values.Clear();
+            }
+
+            public ViewResult NotifyChanged(int handle, bool shadow, int stateInfo, int userlong)
+            {
+                values.Add(Convert.ToString(items.GetItemCurrentValue((ulong)handle)));
+                return ViewResult.OK;
+            }
+
+            public ViewResult Destroy() { return ViewResult.OK; }
+            public ViewResult Hide() { return ViewResult.OK; }
+            public ViewResult Show() { return ViewResult.OK; }
+            public ViewResult SetAppletItemManagRef(int handle, IAppletItemManager manager) { return ViewResult.OK; }
+        }
+    }
+}
