@@ -5,10 +5,34 @@ using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
 {
-    /// <summary>A menu strip, an identification strip and a toolbar (navigation, identification, print, help); the Show* setters pick which strips show.</summary>
-    public class DTGHeaderBar : UserControl, IRegUnregister
+    /// <summary>What the bars share: no item of their own, texts through the parent's IResource once registered.</summary>
+    public abstract class DTGBar : UserControl, IRegUnregister
     {
-        private readonly ItemBinding binding;
+        internal readonly ItemBinding binding;
+
+        protected DTGBar()
+        {
+            binding = new ItemBinding(this, () => { }, edited => { });
+        }
+
+        public GeneralCodes Register(IAppletItemManager clsAppletItemManager, IResource Parent)
+        {
+            binding.Register(clsAppletItemManager, Parent);
+            RefreshResourceString();
+            return GeneralCodes.OK;
+        }
+
+        public GeneralCodes UnRegister() { return binding.UnRegister(); }
+        public bool CommitParameterChange() { return true; }
+        public bool DiscardParameterChange() { return true; }
+        public DataState ControlDataChanged() { return DataState.DATA_UNCHANGED; }
+
+        public abstract bool RefreshResourceString();
+    }
+
+    /// <summary>A menu strip, an identification strip and a toolbar (navigation, identification, print, help); the Show* setters pick which strips show.</summary>
+    public class DTGHeaderBar : DTGBar
+    {
         private readonly ToolStrip toolBar = new ToolStrip { Dock = DockStyle.Top };
         private readonly Label identification = new Label { Dock = DockStyle.Top, Height = 20 };
         private readonly ToolStripButton navigationButton = new ToolStripButton("Navigation") { CheckOnClick = true };
@@ -21,7 +45,6 @@ namespace DRAVEVIO.DTM500.Library
 
         public DTGHeaderBar()
         {
-            binding = new ItemBinding(this, () => { }, edited => { });
             HeaderBarMenuStrip = new MenuStrip { Dock = DockStyle.Top };
             NewToolStripMenuItem = new ToolStripMenuItem("New");
             ImpFileToolStripMenuItem = new ToolStripMenuItem("Import");
@@ -174,19 +197,7 @@ namespace DRAVEVIO.DTM500.Library
         public string ToolTipTextTagValue { get; set; }
         public string ToolTipTextTrend { get; set; }
 
-        public GeneralCodes Register(IAppletItemManager clsAppletItemManager, IResource Parent)
-        {
-            binding.Register(clsAppletItemManager, Parent);
-            RefreshResourceString();
-            return GeneralCodes.OK;
-        }
-
-        public GeneralCodes UnRegister() { return binding.UnRegister(); }
-        public bool CommitParameterChange() { return true; }
-        public bool DiscardParameterChange() { return true; }
-        public DataState ControlDataChanged() { return DataState.DATA_UNCHANGED; }
-
-        public bool RefreshResourceString()
+        public override bool RefreshResourceString()
         {
             navigationButton.ToolTipText = binding.Text(ToolTipHideNavigation);
             identificationButton.ToolTipText = binding.Text(ToolTipHideIdentification);
@@ -197,9 +208,8 @@ namespace DRAVEVIO.DTM500.Library
     }
 
     /// <summary>Four buttons (OK, Cancel, Apply, Close in the views) right-aligned; ButtonNText is a resource id.</summary>
-    public class DTGButtonControl : UserControl, IRegUnregister
+    public class DTGButtonControl : DTGBar
     {
-        private readonly ItemBinding binding;
         private readonly Button[] buttons = new Button[4];
         private readonly string[] texts = new string[4];
 
@@ -210,7 +220,6 @@ namespace DRAVEVIO.DTM500.Library
 
         public DTGButtonControl()
         {
-            binding = new ItemBinding(this, () => { }, edited => { });
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.RightToLeft };
             for (int i = 3; i >= 0; i--)
             {
@@ -243,19 +252,7 @@ namespace DRAVEVIO.DTM500.Library
             buttons[index].Text = binding.Text(id);
         }
 
-        public GeneralCodes Register(IAppletItemManager clsAppletItemManager, IResource Parent)
-        {
-            binding.Register(clsAppletItemManager, Parent);
-            RefreshResourceString();
-            return GeneralCodes.OK;
-        }
-
-        public GeneralCodes UnRegister() { return binding.UnRegister(); }
-        public bool CommitParameterChange() { return true; }
-        public bool DiscardParameterChange() { return true; }
-        public DataState ControlDataChanged() { return DataState.DATA_UNCHANGED; }
-
-        public bool RefreshResourceString()
+        public override bool RefreshResourceString()
         {
             for (int i = 0; i < 4; i++) buttons[i].Text = binding.Text(texts[i]);
             return true;
