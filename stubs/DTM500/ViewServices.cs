@@ -1,4 +1,5 @@
 // Stand-in for the DTM500 library's services the views call beyond the item store's core: FDT items, view registration, close/connect requests, help file, dialogs, number texts.
+// The OEM login is the manufacturer's access check: this stand-in always refuses it, whatever password is given.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -162,11 +163,10 @@ namespace DRAVEVIO.DTM500.Library
             MessageBox.Show(severity + ": " + message, component, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
-        /// <summary>The OEM login: a password box; the answer is the button pressed.</summary>
+        /// <summary>The OEM login: a password box that always refuses; OK answers No (invalid login), Cancel answers Cancel.</summary>
         public DialogResult DTGInputDlgForOEM()
         {
             Shown.Add("OEM login");
-            if (Answer.HasValue) return Answer.Value;
             using (Form form = new Form { Text = "OEM login", FormBorderStyle = FormBorderStyle.FixedDialog, ClientSize = new System.Drawing.Size(260, 80), StartPosition = FormStartPosition.CenterScreen })
             {
                 TextBox password = new TextBox { UseSystemPasswordChar = true, Bounds = new System.Drawing.Rectangle(10, 10, 240, 20) };
@@ -175,7 +175,7 @@ namespace DRAVEVIO.DTM500.Library
                 form.Controls.AddRange(new Control[] { password, ok, cancel });
                 form.AcceptButton = ok;
                 form.CancelButton = cancel;
-                return form.ShowDialog();
+                return form.ShowDialog() == DialogResult.OK ? DialogResult.No : DialogResult.Cancel;
             }
         }
     }

@@ -20,6 +20,8 @@ namespace BRALAVIK.Tests
         protected readonly List<string> connects = new List<string>();
         protected readonly List<string> progress = new List<string>();
         protected Form window;
+        /// <summary>The button pressed on the OEM login box when the opening page shows it.</summary>
+        protected string loginButton = "Cancel";
 
         /// <summary>The device holds the given values; the DTM goes online at the level (locked or not) and the frame opens the page.</summary>
         protected void Open(string function, SV4USER level, bool locked, params string[] device)
@@ -29,7 +31,12 @@ namespace BRALAVIK.Tests
             runtime.Start();
             runtime.GoOnline(level);
             if (locked) runtime.Manager.Put("&&private_Fdt&&Locked", true, 0x01);
-            window = Program.Openers[function](runtime);
+            using (Timer login = new Timer { Interval = 10 })
+            {
+                login.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Text == "OEM login").SelectMany(f => f.Controls.OfType<Button>()).Single(b => b.Text == loginButton).PerformClick();
+                login.Start();
+                window = Program.Openers[function](runtime);
+            }
             window.Show();
             new Watch(runtime.Manager, "&&private&&Connect", connects);
         }

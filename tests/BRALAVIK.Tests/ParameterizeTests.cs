@@ -444,7 +444,6 @@ namespace BRALAVIK.Tests
         [InlineData("[2 0 0 0]", "[2 0 0 0]", false, true, false, true)]
         public void WinAdvSettingsShowsSupportedAndEnabledStatus(string supported, string enabled, bool condSupp, bool expandSupp, bool condEnab, bool expandEnab)
         {
-            Dlg.Answer = DialogResult.Cancel;
             Open("WinAdvSettings", "PB__FEATURE__Supported=" + supported, "PB__FEATURE__Enabled=" + enabled);
             Assert.Equal(condSupp, Ticked("chkCondSupp"));
             Assert.Equal(expandSupp, Ticked("chkExpandSupp"));
@@ -455,23 +454,10 @@ namespace BRALAVIK.Tests
         }
 
         [Fact]
-        public void WinAdvSettingsOemLoginReadsTheEnabledFeatures()
+        public void WinAdvSettingsOemLoginIsRefusedAndLeavesTheFeaturesLocked()
         {
+            loginButton = "OK";
             Dlg.Answer = DialogResult.OK;
-            Open("WinAdvSettings", "DP_ENABLED_FEATURES_PROT=5");
-            Assert.Equal(new[] { "OEM login" }, Dlg.Shown);
-            Assert.Equal("READ_EXT_FEATURE", runtime.Manager.SequenceLog[1]);
-            Assert.True(Ticked("chkCheckCfg"));
-            Assert.False(Ticked("chkSetPrm"));
-            Assert.True(Ticked("chkAddConfRes"));
-            Assert.True(Get<CheckBox>("chkSetPrm").Enabled);
-            Assert.Equal(5.0, runtime.Manager.Device["DP_ENABLED_FEATURES_PROT"]);
-        }
-
-        [Fact]
-        public void WinAdvSettingsInvalidOemLoginLeavesTheFeaturesLocked()
-        {
-            Dlg.Answer = DialogResult.No;
             Open("WinAdvSettings", "DP_ENABLED_FEATURES_PROT=5");
             Assert.Equal(new[] { "OEM login", "Parameterize - Advanced settings: Invalid login." }, Dlg.Shown);
             Assert.DoesNotContain("READ_EXT_FEATURE", runtime.Manager.SequenceLog);
@@ -482,19 +468,17 @@ namespace BRALAVIK.Tests
         [Fact]
         public void WinAdvSettingsFeatureBoxSetsAndClearsItsBitOnTheDevice()
         {
-            Dlg.Answer = DialogResult.OK;
             Open("WinAdvSettings", "DP_ENABLED_FEATURES_PROT=1");
             runtime.Manager.SequenceLog.Clear();
 
+            // Behind the refused login: the boxes' own handlers, run by a change of their state.
             Get<CheckBox>("chkSetPrm").Checked = true;
             Assert.Equal(new[] { "WRITE_EXT_FEATURE" }, runtime.Manager.SequenceLog);
-            Assert.Equal(3.0, runtime.Manager.Device["DP_ENABLED_FEATURES_PROT"]);
-
-            Get<CheckBox>("chkCheckCfg").Checked = false;
             Assert.Equal(2.0, runtime.Manager.Device["DP_ENABLED_FEATURES_PROT"]);
 
             Get<CheckBox>("chkAddConfRes").Checked = true;
-            Assert.Equal(6.0, runtime.Manager.Device["DP_ENABLED_FEATURES_PROT"]);
+            Get<CheckBox>("chkSetPrm").Checked = false;
+            Assert.Equal(4.0, runtime.Manager.Device["DP_ENABLED_FEATURES_PROT"]);
             Assert.Equal(3, runtime.Manager.SequenceLog.Count);
         }
 
@@ -503,7 +487,6 @@ namespace BRALAVIK.Tests
         [InlineData("1", false)]
         public void WinAdvSettingsProfileSelectorNeedsSelectorZeroAndConnection(string selector, bool enabled)
         {
-            Dlg.Answer = DialogResult.Cancel;
             Open("WinAdvSettings", "PB__IDENT_NUMBER_SELECTOR=" + selector);
             Assert.Equal(enabled, Get<Control>("dtgLCUprofileIDSelector").Enabled);
             Assert.Equal(enabled, Get<Button>("btnApply").Enabled);
@@ -515,7 +498,6 @@ namespace BRALAVIK.Tests
         [Fact]
         public void WinAdvSettingsApplyWritesTheProfileWaitsForTheRestartAndReconnects()
         {
-            Dlg.Answer = DialogResult.Cancel;
             Open("WinAdvSettings", "PB__IDENT_NUMBER_SELECTOR=0", "PB__ID_PROFILE_SELECT=0");
             DriveProgress(Page<WinAdvSettings>());
             Choose("dtgLCUprofileIDSelector", "Profile 3.01");

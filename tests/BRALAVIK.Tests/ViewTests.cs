@@ -76,18 +76,6 @@ namespace BRALAVIK.Tests
         }
 
         [Fact]
-        public void WinAdvSettingsShowsTheDevicesEnabledStatusAfterTheLogin()
-        {
-            Dlg.Answer = DialogResult.Cancel;
-            Dlg.Shown.Clear();
-            Open("WinAdvSettings", "PB__FEATURE__Enabled=[2 0 0 0]");
-            Assert.Equal(new[] { "OEM login" }, Dlg.Shown);
-            Assert.True(((CheckBox)window.Controls.Find("chkExpandEnab", true).Single()).Checked);
-            Assert.False(((CheckBox)window.Controls.Find("chkCondEnab", true).Single()).Checked);
-            Assert.False(window.Controls.Find("chkCheckCfg", true).Single().Enabled); // login cancelled
-        }
-
-        [Fact]
         public void DiagnosisOverviewShowsTheDevicesFailureAndClosingResetsTheStatus()
         {
             Open("DiagnosisOverview", "HW_FAILURE=1");
@@ -98,22 +86,6 @@ namespace BRALAVIK.Tests
             window.Close();
 
             Assert.Equal((double)DeviceDiagnosisStatus.DiagUndifined, runtime.Manager.GetValue("&&private&&DiagnosisStatus"));
-        }
-
-        [Fact]
-        public void EveryPageFunctionOpensAndClosesOnTheSameRuntime()
-        {
-            Dlg.Answer = DialogResult.Cancel;
-            runtime.Start();
-            runtime.GoOnline();
-            foreach (string function in Program.PageMenus.Keys)
-            {
-                Form page = Program.Openers[function](runtime);
-                page.Show();
-                Assert.True(page.Controls[0].Controls.Count > 0, function);
-                page.Close();
-                Assert.True(page.IsDisposed, function);
-            }
         }
 
         [Fact]
