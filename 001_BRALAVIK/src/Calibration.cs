@@ -319,8 +319,8 @@ namespace BRALAVIK
                 grpbxSensor2.Enabled = true;
                 btnSensorMatch.Enabled = true;
             }
-            // Lock and user-level rules run after the sensor rule. Both set
-            // btnSensorMatch.Enabled, so the call order decides which state remains.
+            // Lock and user-level rules run after the sensor rule. When access is allowed they
+            // keep the match button disabled while the Sensor 2 type is 251.
             CheckAcess();
         }
 		/// <summary>
@@ -1192,7 +1192,8 @@ namespace BRALAVIK
         #region CHeck buttons Access
         /// <summary>
         /// All calibration buttons are disabled when the device is locked or the user level is
-        /// neither engineer nor maintain; otherwise all are enabled. Runs at Init, on each
+        /// neither engineer nor maintain; otherwise all are enabled, except the match button while
+        /// the Sensor 2 type is 251. Runs at Init, on each
         /// lock-status event and after each sensor 2 type change.
         /// </summary>
         private void CheckAcess()
@@ -1215,7 +1216,7 @@ namespace BRALAVIK
                         	
 					        btnResetTrim1.Enabled = true;
 					        btnResetTrim2.Enabled = true;
-					        btnSensorMatch.Enabled = true;
+					        btnSensorMatch.Enabled = dblSensor2Value != 251d;
 					        btnTrimHigh1.Enabled = true;
 					        btnTrimHigh2.Enabled = true;
 					        btnTrimLow1.Enabled = true;

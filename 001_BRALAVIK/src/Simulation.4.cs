@@ -391,9 +391,10 @@ namespace BRALAVIK
                     }
                     else
                     {
-                        // An empty unit item means the user-defined branch cleared it, and only
-                        // then is it rebound to the standard unit index. A unit item that is still
-                        // set is left untouched.
+                        // The simulate value stays registered, so it is rebound to the standard
+                        // unit index only when the user-defined branch emptied its unit item. The
+                        // live output is unregistered when the view opens and when the box is
+                        // cleared, so it is always rebound and registered again below.
                         if (string.IsNullOrEmpty(dtgLTUAI1Value.ObjectNameUnit) == true)
                         {
                             //Un Register Value handler from AppletHandler
@@ -408,18 +409,15 @@ namespace BRALAVIK
                             rc = objRegUnReg.Register(objAppManager, this);
                         }
 
-                        if (string.IsNullOrEmpty(dtgAI1_value.ObjectNameUnit) == true)
-                        {
-                            //Un Register Value handler from AppletHandler
-                            dtgAI1_value.UnRegister();
+                        //Un Register Value handler from AppletHandler
+                        dtgAI1_value.UnRegister();
 
-                            // This is the direct call form of the same unregister, rename and
-                            // register sequence. Its return codes are not kept in rc.
-                            dtgAI1_value.ObjectNameText = "AI1__OUT__value";
-                            dtgAI1_value.ObjectNameUnit = "AI1__OUT_SCALE__Units_Index";
+                        // This is the direct call form of the same unregister, rename and
+                        // register sequence. Its return codes are not kept in rc.
+                        dtgAI1_value.ObjectNameText = "AI1__OUT__value";
+                        dtgAI1_value.ObjectNameUnit = "AI1__OUT_SCALE__Units_Index";
 
-                            dtgAI1_value.Register(objAppManager, this);
-                        }
+                        dtgAI1_value.Register(objAppManager, this);
 
                     }
                     // This runs on both branches, so the live value shows Cyclic and is enabled
@@ -518,8 +516,8 @@ namespace BRALAVIK
                     }
                     else
                     {
-                        // The binding is rebuilt only when the unit item is empty, so a unit item
-                        // that is still set is left as it is.
+                        // The simulate value's binding is rebuilt only when its unit item is empty.
+                        // The live output's is always rebuilt, as it is unregistered until then.
                         if (string.IsNullOrEmpty(dtgLTUAI2Sensor1.ObjectNameUnit) == true)
                         {
                             //Un Register Value handler from AppletHandler
@@ -532,17 +530,14 @@ namespace BRALAVIK
                             rc = objRegUnReg.Register(objAppManager, this);
                         }
 
-                        if (string.IsNullOrEmpty(dtgAI2_value.ObjectNameUnit) == true)
-                        {
-                            //Un Register Value handler from AppletHandler
-                            objRegUnReg = dtgAI2_value;
-                            rc = objRegUnReg.UnRegister();
+                        //Un Register Value handler from AppletHandler
+                        objRegUnReg = dtgAI2_value;
+                        rc = objRegUnReg.UnRegister();
 
-                            dtgAI2_value.ObjectNameText = "AI2__OUT__value";
-                            dtgAI2_value.ObjectNameUnit = "AI2__OUT_SCALE__Units_Index";
+                        dtgAI2_value.ObjectNameText = "AI2__OUT__value";
+                        dtgAI2_value.ObjectNameUnit = "AI2__OUT_SCALE__Units_Index";
 
-                            rc = objRegUnReg.Register(objAppManager, this);
-                        }
+                        rc = objRegUnReg.Register(objAppManager, this);
 
                     }
                     dtgAI2_value.SetIcon = ParameterIcon.Cyclic;
@@ -641,17 +636,14 @@ namespace BRALAVIK
                             rc = objRegUnReg.Register(objAppManager, this);
                         }
 
-                        if (string.IsNullOrEmpty(dtgAI3_value.ObjectNameUnit) == true)
-                        {
-                            //Un Register Value handler from AppletHandler
-                            objRegUnReg = dtgAI3_value;
-                            rc = objRegUnReg.UnRegister();
+                        //Un Register Value handler from AppletHandler
+                        objRegUnReg = dtgAI3_value;
+                        rc = objRegUnReg.UnRegister();
 
-                            dtgAI3_value.ObjectNameText = "AI3__OUT__value";
-                            dtgAI3_value.ObjectNameUnit = "AI3__OUT_SCALE__Units_Index";
+                        dtgAI3_value.ObjectNameText = "AI3__OUT__value";
+                        dtgAI3_value.ObjectNameUnit = "AI3__OUT_SCALE__Units_Index";
 
-                            rc = objRegUnReg.Register(objAppManager, this);
-                        }
+                        rc = objRegUnReg.Register(objAppManager, this);
 
                     }
                     dtgAI3_value.SetIcon = ParameterIcon.Cyclic;
@@ -753,17 +745,14 @@ namespace BRALAVIK
                             rc = objRegUnReg.Register(objAppManager, this);
                         }
 
-                        if (string.IsNullOrEmpty(dtgAI4_value.ObjectNameUnit) == true)
-                        {
-                            //Un Register Value handler from AppletHandler
-                            objRegUnReg = dtgAI4_value;
-                            rc = objRegUnReg.UnRegister();
+                        //Un Register Value handler from AppletHandler
+                        objRegUnReg = dtgAI4_value;
+                        rc = objRegUnReg.UnRegister();
 
-                            dtgAI4_value.ObjectNameText = "AI4__OUT__value";
-                            dtgAI4_value.ObjectNameUnit = "AI4__OUT_SCALE__Units_Index";
+                        dtgAI4_value.ObjectNameText = "AI4__OUT__value";
+                        dtgAI4_value.ObjectNameUnit = "AI4__OUT_SCALE__Units_Index";
 
-                            rc = objRegUnReg.Register(objAppManager, this);
-                        }
+                        rc = objRegUnReg.Register(objAppManager, this);
 
                     }
                     dtgAI4_value.SetIcon = ParameterIcon.Cyclic;

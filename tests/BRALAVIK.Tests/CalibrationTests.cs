@@ -159,11 +159,12 @@ namespace BRALAVIK.Tests
         [InlineData(251, false)]
         [InlineData(102, true)]
         [InlineData(0, true)]
-        public void Sensor2TypeDecidesTheSensor2Group(int type, bool enabled)
+        public void Sensor2TypeDecidesTheSensor2GroupAndMatchButton(int type, bool enabled)
         {
             Open("TB1__LIN_TYPE2=" + type);
             Assert.Equal((double)type, Store("TB1__LIN_TYPE2"));
             Assert.Equal(enabled, Get<GroupBox>("grpbxSensor2").Enabled);
+            Assert.Equal(enabled, Get<Button>("btnSensorMatch").Enabled);
             Assert.True(Get<GroupBox>("grpbxSensor1").Enabled);
         }
 

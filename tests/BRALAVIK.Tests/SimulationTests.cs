@@ -153,11 +153,14 @@ namespace BRALAVIK.Tests
         [Fact]
         public void TickingAnAIStartsItsLiveValueAndApplyWritesIt()
         {
-            Open();
+            Open("AI3__OUT_SCALE__Units_Index=1002");
+            runtime.Manager.Device["AI3__OUT__value"] = 98.6;
             Tick("chkSimulationMode", true);
             Tick("chkSimlnAI3", true);
             Assert.True(Get<DTGLabelTextUnit>("dtgLTUAI3Sensor2").Enabled);
             Assert.Equal(ParameterIcon.Cyclic, Get<DTGLabelTextUnit>("dtgAI3_value").SetIcon);
+            Assert.Equal("98.60", Get<DTGLabelTextUnit>("dtgAI3_value").Controls.OfType<TextBox>().Single().Text);
+            Assert.Equal("°F", Unit(Get<DTGLabelTextUnit>("dtgAI3_value")));
             Press("Apply");
             Assert.Equal(1.0, Device("AI3__SIMULATE__Simulate_Enabled"));
             Tick("chkSimlnAI3", false);
