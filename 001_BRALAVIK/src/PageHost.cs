@@ -11,7 +11,8 @@ namespace BRALAVIK
     /// <summary>
     /// The parent view of the child pages: an FDT ActiveX view that creates the page its function
     /// call names, hands it the always-view, starts it with the item manager and runs its setup.
-    /// The page's bound controls take this view as their IResource.
+    /// The page's bound controls take this view as their IResource. Pages that have no write of
+    /// their own get an OK / Cancel / Apply bar below them.
     /// </summary>
     public sealed class PageHost : UserControl, IDtmActiveXControl, IView, IResource
     {
@@ -21,8 +22,12 @@ namespace BRALAVIK
         private IAlwaysView objAlwaysView;
         private IAppletItemManager objAppManager;
         private IView objIView;
+        private DTGSVItems objSvItems;
         private Control objPage;
         private string strFunctionCall;
+        private string strInvokeId;
+        private string strWriteSequence;
+        private DTGButtonControl dtgButtonControl1;
         private DTGCtrlItemHandler dtgCtrlItemHandler1 = new DTGCtrlItemHandler { Visible = false };
 
         #endregion
@@ -44,6 +49,7 @@ namespace BRALAVIK
             }
             this.objAppManager = this.objFDTManagerRef.FetchAppletItemmanager();
             this.strFunctionCall = functionCall;
+            this.strInvokeId = invokeId;
 
             // The page gets the always-view before it is started, since its SetAppletItemManagRef
             // uses it (the diagnosis tree takes it later, in Initialize).
@@ -113,6 +119,7 @@ namespace BRALAVIK
             {
                 case "TempTransducer":
                     ((TempTransducer)this.objPage).RefreshStrings(this.objAlwaysView);
+                    AddButtons("PARAMETERIZE_DOWNLOAD");
                     RegisterControls(this.objPage);
                     // The controls took their captions from their text ids; the page is told the
                     // measurement type again so that the primary value's caption follows it.
@@ -134,6 +141,7 @@ namespace BRALAVIK
                     else if (this.strFunctionCall == "CvdCoefficients")
                     {
                         objCurves.ShowCvdCoeff();
+                        AddButtons("PARAMETERIZE_DOWNLOAD");
                     }
                     else
                     {
@@ -161,16 +169,22 @@ namespace BRALAVIK
                     ((DiagnosisTree)this.objPage).Initialize(this.objAlwaysView, DiagnosisControlType.OverviewSimulation);
                     ((DiagnosisTree)this.objPage).EnableTimer(true);
                     ShowCheckStates((DiagnosisTree)this.objPage);
+                    // The device's simulation state is read again; the ticks follow it when the read ends.
+                    this.objAlwaysView.OnDiagSimulate += new EventHandler<EventArgs>(this.objAlwaysView_OnDiagSimulate);
+                    this.objAlwaysView.StartSequence("READ_DIAG_SIMLN", false);
+                    AddButtons("WRITE_DIAG_SIMLN");
                     RegisterControls(this);
                     break;
                 case "DiagnosisOutput1":
                     ((DiagnosisTree)this.objPage).Initialize(this.objAlwaysView, DiagnosisControlType.DiagOutput1);
                     ShowCheckStates((DiagnosisTree)this.objPage);
+                    AddButtons("PARAMETERIZE_DOWNLOAD");
                     RegisterControls(this);
                     break;
                 case "DiagnosisOutput2":
                     ((DiagnosisTree)this.objPage).Initialize(this.objAlwaysView, DiagnosisControlType.DiagOutput2);
                     ShowCheckStates((DiagnosisTree)this.objPage);
+                    AddButtons("PARAMETERIZE_DOWNLOAD");
                     RegisterControls(this);
                     break;
                 case "DeviceReset":
@@ -184,8 +198,9 @@ namespace BRALAVIK
 
         /// <summary>
         /// Shows the device's enable items (simulation or output mask) as the checks of the tree's
-        /// message nodes. The tree counts check changes as edits once it is initialized, so the
-        /// checks are then committed as its saved state and the page is marked up to date.
+        /// message nodes, ticked or unticked. The tree counts check changes as edits once it is
+        /// initialized, so the checks are then committed as its saved state and the page is marked
+        /// up to date.
         /// </summary>
         private void ShowCheckStates(DiagnosisTree objTree)
         {
@@ -194,15 +209,101 @@ namespace BRALAVIK
                 foreach (RadTreeNode objNode in objArea.Nodes)
                 {
                     DiagNodeProperties objProperties = objNode.Tag as DiagNodeProperties;
-                    if (objProperties != null && objProperties.objSvItemEnable != null
-                        && Convert.ToBoolean(objProperties.objSvItems.GetItemCurrentValue(objProperties.objSvItemEnable), CultureInfo.InvariantCulture))
+                    if (objProperties != null && objProperties.objSvItemEnable != null)
                     {
-                        objTree.SetCheckState(objNode.Name);
+                        if (Convert.ToBoolean(objProperties.objSvItems.GetItemCurrentValue(objProperties.objSvItemEnable), CultureInfo.InvariantCulture))
+                        {
+                            objTree.SetCheckState(objNode.Name);
+                        }
+                        else
+                        {
+                            objTree.SetUnCheckState(objNode.Name);
+                        }
                     }
                 }
             }
             objTree.CommitChanges();
             objTree.SetDataSetStatus();
+        }
+
+        private void objAlwaysView_OnDiagSimulate(object sender, EventArgs e)
+        {
+            ShowCheckStates((DiagnosisTree)this.objPage);
+        }
+
+        /// <summary>
+        /// Adds the OK / Cancel / Apply bar below the page; Apply writes with the given sequence.
+        /// This view is started too, for the item access through which it asks the frame to close it.
+        /// </summary>
+        private void AddButtons(string strSequence)
+        {
+            this.strWriteSequence = strSequence;
+            IView objHostView = this;
+            this.objAppManager.fncStartFormbyRef(ref objHostView, "BRALAVIK.PageHost");
+            this.dtgButtonControl1 = new DTGButtonControl { Dock = DockStyle.Bottom, Height = 33, ShowButton4 = false };
+            this.dtgButtonControl1.Button1Text = "DTGBUTTONCONTROL_OK";
+            this.dtgButtonControl1.Button2Text = "DTGBUTTONCONTROL_CANCEL";
+            this.dtgButtonControl1.Button3Text = "DTGBUTTONCONTROL_APPLY";
+            this.dtgButtonControl1.Button1Click += new EventHandler(this.dtgButtonControl1_OkButtonClick);
+            this.dtgButtonControl1.Button2Click += new EventHandler(this.dtgButtonControl1_CancelButtonClick);
+            this.dtgButtonControl1.Button3Click += new EventHandler(this.dtgButtonControl1_ApplyButtonClick);
+            this.Controls.Add(this.dtgButtonControl1);
+            this.Height += this.dtgButtonControl1.Height;
+            this.dtgButtonControl1.Register(this.objAppManager, this);
+        }
+
+        /// <summary>
+        /// Commits the page's edits and, online, writes them to the device. Invalid edits are
+        /// neither committed nor written (answering Yes discards them); false then.
+        /// </summary>
+        private bool SaveChanges()
+        {
+            if (this.dtgCtrlItemHandler1.ControlDataModifiedStatus() == DataState.DATA_INVALID)
+            {
+                if (this.objAlwaysView.GetDTGDlg.DTGMessageBox(this.objAlwaysView.LoadResString("MBOX_INVALID_DATA"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, 0, this.objAlwaysView.LoadResString("INVALID_DATA"), "", 0) == DialogResult.Yes)
+                {
+                    this.dtgCtrlItemHandler1.DiscardDataChanges();
+                }
+                return false;
+            }
+            // On the diagnosis pages the handler holds the tree itself, so this commits its ticks too.
+            this.dtgCtrlItemHandler1.CommitDataChanges();
+            if (this.objPage is DiagnosisTree)
+            {
+                ((DiagnosisTree)this.objPage).SetDataSetStatus();
+            }
+            if (this.objAlwaysView.IsConnected)
+            {
+                this.objAlwaysView.StartSequence(this.strWriteSequence, false);
+            }
+            return true;
+        }
+
+        private void dtgButtonControl1_OkButtonClick(object sender, EventArgs e)
+        {
+            if (SaveChanges())
+            {
+                this.objSvItems.CloseActivex(this.strInvokeId);
+            }
+        }
+
+        /// <summary>
+        /// Discards the page's edits and closes; the tree's discard puts back the items only, so
+        /// the ticks are shown again from them.
+        /// </summary>
+        private void dtgButtonControl1_CancelButtonClick(object sender, EventArgs e)
+        {
+            this.dtgCtrlItemHandler1.DiscardDataChanges();
+            if (this.objPage is DiagnosisTree)
+            {
+                ShowCheckStates((DiagnosisTree)this.objPage);
+            }
+            this.objSvItems.CloseActivex(this.strInvokeId);
+        }
+
+        private void dtgButtonControl1_ApplyButtonClick(object sender, EventArgs e)
+        {
+            SaveChanges();
         }
 
         /// <summary>
@@ -237,6 +338,7 @@ namespace BRALAVIK
             if (this.objPage is DiagnosisTree)
             {
                 ((DiagnosisTree)this.objPage).CleanUp();
+                this.objAlwaysView.OnDiagSimulate -= new EventHandler<EventArgs>(this.objAlwaysView_OnDiagSimulate);
             }
             if (this.objAppManager != null)
             {
@@ -281,7 +383,8 @@ namespace BRALAVIK
 
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
-            new DTGSVItems(clsAppletItemManager, lViewHandle).Register(DataTypeId.UInt16, "&&private&&Connect");
+            this.objSvItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
+            this.objSvItems.Register(DataTypeId.UInt16, "&&private&&Connect");
             return ViewResult.OK;
         }
 

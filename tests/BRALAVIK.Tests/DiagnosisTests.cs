@@ -188,6 +188,38 @@ namespace BRALAVIK.Tests
             Assert.Equal(false, Stored(prefix + "SENSOR1_WIRE_BREAK"));
         }
 
+        [Fact]
+        public void SimulationReadsTheDeviceOnOpenAndApplyWritesTheTicks()
+        {
+            Open("DiagnosisSimulation");
+            Node("Electronics failure").Checked = true;
+
+            PageTests.Press(window, "Apply");
+
+            Assert.Equal(new[] { "READ_FEATURE", "READ_DIAG_SIMLN", "WRITE_DIAG_SIMLN" }, runtime.Manager.SequenceLog);
+            Assert.Equal(true, runtime.Manager.Device["PB__DIAG_SIMUL__HW_FAILURE"]);
+            Assert.Equal((int)ImageListIconIndex.Ok, Node("Electronics failure").ImageIndex);
+        }
+
+        [Fact]
+        public void OutputMaskCancelPutsBackTheTicksAndItemsAndCloses()
+        {
+            Open("DiagnosisOutput1", "TB3__MASK1__HW_FAILURE=true");
+            RadTreeNode failure = Node("Electronics failure");
+            RadTreeNode notCalibrated = Node("Device not calibrated");
+            failure.Checked = false;
+            notCalibrated.Checked = true;
+
+            PageTests.Press(window, "Cancel");
+
+            Assert.True(failure.Checked);
+            Assert.False(notCalibrated.Checked);
+            Assert.Equal(true, Stored("TB3__MASK1__HW_FAILURE"));
+            Assert.Equal(false, Stored("TB3__MASK1__DEV_NOT_CALIB"));
+            Assert.Equal(new[] { "READ_FEATURE" }, runtime.Manager.SequenceLog);
+            Assert.True(window.IsDisposed);
+        }
+
         [Theory]
         [InlineData("DiagnosisOutput1", "TB3__MASK1__", "Diagnosis mask output 1")]
         [InlineData("DiagnosisOutput2", "TB3__MASK2__", "Diagnosis mask output 2")]

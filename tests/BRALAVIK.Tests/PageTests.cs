@@ -46,6 +46,12 @@ namespace BRALAVIK.Tests
 
         protected T Get<T>(string name) where T : Control { return (T)window.Controls.Find(name, true).Single(); }
 
+        /// <summary>Clicks a button (by its text) of the page host's OK / Cancel / Apply bar.</summary>
+        internal static void Press(Form window, string button)
+        {
+            window.Controls[0].Controls.OfType<DTGButtonControl>().Single().Controls[0].Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
+        }
+
         protected static ComboBox Combo(DTGLblCmbUnit field) { return field.Controls.OfType<ComboBox>().Single(); }
 
         /// <summary>Picks an entry in a combo as a user does (the choice is committed by the user's action).</summary>

@@ -186,6 +186,36 @@ namespace BRALAVIK.Tests
             Assert.Equal("Secondary variable 1", Get<Label>("lblSV1").Text);
         }
 
+        [Fact]
+        public void TempTransducerApplyWritesTheEditToTheDevice()
+        {
+            Open("TempTransducer");
+            Type("dtgLTUoffset1Offline", Number(1.5));
+            Assert.Equal(0.25, runtime.Manager.Device["TB1__BIAS_1"]);
+
+            Press(window, "Apply");
+
+            Assert.Equal(new[] { "READ_FEATURE", "PARAMETERIZE_DOWNLOAD" }, runtime.Manager.SequenceLog);
+            Assert.Equal(1.5, runtime.Manager.Device["TB1__BIAS_1"]);
+            Assert.False(window.IsDisposed);
+        }
+
+        [Fact]
+        public void TempTransducerOkWithAnInvalidEntryWritesNothingAndStaysOpen()
+        {
+            Dlg.Answer = DialogResult.No;
+            Open("TempTransducer", "TB1__LIN_TYPE=102", "MEASTYPE_SENSOR1=0", "TB1__SENSOR_CONNECTION=0");
+            Choose("dtgLCUconnection1", "3-wire");
+            Type("dtgLTUoffset1Offline", "abc");
+
+            Press(window, "OK");
+
+            Assert.Equal(new[] { "Invalid data: Some entries are invalid. Do you want to discard the changes?" }, Dlg.Shown);
+            Assert.DoesNotContain("PARAMETERIZE_DOWNLOAD", runtime.Manager.SequenceLog);
+            Assert.Equal(0.0, runtime.Manager.Device["TB1__SENSOR_CONNECTION"]);
+            Assert.False(window.IsDisposed);
+        }
+
         // ---- UserDefinedCurves ----
 
         private DataGridView Grid(int curve) { return Get<DataGridView>("grdUserCurve" + curve); }
