@@ -33,7 +33,7 @@ namespace BRALAVIK.Tests
             if (locked) runtime.Manager.Put("&&private_Fdt&&Locked", true, 0x01);
             using (Timer login = new Timer { Interval = 10 })
             {
-                login.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Text == "OEM login").SelectMany(f => f.Controls.OfType<Button>()).Single(b => b.Text == loginButton).PerformClick();
+                login.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Text == "OEM login").SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text == loginButton)?.PerformClick();
                 login.Start();
                 window = Program.Openers[function](runtime);
             }
