@@ -11,7 +11,7 @@ namespace DRAVEVIO.DTM500.Library
     {
         private readonly HashSet<string> aborted = new HashSet<string>();
 
-        /// <summary>The device's records, and the response code the device gives for a record that fails.</summary>
+        /// <summary>The device's records, and the response code the device gives for a record that fails (a test's own).</summary>
         public List<string> Records { get; } = new List<string>();
         public Dictionary<string, int> RecordErrors { get; } = new Dictionary<string, int>();
         internal readonly Dictionary<string, int[]> ResponseCodes = new Dictionary<string, int[]>();
@@ -51,10 +51,13 @@ namespace DRAVEVIO.DTM500.Library
                 Put(identifier, (double)(read ? Sequence.ReadActive : Sequence.Active));
                 Post(() =>
                 {
-                    foreach (string record in Records.Where(r => RecordErrors.ContainsKey(r) && r.Contains(read ? "_Read" : "_Write")))
+                    var failures = Records.Where(r => RecordErrors.ContainsKey(r) && r.Contains(read ? "_Read" : "_Write")).ToDictionary(r => r, r => RecordErrors[r]);
+                    string refused = Records.FirstOrDefault(r => r.Contains("_Write") && Find(r) != null && Find(r).Views.Count > 0);
+                    if (!read && failures.Count == 0 && refused != null && WriteLocked()) failures[refused] = 182;
+                    foreach (var failure in failures)
                     {
-                        ResponseCodes[record] = new[] { 0, 0, RecordErrors[record] };
-                        Put(record, (double)(read ? RecordState.RECORD_READ : RecordState.RECORD_WRITE));
+                        ResponseCodes[failure.Key] = new[] { 0, 0, failure.Value };
+                        Put(failure.Key, (double)(read ? RecordState.RECORD_READ : RecordState.RECORD_WRITE));
                     }
                     Post(() =>
                     {
@@ -64,6 +67,15 @@ namespace DRAVEVIO.DTM500.Library
                 });
             });
             return GeneralCodes.OK;
+        }
+
+        /// <summary>The transmitter refuses a write (182, write protection, on the first write record a view holds) while
+        /// its write locking is not 0x999 (2457), except a write of the write locking itself.</summary>
+        private bool WriteLocked()
+        {
+            object locking;
+            Entry held = Find("PB__WRITE_LOCKING");
+            return Device.TryGetValue("PB__WRITE_LOCKING", out locking) && Convert.ToDouble(locking) != 2457 && (held == null || !held.Written);
         }
 
         /// <summary>The adjust step after a read: AdjustActive, then Idle.</summary>

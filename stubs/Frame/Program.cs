@@ -27,6 +27,12 @@ namespace Frame
             { "DeviceReset", "Reset" }, { "PNO_ID", "Reset" },
         };
 
+        /// <summary>The frame's standard transfer functions, each running the DTM's sequence for it.</summary>
+        public static readonly Dictionary<string, string> Transfers = new Dictionary<string, string>
+        {
+            { "LoadFromDevice", "UPLOAD" }, { "SaveToDevice", "DOWNLOAD" },
+        };
+
         static Program()
         {
             foreach (string page in PageMenus.Keys)
@@ -60,13 +66,20 @@ namespace Frame
         public static void Main(string[] args)
         {
             Application.EnableVisualStyles();
-            var runtime = new Runtime();
+            Application.Run(Start(new Runtime(), args));
+        }
+
+        /// <summary>Starts the DTM online with the command line's device values and makes the frame's window, which opens
+        /// the function the first argument names (an argument with '=' is a value, not a function).</summary>
+        public static MainWindow Start(Runtime runtime, string[] args)
+        {
             runtime.Start();
             runtime.GoOnline();
-            runtime.SetDeviceValues(args.Skip(1));
+            string function = args.Length > 0 && !args[0].Contains("=") ? args[0] : null;
+            runtime.SetDeviceValues(function == null ? args : args.Skip(1));
             var main = new MainWindow(runtime);
-            if (args.Length > 0) main.Shown += (s, e) => main.Open(args[0]);
-            Application.Run(main);
+            if (function != null) main.Shown += (s, e) => main.Open(function);
+            return main;
         }
     }
 
@@ -98,6 +111,7 @@ namespace Frame
             frame.DropDownItems.Add("Unlock", null, (s, e) => runtime.Manager.Put("&&private_Fdt&&Locked", false, 0x01));
             frame.DropDownItems.Add("Language: German", null, (s, e) => runtime.Manager.Put("&&private&&CountryCode", 1031.0, 0x01));
             frame.DropDownItems.Add("Language: English", null, (s, e) => runtime.Manager.Put("&&private&&CountryCode", 1033.0, 0x01));
+            frame.DropDownItems.Add("Device value...", null, (s, e) => AskDeviceValue());
             var menus = new MenuStrip();
             menus.Items.Add(dataset);
             menus.Items.Add(frame);
@@ -140,7 +154,20 @@ namespace Frame
             }
         }
 
-        /// <summary>Opens the view of a function, or says that its view is not built yet; a dataset callback shows what it returned.</summary>
+        /// <summary>Changes a parameter of the simulated transmitter while the frame runs: NAME=value, as on the command line.</summary>
+        private void AskDeviceValue()
+        {
+            using (var form = new Form { Text = "Device value (NAME=value)", ClientSize = new Size(360, 70), FormBorderStyle = FormBorderStyle.FixedDialog })
+            {
+                var text = new TextBox { Bounds = new Rectangle(10, 10, 340, 20) };
+                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Bounds = new Rectangle(275, 38, 75, 25) };
+                form.Controls.AddRange(new Control[] { text, ok });
+                form.AcceptButton = ok;
+                if (form.ShowDialog(this) == DialogResult.OK && text.Text.Contains("=")) runtime.SetDeviceValues(new[] { text.Text });
+            }
+        }
+
+        /// <summary>Opens the view of a function (a transfer function runs its sequence), or says that its view is not built yet; a dataset callback shows what it returned.</summary>
         public void Open(string function)
         {
             if (Runtime.Callbacks.Contains(function))
@@ -157,8 +184,10 @@ namespace Frame
             if (!Program.PageMenus.TryGetValue(function, out owner)) owner = function;
             var menu = runtime.Manager.Menus.FirstOrDefault(m => m.Key == owner);
             Func<Runtime, Form> opener;
+            string sequence;
             if (menu.Key == null) status.Tag = "'" + function + "' is not a function of this DTM.";
             else if ((runtime.MenuBits(owner) & (int)MenuStates.Enabled) == 0) status.Tag = "'" + function + "' is not enabled.";
+            else if (Program.Transfers.TryGetValue(function, out sequence)) { status.Tag = null; runtime.NormalSequenceRequest(function, sequence); }
             else if (!Program.Openers.TryGetValue(function, out opener)) status.Tag = "'" + function + "': its view is not built yet.";
             else { status.Tag = null; opener(runtime).Show(this); }
             Fill();

@@ -167,10 +167,9 @@ namespace BRALAVIK.Tests
         }
 
         [Theory]
-        [InlineData("Slot8_Index72_Read_Write", 187, "Trim value", false, 1.0)]
-        [InlineData("Slot8_Index73_Read_Write", 177, "Write error", false, 1.0)]
-        [InlineData("Slot8_Index77_Read_Write", 182, "Write protection", true, 0.25)]
-        public void WriteFailureCodesAreAnswered(string record, int code, string caption, bool writeProtected, double written)
+        [InlineData("Slot8_Index72_Read_Write", 187, "Trim value")]
+        [InlineData("Slot8_Index73_Read_Write", 177, "Write error")]
+        public void WriteFailureCodesAreAnswered(string record, int code, string caption)
         {
             runtime.GoOnline();
             Dlg.Answer = DialogResult.OK;
@@ -181,8 +180,8 @@ namespace BRALAVIK.Tests
             Always.StartSequence("DOWNLOAD", false);
 
             Assert.StartsWith(caption + ": ", Assert.Single(Dlg.Shown));
-            Assert.Equal(writeProtected, Always.IsWriteProtcted);
-            Assert.Equal(written, store.Device["TB1__BIAS_1"]);
+            Assert.False(Always.IsWriteProtcted);
+            Assert.Equal(1.0, store.Device["TB1__BIAS_1"]);
         }
 
         [Fact]

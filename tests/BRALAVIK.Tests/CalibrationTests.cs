@@ -132,6 +132,17 @@ namespace BRALAVIK.Tests
             Assert.Equal((double)Sequence.Idle, Store(sequence));
         }
 
+        [Fact]
+        public void TrimOnAWriteLockedDeviceShowsWriteProtectionAndTheDeviceKeepsItsValue()
+        {
+            Open("PB__WRITE_LOCKING=0");
+            Type("dtgLTULowTrim1", "0.5");
+            Press("btnTrimLow1");
+
+            Assert.Equal(new[] { "Write protection: The device is write protected." }, Dlg.Shown);
+            Assert.Equal(-10.0, Device("TB1__CAL_POINT_LO1"));
+        }
+
         [Theory]
         [InlineData("btnResetTrim1", "CALIBRATION_RESET_TRIM1")]
         [InlineData("btnResetTrim2", "CALIBRATION_RESET_TRIM2")]

@@ -123,7 +123,7 @@ namespace BRALAVIK.Tests
         {
             Open("DeviceReset");
             DriveProgress(Page<DeviceReset>());
-            runtime.Manager.RecordErrors["Slot8_Index77_Read_Write"] = 182;
+            runtime.Manager.Device["PB__WRITE_LOCKING"] = 0.0;
             Dlg.Answer = DialogResult.Yes;
             Choose("dtgLblCmbUnit1", "Restart with defaults");
             Get<Button>("btnReset").PerformClick();
@@ -163,12 +163,16 @@ namespace BRALAVIK.Tests
         public void PnoIdApplyWritesTheSelectorWaitsForTheRestartAndReconnects()
         {
             Open("PNO_ID");
+            string[] connectsAtWait = null;
+            ((Form)typeof(PNO_ID).GetField("frmShowProgress", Private).GetValue(Page<PNO_ID>())).Shown += (s, e) => connectsAtWait = connects.ToArray();
             DriveProgress(Page<PNO_ID>());
             Dlg.Answer = DialogResult.OK;
             Choose("dtgLCUidentNo", "Profile specific");
             Get<Button>("bTNaPPLY").PerformClick();
 
             Assert.Equal(new[] { "Change ident number: The ident number selection will be written to the device. Do you want to continue?" }, Dlg.Shown);
+            // The new selection restarted the transmitter: communication had dropped when the wait began.
+            Assert.Equal(new[] { "0" }, connectsAtWait);
             Assert.Equal(0.0, runtime.Manager.Device["PB__IDENT_NUMBER_SELECTOR"]);
             Assert.Equal(new[] { "READ_FEATURE", "WRITE_PNO_ID", "READ_FEATURE" }, runtime.Manager.SequenceLog);
             Assert.Equal(new[] { PnoRestart }, progress);
@@ -243,7 +247,7 @@ namespace BRALAVIK.Tests
         {
             Open("PNO_ID");
             DriveProgress(Page<PNO_ID>());
-            runtime.Manager.RecordErrors["Slot8_Index77_Read_Write"] = 182;
+            runtime.Manager.Device["PB__WRITE_LOCKING"] = 0.0;
             Dlg.Answer = DialogResult.OK;
             Choose("dtgLCUidentNo", "Profile specific");
             Get<Button>("bTNaPPLY").PerformClick();

@@ -550,8 +550,7 @@ namespace BRALAVIK.Tests
             DriveProgress(Page<WinAdvSettings>());
             runtime.Manager.SequenceLog.Clear();
             Dlg.Shown.Clear();
-            foreach (string record in runtime.Manager.Records.Where(r => r.EndsWith("_Write", StringComparison.Ordinal)))
-                runtime.Manager.RecordErrors[record] = 182;
+            runtime.Manager.Device["PB__WRITE_LOCKING"] = 0.0;
             Choose("dtgLCUprofileIDSelector", "Profile 3.01");
             Click("btnApply");
             Assert.Contains("Write protection: The device is write protected.", Dlg.Shown);

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using BRALAVIK;
 using DRAVEVIO.DTM500.Library;
@@ -41,6 +42,31 @@ namespace BRALAVIK.Tests
             runtime.GoOnline();
             runtime.GoOffline();
             Assert.False(Always.IsConnected);
+        }
+
+        [Fact]
+        public void FrameStartTakesAFirstArgumentWithAValueAsADeviceValue()
+        {
+            MainWindow main = Program.Start(new Runtime(), new[] { "TB1__LIN_TYPE2=102" });
+            main.Show();
+            main.Open("Calibration");
+            Form calibration = main.OwnedForms.Single();
+            Assert.True(calibration.Controls.Find("grpbxSensor2", true).Single().Enabled);
+            calibration.Close();
+            main.Close();
+        }
+
+        [Fact]
+        public void SaveToDeviceRunsDownloadAndTheOpenViewsReload()
+        {
+            var frame = new Runtime();
+            MainWindow main = Program.Start(frame, new string[0]);
+            int reloads = 0;
+            ((IAlwaysView)frame.StartAlways).OnDoReload += (s, e) => reloads++;
+            main.Open("SaveToDevice");
+            Assert.Equal("DOWNLOAD", frame.Manager.SequenceLog.Last());
+            Assert.Equal(1, reloads);
+            main.Close();
         }
 
         [Fact]
