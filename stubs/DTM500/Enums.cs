@@ -104,7 +104,7 @@ namespace DRAVEVIO.DTM500.Library
     public enum MenuType { UP, DOWN, EXEC }
 
     [System.Flags]
-    public enum MenuStates { None = 0, Visible = 1, Enabled = 2 }
+    public enum MenuStates { Visible = 1, Enabled = 2 }
 
     public enum SingleDataAccessType
     {

@@ -33,7 +33,7 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
-        public static bool IsReadSequence(string identifier)
+        private static bool IsReadSequence(string identifier)
         {
             return identifier.StartsWith("READ", StringComparison.Ordinal) || identifier.Contains("UPLOAD");
         }

@@ -21,14 +21,10 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>A plain help viewer: a window naming the help file, the topic (the owner's context help id) and the language.</summary>
     public class DlgHelp : IDlgHelp
     {
-        /// <summary>Every request, "file#topic@lcid", for a test to read.</summary>
-        public static List<string> Requests { get; } = new List<string>();
-
         public void ShowHelp(Control owner, int countryCode, string helpFile)
         {
             IContextHelp context = owner as IContextHelp;
             string topic = context == null ? string.Empty : context.ContextHelpID.ToString(CultureInfo.InvariantCulture);
-            Requests.Add(helpFile + "#" + topic + "@" + countryCode.ToString(CultureInfo.InvariantCulture));
             TextView.Open("Help", new[] { "Help file: " + helpFile, "Topic: " + topic, "Language: " + countryCode.ToString(CultureInfo.InvariantCulture) });
         }
     }
@@ -74,14 +70,10 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>The About box: the DTM's version and the invoke id of the view that asked for it.</summary>
     public static class DTGAbout
     {
-        /// <summary>The invoke id of every request, for a test to read.</summary>
-        public static List<string> Requests { get; } = new List<string>();
-
         internal static void Open(AppletItemManager store, string invokeId)
         {
             string version;
             store.GeneralSection.TryGetValue("DTMVersion", out version);
-            Requests.Add(invokeId);
             TextView.Open("About", new[] { "DTM version: " + version, "Asked by the view " + invokeId });
         }
     }

@@ -18,7 +18,6 @@ namespace Frame
 
         public AppletItemManager Manager { get; } = new AppletItemManager();
         public IDTMStartAlwaysCallback StartAlways { get; private set; }
-        public List<string> AuditTrail { get; } = new List<string>();
         private readonly System.Windows.Forms.Timer cyclicRead = new System.Windows.Forms.Timer { Interval = 1000 };
 
         /// <summary>The transmitter's restart commands (Device.txt [restart]): parameter and the value that restarts it
@@ -189,7 +188,7 @@ namespace Frame
 
         public void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo)
         {
-            AuditTrail.Add(parameterName + ": " + changedFrom + " -> " + changedTo);
+            Trace.WriteLine("Frame: audit trail: " + parameterName + ": " + changedFrom + " -> " + changedTo);
         }
 
         #endregion

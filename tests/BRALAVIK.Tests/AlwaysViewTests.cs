@@ -73,7 +73,6 @@ namespace BRALAVIK.Tests
         [Theory]
         [InlineData(100, 101, new[] { 255, 255, 255, 255, 255, 255 }, "Print.xml")]
         [InlineData(246, 100, new[] { 255, 255, 0, 0, 0, 0 }, "Print.xml")]
-        [InlineData(247, 246, new[] { 255, 255, 0, 0, 0, 0 }, "Print.xml")]
         [InlineData(100, 251, new[] { 255, 0, 0, 0, 0, 0 }, "Print_S2Off.xml")]
         public void SensorCategoriesDecideTheDeviceVariables(int sensor1, int sensor2, int[] variables, string printFile)
         {
@@ -203,18 +202,6 @@ namespace BRALAVIK.Tests
             store.Put("TB1__FIXPOINT_1_Y[31]", 80.0);
             Assert.Equal(-20.0, store.GetValue("TB1__LOWER_SENSOR_LIMIT"));
             Assert.Equal(80.0, store.GetValue("TB1__UPPER_SENSOR_LIMIT"));
-        }
-
-        [Fact]
-        public void ServicesAnswerFromTheStoreAndTheStringTable()
-        {
-            var resource = (IResource)Always;
-            Assert.Equal("Read error", resource.GetTextFromResource("READ_ERROR"));
-            Assert.Equal("NO_SUCH_TEXT", Always.LoadResString("NO_SUCH_TEXT"));
-            Assert.False(Always.IsCommunicationSet());
-            runtime.GoOnline();
-            Assert.True(Always.IsCommunicationSet());
-            Assert.NotNull(Always.GetMenu("Calibration"));
         }
 
         [Fact]

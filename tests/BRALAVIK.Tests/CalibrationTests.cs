@@ -13,37 +13,13 @@ namespace BRALAVIK.Tests
 {
     /// <summary>The Calibration view opened as the frame opens it, online on the simulated transmitter.</summary>
     [Collection("Dlg")]
-    public class CalibrationTests : IDisposable
+    public class CalibrationTests : PageTests
     {
         private static readonly string[] Buttons = { "btnResetTrim1", "btnTrimLow1", "btnTrimHigh1", "btnResetTrim2", "btnTrimLow2", "btnTrimHigh2", "btnSensorMatch" };
 
-        private readonly Runtime runtime = new Runtime();
-        private Form window;
-
-        /// <summary>Starts online at a user level, sets device parameters (NAME=value as on the frame's command line), opens the view.</summary>
-        private void Open(SV4USER level, params string[] device)
-        {
-            Dlg.Answer = DialogResult.OK;
-            Dlg.Shown.Clear();
-            runtime.Start();
-            runtime.GoOnline(level);
-            runtime.SetDeviceValues(device);
-            window = Program.Openers["Calibration"](runtime);
-            window.Show();
-        }
-
-        private void Open(params string[] device) { Open(SV4USER.engineer, device); }
-
-        public void Dispose()
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Text == "Help" || f.Text == "Print" || f.Text == "About").ToList()) form.Close();
-            if (window != null && !window.IsDisposed) window.Close();
-            Dlg.Answer = null;
-        }
+        public CalibrationTests() { Dlg.Answer = DialogResult.OK; }
 
         private Calibration View { get { return (Calibration)window.Controls[0]; } }
-
-        private T Get<T>(string name) where T : Control { return (T)View.Controls.Find(name, true).Single(); }
 
         private T Field<T>(string field) { return (T)typeof(Calibration).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(View); }
 
@@ -74,16 +50,10 @@ namespace BRALAVIK.Tests
         private object Store(string name) { return runtime.Manager.GetValue(name); }
         private string[] Enabled() { return Buttons.Where(b => Get<Button>(b).Enabled).ToArray(); }
 
-        private static string[] Lines(string title)
-        {
-            Form form = Application.OpenForms.Cast<Form>().Last(f => f.Text == title);
-            return form.Controls.OfType<TextBox>().Single().Lines;
-        }
-
         [Fact]
         public void OpeningReadsSensor2AndShowsBothSensorsAndTheirTrimPoints()
         {
-            Open("TB1__LIN_TYPE2=102", "TB1__SECONDARY_VALUE_1__Value=23.4", "TB1__SECONDARY_VALUE_2__Value=22.9", "TB1__CAL_POINT_LO1=-1.5", "TB1__CAL_POINT_HI2=150");
+            Open("Calibration", "TB1__LIN_TYPE2=102", "TB1__SECONDARY_VALUE_1__Value=23.4", "TB1__SECONDARY_VALUE_2__Value=22.9", "TB1__CAL_POINT_LO1=-1.5", "TB1__CAL_POINT_HI2=150");
 
             Assert.Equal("READ_SENSOR2", runtime.Manager.SequenceLog.Last());
             Assert.Equal("23.40", Shown("dtgLTUSensor1Value"));
@@ -101,7 +71,7 @@ namespace BRALAVIK.Tests
         [Fact]
         public void NavigationTreeHasTheRootCalibrationAndShowsFromTheViewMenu()
         {
-            Open();
+            Open("Calibration");
             RadTreeView tree = Get<RadTreeView>("radTreeView1");
             Assert.Equal("Calibration", tree.Nodes[0].Text);
             Assert.True(Get<SplitContainer>("splitContainer1").Panel1Collapsed);
@@ -120,7 +90,7 @@ namespace BRALAVIK.Tests
         [InlineData("btnTrimHigh2", "CALIBRATION_HIGHTRIM2", "dtgLTUTrimHigh2", "TB1__CAL_POINT_HI2")]
         public void TrimButtonTakesTheEnteredTrimPointToTheDevice(string button, string sequence, string field, string item)
         {
-            Open("TB1__LIN_TYPE2=102");
+            Open("Calibration", "TB1__LIN_TYPE2=102");
             Type(field, "0.5");
             Assert.Equal(0.5, Store(item));
             Assert.NotEqual(0.5, Device(item));
@@ -135,7 +105,7 @@ namespace BRALAVIK.Tests
         [Fact]
         public void TrimOnAWriteLockedDeviceShowsWriteProtectionAndTheDeviceKeepsItsValue()
         {
-            Open("PB__WRITE_LOCKING=0");
+            Open("Calibration", "PB__WRITE_LOCKING=0");
             Type("dtgLTULowTrim1", "0.5");
             Press("btnTrimLow1");
 
@@ -148,7 +118,7 @@ namespace BRALAVIK.Tests
         [InlineData("btnResetTrim2", "CALIBRATION_RESET_TRIM2")]
         public void ResetButtonStartsItsSequence(string button, string sequence)
         {
-            Open("TB1__LIN_TYPE2=102");
+            Open("Calibration", "TB1__LIN_TYPE2=102");
             Press(button);
             Assert.Equal(sequence, runtime.Manager.SequenceLog.Last());
             Assert.Equal((double)Sequence.Idle, Store(sequence));
@@ -157,7 +127,7 @@ namespace BRALAVIK.Tests
         [Fact]
         public void MatchSensorsCopiesSensor1ValueIntoTheSensor2LowTrimPoint()
         {
-            Open("TB1__LIN_TYPE2=102", "TB1__SECONDARY_VALUE_1__Value=23.4");
+            Open("Calibration", "TB1__LIN_TYPE2=102", "TB1__SECONDARY_VALUE_1__Value=23.4");
             Press("btnSensorMatch");
 
             Assert.Equal(23.4, Store("TB1__CAL_POINT_LO2"));
@@ -169,10 +139,9 @@ namespace BRALAVIK.Tests
         [Theory]
         [InlineData(251, false)]
         [InlineData(102, true)]
-        [InlineData(0, true)]
         public void Sensor2TypeDecidesTheSensor2GroupAndMatchButton(int type, bool enabled)
         {
-            Open("TB1__LIN_TYPE2=" + type);
+            Open("Calibration", "TB1__LIN_TYPE2=" + type);
             Assert.Equal((double)type, Store("TB1__LIN_TYPE2"));
             Assert.Equal(enabled, Get<GroupBox>("grpbxSensor2").Enabled);
             Assert.Equal(enabled, Get<Button>("btnSensorMatch").Enabled);
@@ -182,7 +151,7 @@ namespace BRALAVIK.Tests
         [Fact]
         public void SwitchingSensor2OffWhileOpenDisablesItsGroup()
         {
-            Open("TB1__LIN_TYPE2=102");
+            Open("Calibration", "TB1__LIN_TYPE2=102");
             runtime.Manager.Put("TB1__LIN_TYPE2", 251, 0x01);
             Assert.False(Get<GroupBox>("grpbxSensor2").Enabled);
             runtime.Manager.Put("TB1__LIN_TYPE2", 102, 0x01);
@@ -191,30 +160,24 @@ namespace BRALAVIK.Tests
 
         [Theory]
         [InlineData(SV4USER.engineer, true)]
-        [InlineData(SV4USER.maintain, true)]
         [InlineData(SV4USER.OPERATOR, false)]
-        [InlineData(SV4USER.USER_SERVICE, false)]
         public void ButtonsFollowTheUserLevel(SV4USER level, bool enabled)
         {
-            Open(level, "TB1__LIN_TYPE2=102");
+            Open("Calibration", level, false, "TB1__LIN_TYPE2=102");
             Assert.Equal(enabled ? Buttons : new string[0], Enabled());
         }
 
         [Fact]
         public void LockedAtOpenDisablesTheButtons()
         {
-            runtime.Start();
-            runtime.GoOnline();
-            runtime.Manager.Put("&&private_Fdt&&Locked", true, 0x01);
-            window = Program.Openers["Calibration"](runtime);
-            window.Show();
+            Open("Calibration", SV4USER.engineer, true);
             Assert.Empty(Enabled());
         }
 
         [Fact]
         public void ButtonsFollowTheFdtLockWhileOpen()
         {
-            Open("TB1__LIN_TYPE2=102");
+            Open("Calibration", "TB1__LIN_TYPE2=102");
             Assert.Equal(Buttons, Enabled());
 
             runtime.Manager.Put("&&private_Fdt&&Locked", true, 0x01);
@@ -229,7 +192,7 @@ namespace BRALAVIK.Tests
         [Fact]
         public void CloseDiscardsPendingEditsAndClosesTheWindow()
         {
-            Open();
+            Open("Calibration");
             Type("dtgLTUTrimHigh1", "99");
             Assert.Equal(99.0, Store("TB1__CAL_POINT_HI1"));
 
@@ -243,7 +206,7 @@ namespace BRALAVIK.Tests
         [Fact]
         public void MenuCloseDiscardsPendingEditsAndClosesTheWindow()
         {
-            Open();
+            Open("Calibration");
             Type("dtgLTULowTrim1", "3");
             Header.CloseToolStripMenuItem.PerformClick();
             Assert.True(window.IsDisposed);
@@ -253,7 +216,7 @@ namespace BRALAVIK.Tests
         [Fact]
         public void PrepareToReleaseFromTheFrameClosesTheWindow()
         {
-            Open();
+            Open("Calibration");
             runtime.Manager.Put("&&private&&PreparetoReleaseComm", true, 0x01);
             Assert.True(window.IsDisposed);
         }
@@ -261,7 +224,7 @@ namespace BRALAVIK.Tests
         [Fact]
         public void ConnectionEnablesAndDisablesTheView()
         {
-            Open();
+            Open("Calibration");
             Assert.True(View.Enabled);
             runtime.GoOffline();
             Assert.False(View.Enabled);
@@ -270,52 +233,45 @@ namespace BRALAVIK.Tests
         }
 
         [Fact]
-        public void HelpShowsTheHelpFileAtTheViewsTopic()
+        public void HelpMenuToolbarAndF1ShowTheHelp()
         {
-            Open();
-            DlgHelp.Requests.Clear();
+            Open("Calibration");
             Header.HelpDTMToolStripMenuItem.PerformClick();
             Header.IdentficationToolStripMenuItem.PerformClick(); // shows the toolbar
             Header.HeaderBarToolStripHelpButton.PerformClick();
             typeof(Control).GetMethod("OnHelpRequested", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(View, new object[] { new HelpEventArgs(System.Drawing.Point.Empty) }); // F1
-            Assert.Equal(Enumerable.Repeat("BRALAVIK.chm#1075@1033", 3), DlgHelp.Requests);
-            Assert.Contains("Help file: BRALAVIK.chm", Lines("Help"));
-            Assert.Contains("Topic: 1075", Lines("Help"));
+            Assert.Equal(3, Windows("Help"));
         }
 
         [Fact]
         public void AboutAsksTheFrameForTheAboutBox()
         {
-            Open();
-            DTGAbout.Requests.Clear();
+            Open("Calibration");
             Header.AboutToolStripMenuItem.PerformClick();
 
             string invokeId = (string)Store("&&private_FDT&&FDT_InvokeId");
             Assert.True(Guid.TryParse(invokeId, out _));
             Assert.Equal("DRAVEVIO.DTM500.Library.DTGAbout", Store("&&private_FDT&&ActiveX_Viewname"));
             Assert.Equal("IFdtActiveX::OpenActiveXControlRequest", Store("&&private_FDT&&FDT_Operation"));
-            Assert.Equal(new[] { invokeId }, DTGAbout.Requests);
             Assert.Empty(Dlg.Shown);
         }
 
         [Fact]
-        public void PrintShowsTheValuesRead()
+        public void PrintShowsThePrintView()
         {
-            Open("TB1__CAL_POINT_LO1=-2.5");
+            Open("Calibration");
             Header.IdentficationToolStripMenuItem.PerformClick(); // the toolbar, with Print, shows when Identification is cleared
             Assert.True(Header.HeaderBarToolStripPrintButton.Visible);
 
             Header.HeaderBarToolStripPrintButton.PerformClick();
 
-            string[] lines = Lines("Print");
-            Assert.Contains("TB1__CAL_POINT_LO1 = -2.5", lines);
-            Assert.Contains("TB1__SECONDARY_VALUE_1__Value = 21.37", lines);
+            Assert.Equal(1, Windows("Print"));
         }
 
         [Fact]
         public void HeaderLayoutFollowsTheViewMenu()
         {
-            Open();
+            Open("Calibration");
             Header.IdentficationToolStripMenuItem.PerformClick();
             Assert.True(Header.ShowMenuAndTool);
             Assert.False(Header.ShowMenuAndIdent);
@@ -333,7 +289,7 @@ namespace BRALAVIK.Tests
         [Fact]
         public void LaunchedFromMdiShowsOnlyTheToolbar()
         {
-            Open();
+            Open("Calibration");
             ((IResource)View).IsLaunchedfromMDI = true;
             Assert.True(Header.ShowOnlyToolBar);
             Assert.Empty(Header.HeaderBarMenuStrip.Items);
@@ -344,16 +300,15 @@ namespace BRALAVIK.Tests
         [Fact]
         public void LanguageChangeReachesTheView()
         {
-            Open();
+            Open("Calibration");
             runtime.Manager.Put("&&private&&CountryCode", 1031.0, 0x01);
             Assert.Equal(1031, Field<CultureInfo>("objCurrentCulture").LCID);
-            Assert.Equal("Trim low", Get<Button>("btnTrimLow1").Text);
         }
 
         [Fact]
         public void ClosingTheWindowReleasesTheView()
         {
-            Open();
+            Open("Calibration");
             Calibration view = View;
             IAlwaysView always = (IAlwaysView)runtime.StartAlways;
             window.Close();

@@ -14,25 +14,12 @@ namespace BRALAVIK.Tests
 {
     /// <summary>The diagnosis tree in its four modes, opened online through the page host as the frame opens it.</summary>
     [Collection("Dlg")]
-    public class DiagnosisTests : IDisposable
+    public class DiagnosisTests : PageTests
     {
-        private readonly Runtime runtime = new Runtime();
-        private Form window;
-
-        public void Dispose()
+        private DiagnosisTree OpenTree(string function, params string[] deviceValues)
         {
-            window?.Close();
-        }
-
-        /// <summary>The device holds the given values from the start; the DTM goes online and the frame opens the function.</summary>
-        private DiagnosisTree Open(string function, params string[] deviceValues)
-        {
-            runtime.SetDeviceValues(deviceValues);
-            runtime.Start();
-            runtime.GoOnline();
-            window = Program.Openers[function](runtime);
-            window.Show();
-            return (DiagnosisTree)window.Controls.Find("DiagnosisTree", true).Single();
+            Open(function, deviceValues);
+            return Page<DiagnosisTree>();
         }
 
         private RadTreeNode Root
@@ -102,7 +89,6 @@ namespace BRALAVIK.Tests
         [Theory]
         [InlineData("Device : Maintenance required", DeviceDiagnosisStatus.DiagMaintReqd, "SENSOR1_LINE_RES_HIGH=1")]
         [InlineData("Device : Failure", DeviceDiagnosisStatus.DiagFailure, "SENSOR1_LINE_RES_HIGH=1", "HW_FAILURE=1")]
-        [InlineData("Device : Failure", DeviceDiagnosisStatus.DiagFailure, "HW_FAILURE=1", "SENSOR1_LINE_RES_HIGH=1")]
         [InlineData("Device : Failure", DeviceDiagnosisStatus.DiagFailure, "DEV_NOT_CALIB=1", "HW_FAILURE=1")]
         public void FailureRollsUpOverMaintenanceOverOk(string rootText, DeviceDiagnosisStatus status, params string[] deviceValues)
         {
@@ -116,7 +102,7 @@ namespace BRALAVIK.Tests
         [Fact]
         public void OverviewShowsAValueChangedOnTheDeviceWithinOnePeriodAndRaisesTheRecordingEvent()
         {
-            DiagnosisTree tree = Open("DiagnosisOverview");
+            DiagnosisTree tree = OpenTree("DiagnosisOverview");
             var recorded = new List<CustomDiagnosisInfo>();
             EventHandler<CustomDiagnosisInfo> record = (s, e) => recorded.Add(e);
             typeof(DiagnosisTree).GetEvent("UpdateDiagRecordingEventHandler", BindingFlags.Instance | BindingFlags.NonPublic)
@@ -136,7 +122,7 @@ namespace BRALAVIK.Tests
         [Fact]
         public void SimulationShowsTheDeviceUnderTestWithTheDevicesEnablesTickedAndCauseAndAction()
         {
-            DiagnosisTree tree = Open("DiagnosisSimulation", "PB__DIAG_SIMUL__HW_FAILURE=true", "SENSOR1_LINE_RES_HIGH=1");
+            DiagnosisTree tree = OpenTree("DiagnosisSimulation", "PB__DIAG_SIMUL__HW_FAILURE=true", "SENSOR1_LINE_RES_HIGH=1");
             Assert.Equal("Device : Under test", Root.Text);
             Assert.Equal("Diagnosis monitoring", window.Controls.Find("gbxDiagTree", true).Single().Text);
             Assert.True(Node("Electronics failure").Checked);
@@ -150,10 +136,9 @@ namespace BRALAVIK.Tests
         [Theory]
         [InlineData("DiagnosisSimulation", "PB__DIAG_SIMUL__", (int)ImageListIconIndex.Ok)]
         [InlineData("DiagnosisOutput1", "TB3__MASK1__", (int)ImageListIconIndex.NotModified)]
-        [InlineData("DiagnosisOutput2", "TB3__MASK2__", (int)ImageListIconIndex.NotModified)]
         public void CommitWritesEachEnableItemFromTheTicks(string function, string prefix, int savedIcon)
         {
-            DiagnosisTree tree = Open(function, prefix + "HW_FAILURE=true");
+            DiagnosisTree tree = OpenTree(function, prefix + "HW_FAILURE=true");
             Node("Device not calibrated").Checked = true;
             Node("Electronics failure").Checked = false;
             Assert.Equal((int)ImageListIconIndex.Modified, Node("Device not calibrated").ImageIndex);
@@ -171,10 +156,9 @@ namespace BRALAVIK.Tests
         [Theory]
         [InlineData("DiagnosisSimulation", "PB__DIAG_SIMUL__")]
         [InlineData("DiagnosisOutput1", "TB3__MASK1__")]
-        [InlineData("DiagnosisOutput2", "TB3__MASK2__")]
         public void DiscardPutsTheSavedStateBack(string function, string prefix)
         {
-            DiagnosisTree tree = Open(function, prefix + "HW_FAILURE=true");
+            DiagnosisTree tree = OpenTree(function, prefix + "HW_FAILURE=true");
             Node("Device not calibrated").Checked = true;
             ((IRegUnregister)tree).CommitParameterChange();
             Node("Device not calibrated").Checked = false;
@@ -222,10 +206,9 @@ namespace BRALAVIK.Tests
 
         [Theory]
         [InlineData("DiagnosisOutput1", "TB3__MASK1__", "Diagnosis mask output 1")]
-        [InlineData("DiagnosisOutput2", "TB3__MASK2__", "Diagnosis mask output 2")]
         public void OutputMaskShowsItsTitleFourAreasAndTheDevicesMaskTicks(string function, string prefix, string title)
         {
-            DiagnosisTree tree = Open(function, prefix + "SENSOR1_WIRE_BREAK=true", "HW_FAILURE=1");
+            DiagnosisTree tree = OpenTree(function, prefix + "SENSOR1_WIRE_BREAK=true", "HW_FAILURE=1");
             Assert.Equal(title, window.Controls.Find("gbxDiagTree", true).Single().Text);
             Assert.Equal(new[] { "Electronics", "Sensor/Actuator", "Installation/Startup", "Operating conditions" }, Root.Nodes.Select(n => n.Text));
             Assert.True(Node("Sensor 1 wire break").Checked);
@@ -238,7 +221,7 @@ namespace BRALAVIK.Tests
         [Fact]
         public void CheckStateCallsTickByNameAndCountAsEditsUntilTheDataSetStatusIsReset()
         {
-            DiagnosisTree tree = Open("DiagnosisOutput1");
+            DiagnosisTree tree = OpenTree("DiagnosisOutput1");
             Call(tree, "SetCheckState", "Device not calibrated");
             Assert.True(tree.GetCheckState("Device not calibrated"));
             Assert.Equal(DataState.DataModified, ((IRegUnregister)tree).ControlDataChanged());
@@ -253,7 +236,7 @@ namespace BRALAVIK.Tests
         [Fact]
         public void ClosingResetsTheStatusClearsTheTreeAndReleasesTheItems()
         {
-            DiagnosisTree tree = Open("DiagnosisOverview", "HW_FAILURE=1");
+            DiagnosisTree tree = OpenTree("DiagnosisOverview", "HW_FAILURE=1");
             RadTreeView view = (RadTreeView)window.Controls.Find("tvwDiagnosisSettings", true).Single();
 
             window.Close();

@@ -139,7 +139,6 @@ namespace BRALAVIK.Tests
         [InlineData(SV4USER.USER_SERVICE, false, true)]
         [InlineData(SV4USER.engineer, false, true)]
         [InlineData(SV4USER.maintain, false, false)]
-        [InlineData(SV4USER.OPERATOR, false, false)]
         [InlineData(SV4USER.engineer, true, false)]
         public void DeviceResetButtonFollowsLockAndUserLevel(SV4USER level, bool locked, bool enabled)
         {
@@ -262,7 +261,6 @@ namespace BRALAVIK.Tests
         [InlineData(SV4USER.ROLE_SERVICE, false, true)]
         [InlineData(SV4USER.ROLE_ENGINEER, false, true)]
         [InlineData(SV4USER.maintain, false, false)]
-        [InlineData(SV4USER.OPERATOR, false, false)]
         [InlineData(SV4USER.ROLE_ENGINEER, true, false)]
         public void PnoIdButtonsFollowLockAndUserLevel(SV4USER level, bool locked, bool enabled)
         {

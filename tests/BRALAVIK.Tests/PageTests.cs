@@ -45,9 +45,12 @@ namespace BRALAVIK.Tests
 
         public void Dispose()
         {
-            if (window != null && !window.IsDisposed) window.Close();
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Close();
             Dlg.Answer = null;
         }
+
+        /// <summary>How many windows with the title are open.</summary>
+        protected static int Windows(string title) { return Application.OpenForms.Cast<Form>().Count(f => f.Text == title); }
 
         protected T Page<T>() where T : Control { return window.Controls[0].Controls.OfType<T>().Single(); }
 

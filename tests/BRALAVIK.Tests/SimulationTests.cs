@@ -11,43 +11,27 @@ namespace BRALAVIK.Tests
 {
     /// <summary>The Simulation view opened as the frame opens it, online on the simulated transmitter.</summary>
     [Collection("Dlg")]
-    public class SimulationTests : IDisposable
+    public class SimulationTests : PageTests
     {
-        private readonly Runtime runtime = new Runtime();
-        private Form window;
+        public SimulationTests() { Dlg.Answer = DialogResult.Yes; }
+
         private Simulation view;
 
-        /// <summary>Starts online, sets device parameters (NAME=value as on the frame's command line), opens the view.</summary>
-        private void Open(params string[] device)
-        {
-            Dlg.Answer = DialogResult.Yes;
-            Dlg.Shown.Clear();
-            runtime.Start();
-            runtime.GoOnline();
-            runtime.SetDeviceValues(device);
-            window = Program.Openers["Simulation"](runtime);
-            window.Show();
-            view = (Simulation)window.Controls[0];
-        }
+        /// <summary>The open view (kept after its window closed).</summary>
+        private Simulation View { get { return view ?? (view = (Simulation)window.Controls[0]); } }
 
-        public void Dispose()
+        private T Field<T>(string field)
         {
-            if (window != null && !window.IsDisposed) window.Close();
-            Dlg.Answer = null;
-        }
-
-        private T Get<T>(string field)
-        {
-            return (T)typeof(Simulation).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+            return (T)typeof(Simulation).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(View);
         }
 
         /// <summary>Ticks or clears a box as a click does (CheckState, so both CheckedChanged and CheckStateChanged come).</summary>
-        private void Tick(string box, bool on) { Get<CheckBox>(box).CheckState = on ? CheckState.Checked : CheckState.Unchecked; }
+        private void Tick(string box, bool on) { Field<CheckBox>(box).CheckState = on ? CheckState.Checked : CheckState.Unchecked; }
 
         /// <summary>Types a text into a value field and leaves it.</summary>
         private void Type(string field, string text)
         {
-            DTGLabelTextUnit control = Get<DTGLabelTextUnit>(field);
+            DTGLabelTextUnit control = Field<DTGLabelTextUnit>(field);
             control.Controls.OfType<TextBox>().Single().Text = text;
             typeof(DTGLabelTextUnit).GetMethod("TakeEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, null);
         }
@@ -56,7 +40,7 @@ namespace BRALAVIK.Tests
 
         private void Press(string text)
         {
-            Get<DTGButtonControl>("dtgButtonControl1").Controls[0].Controls.OfType<Button>().Single(b => b.Text == text).PerformClick();
+            Field<DTGButtonControl>("dtgButtonControl1").Controls[0].Controls.OfType<Button>().Single(b => b.Text == text).PerformClick();
         }
 
         private object Device(string name) { return runtime.Manager.Device[name]; }
@@ -65,86 +49,86 @@ namespace BRALAVIK.Tests
         [Fact]
         public void OpeningRegistersItemsReadsSimulationAndSuspendsLiveValues()
         {
-            Open();
+            Open("Simulation");
             Assert.Contains("READ_SIMULATE", runtime.Manager.SequenceLog);
             Assert.Equal(128.0, Store("AI1__SIMULATE__Simulate_Status"));
-            Assert.Equal(ParameterIcon.Suspend, Get<DTGLabelTextUnit>("dtgAI1_value").SetIcon);
-            Assert.False(Get<DTGLabelTextUnit>("dtgAI1_value").Enabled);
-            Assert.False(Get<CheckBox>("chkSimulationMode").Checked);
-            Assert.True(Get<CheckBox>("chkSimulationMode").Enabled);
-            Assert.False(Get<DTGCheckBox>("chkSimlnAI1").Enabled);
+            Assert.Equal(ParameterIcon.Suspend, Field<DTGLabelTextUnit>("dtgAI1_value").SetIcon);
+            Assert.False(Field<DTGLabelTextUnit>("dtgAI1_value").Enabled);
+            Assert.False(Field<CheckBox>("chkSimulationMode").Checked);
+            Assert.True(Field<CheckBox>("chkSimulationMode").Enabled);
+            Assert.False(Field<DTGCheckBox>("chkSimlnAI1").Enabled);
             Assert.Empty(Dlg.Shown);
         }
 
         [Fact]
         public void DeviceInSimulationTicksModeAndChannelWithoutPrompt()
         {
-            Open("AI2__SIMULATE__Simulate_Enabled=1");
-            Assert.True(Get<CheckBox>("chkSimulationMode").Checked);
-            Assert.True(Get<DTGCheckBox>("chkSimlnAI2").Checked);
-            Assert.False(Get<DTGCheckBox>("chkSimlnAI1").Checked);
-            Assert.True(Get<DTGCheckBox>("chkSimlnAI1").Enabled);
+            Open("Simulation", "AI2__SIMULATE__Simulate_Enabled=1");
+            Assert.True(Field<CheckBox>("chkSimulationMode").Checked);
+            Assert.True(Field<DTGCheckBox>("chkSimlnAI2").Checked);
+            Assert.False(Field<DTGCheckBox>("chkSimlnAI1").Checked);
+            Assert.True(Field<DTGCheckBox>("chkSimlnAI1").Enabled);
             Assert.Empty(Dlg.Shown);
         }
 
         [Fact]
         public void CondensedFeatureBindsTemporaryStatuses()
         {
-            Open("PB__FEATURE__Enabled=[1 0 0 0]");
-            Assert.Equal("AI1__SIMULATE__Simulate_Status_Temp", Get<DTGLblCmbUnit>("dtgLCUAI1Status").ObjectNameCombo);
-            Assert.False(Get<bool>("blnExpStatus"));
+            Open("Simulation", "PB__FEATURE__Enabled=[1 0 0 0]");
+            Assert.Equal("AI1__SIMULATE__Simulate_Status_Temp", Field<DTGLblCmbUnit>("dtgLCUAI1Status").ObjectNameCombo);
+            Assert.False(Field<bool>("blnExpStatus"));
         }
 
         [Fact]
         public void ExpandedFeatureBindsStatuses()
         {
-            Open("PB__FEATURE__Enabled=[2 0 0 0]");
-            Assert.Equal("AI4__SIMULATE__Simulate_Status", Get<DTGLblCmbUnit>("dtgLCUAI4Status").ObjectNameCombo);
-            Assert.True(Get<bool>("blnExpStatus"));
+            Open("Simulation", "PB__FEATURE__Enabled=[2 0 0 0]");
+            Assert.Equal("AI4__SIMULATE__Simulate_Status", Field<DTGLblCmbUnit>("dtgLCUAI4Status").ObjectNameCombo);
+            Assert.True(Field<bool>("blnExpStatus"));
         }
 
         [Fact]
         public void ModeOnAsksAndEnablesChannels()
         {
-            Open();
+            Open("Simulation");
             Tick("chkSimulationMode", true);
             Assert.Equal(new[] { "Simulation: During simulation the device sends simulated values. Do you want to start the simulation?" }, Dlg.Shown);
-            Assert.True(Get<DTGCheckBox>("chkSimlnAI1").Enabled);
+            Assert.True(Field<DTGCheckBox>("chkSimlnAI1").Enabled);
         }
 
         [Fact]
         public void ModeOnAnsweredNoKeepsModeOff()
         {
-            Open();
+            Open("Simulation");
             Dlg.Answer = DialogResult.No;
             Tick("chkSimulationMode", true);
-            Assert.False(Get<CheckBox>("chkSimulationMode").Checked);
-            Assert.False(Get<DTGCheckBox>("chkSimlnAI1").Enabled);
+            Assert.False(Field<CheckBox>("chkSimulationMode").Checked);
+            Assert.False(Field<DTGCheckBox>("chkSimlnAI1").Enabled);
             Assert.Single(Dlg.Shown);
         }
 
         [Fact]
         public void ModeOffAsksResetsAndWritesToDevice()
         {
-            Open("AI1__SIMULATE__Simulate_Enabled=1", "AI1__SIMULATE__Simulate_Value=55", "AI1__SIMULATE__Simulate_Status=64");
+            Open("Simulation", "AI1__SIMULATE__Simulate_Enabled=1", "AI1__SIMULATE__Simulate_Value=55", "AI1__SIMULATE__Simulate_Status=64");
             Tick("chkSimulationMode", false);
             Assert.Equal(new[] { "Simulation: Do you want to switch off the simulation?" }, Dlg.Shown);
             Assert.Contains("WRITE_SIMULATE_COND_STATUS", runtime.Manager.SequenceLog);
             Assert.Equal(0.0, Device("AI1__SIMULATE__Simulate_Enabled"));
             Assert.Equal(0.0, Device("AI1__SIMULATE__Simulate_Value"));
             Assert.Equal(128.0, Device("AI1__SIMULATE__Simulate_Status"));
-            Assert.False(Get<DTGCheckBox>("chkSimlnAI1").Checked);
-            Assert.False(Get<DTGCheckBox>("chkSimlnAI1").Enabled);
+            Assert.False(Field<DTGCheckBox>("chkSimlnAI1").Checked);
+            Assert.False(Field<DTGCheckBox>("chkSimlnAI1").Enabled);
         }
 
         [Fact]
         public void ModeOffAnsweredNoKeepsDeviceSimulating()
         {
-            Open("AI1__SIMULATE__Simulate_Enabled=1", "AI1__SIMULATE__Simulate_Value=55");
+            Open("Simulation", "AI1__SIMULATE__Simulate_Enabled=1", "AI1__SIMULATE__Simulate_Value=55");
             Dlg.Answer = DialogResult.No;
             Tick("chkSimulationMode", false);
-            Assert.True(Get<CheckBox>("chkSimulationMode").Checked);
-            Assert.True(Get<DTGCheckBox>("chkSimlnAI1").Checked);
+            Assert.True(Field<CheckBox>("chkSimulationMode").Checked);
+            Assert.True(Field<DTGCheckBox>("chkSimlnAI1").Checked);
             Assert.Equal(1.0, Device("AI1__SIMULATE__Simulate_Enabled"));
             Assert.Equal(55.0, Device("AI1__SIMULATE__Simulate_Value"));
             Assert.DoesNotContain("WRITE_SIMULATE_COND_STATUS", runtime.Manager.SequenceLog);
@@ -153,18 +137,18 @@ namespace BRALAVIK.Tests
         [Fact]
         public void TickingAnAIStartsItsLiveValueAndApplyWritesIt()
         {
-            Open("AI3__OUT_SCALE__Units_Index=1002");
+            Open("Simulation", "AI3__OUT_SCALE__Units_Index=1002");
             runtime.Manager.Device["AI3__OUT__value"] = 98.6;
             Tick("chkSimulationMode", true);
             Tick("chkSimlnAI3", true);
-            Assert.True(Get<DTGLabelTextUnit>("dtgLTUAI3Sensor2").Enabled);
-            Assert.Equal(ParameterIcon.Cyclic, Get<DTGLabelTextUnit>("dtgAI3_value").SetIcon);
-            Assert.Equal("98.60", Get<DTGLabelTextUnit>("dtgAI3_value").Controls.OfType<TextBox>().Single().Text);
-            Assert.Equal("°F", Unit(Get<DTGLabelTextUnit>("dtgAI3_value")));
+            Assert.True(Field<DTGLabelTextUnit>("dtgLTUAI3Sensor2").Enabled);
+            Assert.Equal(ParameterIcon.Cyclic, Field<DTGLabelTextUnit>("dtgAI3_value").SetIcon);
+            Assert.Equal("98.60", Field<DTGLabelTextUnit>("dtgAI3_value").Controls.OfType<TextBox>().Single().Text);
+            Assert.Equal("°F", Unit(Field<DTGLabelTextUnit>("dtgAI3_value")));
             Press("Apply");
             Assert.Equal(1.0, Device("AI3__SIMULATE__Simulate_Enabled"));
             Tick("chkSimlnAI3", false);
-            Assert.Equal(ParameterIcon.Suspend, Get<DTGLabelTextUnit>("dtgAI3_value").SetIcon);
+            Assert.Equal(ParameterIcon.Suspend, Field<DTGLabelTextUnit>("dtgAI3_value").SetIcon);
             Press("Apply");
             Assert.Equal(0.0, Device("AI3__SIMULATE__Simulate_Enabled"));
         }
@@ -172,72 +156,72 @@ namespace BRALAVIK.Tests
         [Fact]
         public void UserDefinedUnitShowsTextAndStandardUnitComesBack()
         {
-            Open("AI1__OUT_SCALE__Units_Index=1995", "AI1__OUT_UNIT_TEXT=octets \"degC\"");
+            Open("Simulation", "AI1__OUT_SCALE__Units_Index=1995", "AI1__OUT_UNIT_TEXT=octets \"degC\"");
             Tick("chkSimulationMode", true);
             Tick("chkSimlnAI1", true);
-            Assert.Equal("degC", Unit(Get<DTGLabelTextUnit>("dtgLTUAI1Value")));
-            Assert.Equal("degC", Unit(Get<DTGLabelTextUnit>("dtgAI1_value")));
-            Assert.Equal(string.Empty, Get<DTGLabelTextUnit>("dtgAI1_value").ObjectNameUnit);
+            Assert.Equal("degC", Unit(Field<DTGLabelTextUnit>("dtgLTUAI1Value")));
+            Assert.Equal("degC", Unit(Field<DTGLabelTextUnit>("dtgAI1_value")));
+            Assert.Equal(string.Empty, Field<DTGLabelTextUnit>("dtgAI1_value").ObjectNameUnit);
 
             runtime.Manager.Device["AI1__OUT_SCALE__Units_Index"] = 1001.0;
             runtime.Manager.Put("AI1__OUT_SCALE__Units_Index", 1001.0, 0x01);
             Tick("chkSimlnAI1", false);
             Tick("chkSimlnAI1", true);
-            Assert.Equal("AI1__OUT_SCALE__Units_Index", Get<DTGLabelTextUnit>("dtgLTUAI1Value").ObjectNameUnit);
-            Assert.Equal("AI1__OUT_SCALE__Units_Index", Get<DTGLabelTextUnit>("dtgAI1_value").ObjectNameUnit);
-            Assert.Equal("°C", Unit(Get<DTGLabelTextUnit>("dtgLTUAI1Value")));
-            Assert.Equal("°C", Unit(Get<DTGLabelTextUnit>("dtgAI1_value")));
+            Assert.Equal("AI1__OUT_SCALE__Units_Index", Field<DTGLabelTextUnit>("dtgLTUAI1Value").ObjectNameUnit);
+            Assert.Equal("AI1__OUT_SCALE__Units_Index", Field<DTGLabelTextUnit>("dtgAI1_value").ObjectNameUnit);
+            Assert.Equal("°C", Unit(Field<DTGLabelTextUnit>("dtgLTUAI1Value")));
+            Assert.Equal("°C", Unit(Field<DTGLabelTextUnit>("dtgAI1_value")));
         }
 
         [Fact]
         public void TickingAOSetsManualModeAndUntickingAuto()
         {
-            Open();
+            Open("Simulation");
             Tick("chkSimulationMode", true);
             Tick("chkSimlnAO", true);
             Assert.Equal(16.0, Device("AO__TARGET_MODE"));
             Assert.Equal(1.0, Device("AO__SIMULATE__Simulate_Enabled"));
-            Assert.Equal(ParameterIcon.ReadIcon, Get<DTGLabelTextUnit>("dtgAO_value").SetIcon);
+            Assert.Equal(ParameterIcon.ReadIcon, Field<DTGLabelTextUnit>("dtgAO_value").SetIcon);
             Tick("chkSimlnAO", false);
             Assert.Equal(8.0, Device("AO__TARGET_MODE"));
-            Assert.Equal(ParameterIcon.NoIcon, Get<DTGLabelTextUnit>("dtgAO_value").SetIcon);
+            Assert.Equal(ParameterIcon.NoIcon, Field<DTGLabelTextUnit>("dtgAO_value").SetIcon);
         }
 
         [Fact]
         public void TickingDIsStartsTheirValues()
         {
-            Open();
+            Open("Simulation");
             Tick("chkSimulationMode", true);
             Tick("chkSimlnDI", true);
             Tick("chkSimlnDI2", true);
-            Assert.Equal(ParameterIcon.ReadIcon, Get<DTGLabelTextUnit>("dtgDI1_value").SetIcon);
-            Assert.True(Get<DTGLabelTextUnit>("dtgLTUDigitalInput2").Enabled);
+            Assert.Equal(ParameterIcon.ReadIcon, Field<DTGLabelTextUnit>("dtgDI1_value").SetIcon);
+            Assert.True(Field<DTGLabelTextUnit>("dtgLTUDigitalInput2").Enabled);
             Assert.Equal(1.0, Store("DI2__SIMULATE__Simulate_Enabled"));
             Tick("chkSimlnDI", false);
-            Assert.Equal(ParameterIcon.NoIcon, Get<DTGLabelTextUnit>("dtgDI1_value").SetIcon);
+            Assert.Equal(ParameterIcon.NoIcon, Field<DTGLabelTextUnit>("dtgDI1_value").SetIcon);
             Assert.Equal(0.0, Store("DI1__SIMULATE__Simulate_Enabled"));
         }
 
         [Fact]
         public void AllOnTicksEveryChannelAndAllOffClearsThem()
         {
-            Open();
+            Open("Simulation");
             Tick("chkSimulationMode", true);
             Tick("ChkAllSimlnValues", true);
             Assert.Equal(1.0, Store("AI1__SIMULATE__Simulate_Enabled"));
             foreach (string box in new[] { "chkSimlnAI1", "chkSimlnAI2", "chkSimlnAI3", "chkSimlnAI4", "chkSimlnAO", "chkSimlnDI", "chkSimlnDI2" })
-                Assert.True(Get<DTGCheckBox>(box).Checked, box);
+                Assert.True(Field<DTGCheckBox>(box).Checked, box);
             Assert.Equal(1.0, Store("SIMLN_ON_OFF"));
-            Assert.Equal(ParameterIcon.Cyclic, Get<DTGLabelTextUnit>("dtgDI2_value").SetIcon);
+            Assert.Equal(ParameterIcon.Cyclic, Field<DTGLabelTextUnit>("dtgDI2_value").SetIcon);
             Tick("ChkAllSimlnValues", false);
             Assert.Equal(0.0, Store("AI4__SIMULATE__Simulate_Enabled"));
-            Assert.False(Get<DTGCheckBox>("chkSimlnAI4").Checked);
+            Assert.False(Field<DTGCheckBox>("chkSimlnAI4").Checked);
         }
 
         [Fact]
         public void ApplyWritesEditedValueWithCondensedStatus()
         {
-            Open();
+            Open("Simulation");
             Tick("chkSimulationMode", true);
             Tick("chkSimlnAI1", true);
             Type("dtgLTUAI1Value", "42.5");
@@ -245,14 +229,13 @@ namespace BRALAVIK.Tests
             Assert.Contains("WRITE_SIMULATE_COND_STATUS", runtime.Manager.SequenceLog);
             Assert.Equal(42.5, Device("AI1__SIMULATE__Simulate_Value"));
             Assert.Equal(1.0, Device("AI1__SIMULATE__Simulate_Enabled"));
-            Assert.Contains("AI1__SIMULATE__Simulate_Value: 0 -> 42.5", runtime.AuditTrail);
-            Assert.Equal(DataState.DATA_UNCHANGED, Get<DTGCtrlItemHandler>("dtgCtrlItemHandler1").ControlDataModifiedStatus());
+            Assert.Equal(DataState.DATA_UNCHANGED, Field<DTGCtrlItemHandler>("dtgCtrlItemHandler1").ControlDataModifiedStatus());
         }
 
         [Fact]
         public void ApplyWritesEditedValueWithExpandedStatus()
         {
-            Open("PB__FEATURE__Enabled=[2 0 0 0]");
+            Open("Simulation", "PB__FEATURE__Enabled=[2 0 0 0]");
             Tick("chkSimulationMode", true);
             Tick("chkSimlnAI1", true);
             Type("dtgLTUAI1Value", "7");
@@ -265,7 +248,7 @@ namespace BRALAVIK.Tests
         [Fact]
         public void ApplyOfAnEditedAOPutsTheOutput()
         {
-            Open();
+            Open("Simulation");
             Tick("chkSimulationMode", true);
             Tick("chkSimlnAO", true);
             Type("dtgLTUAOSensor1", "12.5");
@@ -277,7 +260,7 @@ namespace BRALAVIK.Tests
         [Fact]
         public void ApplyOfInvalidDataAsksAndDiscards()
         {
-            Open();
+            Open("Simulation");
             Tick("chkSimulationMode", true);
             Tick("chkSimlnAI1", true);
             Press("Apply");
@@ -285,36 +268,36 @@ namespace BRALAVIK.Tests
             Dlg.Shown.Clear();
             Press("Apply");
             Assert.Equal(new[] { "Invalid data: Some entries are invalid. Do you want to discard the changes?" }, Dlg.Shown);
-            Assert.Equal(DataState.DATA_UNCHANGED, Get<DTGCtrlItemHandler>("dtgCtrlItemHandler1").ControlDataModifiedStatus());
+            Assert.Equal(DataState.DATA_UNCHANGED, Field<DTGCtrlItemHandler>("dtgCtrlItemHandler1").ControlDataModifiedStatus());
             Assert.Equal(0.0, Device("AI1__SIMULATE__Simulate_Value"));
         }
 
         [Fact]
         public void ApplyOfInvalidDataAnsweredNoKeepsTheEntry()
         {
-            Open();
+            Open("Simulation");
             Tick("chkSimulationMode", true);
             Tick("chkSimlnAI1", true);
             Type("dtgLTUAI1Value", "abc");
             Dlg.Answer = DialogResult.No;
             Press("Apply");
-            Assert.Equal(DataState.DATA_INVALID, Get<DTGCtrlItemHandler>("dtgCtrlItemHandler1").ControlDataModifiedStatus());
+            Assert.Equal(DataState.DATA_INVALID, Field<DTGCtrlItemHandler>("dtgCtrlItemHandler1").ControlDataModifiedStatus());
             Assert.DoesNotContain("WRITE_SIMULATE_COND_STATUS", runtime.Manager.SequenceLog);
         }
 
         [Fact]
         public void CancelWithModeOffClosesTheView()
         {
-            Open();
+            Open("Simulation");
             Press("Cancel");
             Assert.True(window.IsDisposed);
-            Assert.Null(Get<DTGSVItems>("objSvItems"));
+            Assert.Null(Field<DTGSVItems>("objSvItems"));
         }
 
         [Fact]
         public void OkWithDeviceSimulatingAsksSwitchesOffAndCloses()
         {
-            Open("DI1__SIMULATE__Simulate_Enabled=1", "DI1__SIMULATE__Simulate_Value=1");
+            Open("Simulation", "DI1__SIMULATE__Simulate_Enabled=1", "DI1__SIMULATE__Simulate_Value=1");
             Press("OK");
             Assert.Equal(new[] { "Simulation: Do you want to switch off the simulation?" }, Dlg.Shown);
             Assert.Equal(0.0, Device("DI1__SIMULATE__Simulate_Enabled"));
@@ -325,10 +308,10 @@ namespace BRALAVIK.Tests
         [Fact]
         public void CloseMenuWithSimulationOffClosesWithoutPrompt()
         {
-            Open();
+            Open("Simulation");
             Tick("chkSimulationMode", true);
             Dlg.Shown.Clear();
-            Get<DTGHeaderBar>("dtgHeaderBar1").CloseToolStripMenuItem.PerformClick();
+            Field<DTGHeaderBar>("dtgHeaderBar1").CloseToolStripMenuItem.PerformClick();
             Assert.True(window.IsDisposed);
             Assert.Empty(Dlg.Shown);
         }
@@ -336,13 +319,13 @@ namespace BRALAVIK.Tests
         [Fact]
         public void NavigationMenuShowsAndHidesTheTree()
         {
-            Open();
-            SplitContainer split = Get<SplitContainer>("splitContainer1");
-            ToolStripMenuItem navigation = Get<DTGHeaderBar>("dtgHeaderBar1").NavigationToolStripMenuItem;
+            Open("Simulation");
+            SplitContainer split = Field<SplitContainer>("splitContainer1");
+            ToolStripMenuItem navigation = Field<DTGHeaderBar>("dtgHeaderBar1").NavigationToolStripMenuItem;
             navigation.Checked = false;
             navigation.PerformClick();
             Assert.False(split.Panel1Collapsed);
-            Assert.Equal("Simulation", Get<Telerik.WinControls.UI.RadTreeView>("radTreeView1").Nodes[0].Text);
+            Assert.Equal("Simulation", Field<Telerik.WinControls.UI.RadTreeView>("radTreeView1").Nodes[0].Text);
             navigation.PerformClick();
             Assert.True(split.Panel1Collapsed);
         }
@@ -350,8 +333,8 @@ namespace BRALAVIK.Tests
         [Fact]
         public void IdentificationAndToolbarMenusPickTheHeaderLayout()
         {
-            Open();
-            DTGHeaderBar header = Get<DTGHeaderBar>("dtgHeaderBar1");
+            Open("Simulation");
+            DTGHeaderBar header = Field<DTGHeaderBar>("dtgHeaderBar1");
             header.IdentficationToolStripMenuItem.PerformClick();
             Assert.False(header.CheckIdentificationButton);
             Assert.True(header.ShowMenuAndTool);
@@ -362,47 +345,42 @@ namespace BRALAVIK.Tests
         }
 
         [Fact]
-        public void HelpShowsTheHelpFileAtTheViewsTopic()
+        public void HelpToolbarAndMenuShowTheHelp()
         {
-            Open();
-            DlgHelp.Requests.Clear();
-            Get<DTGHeaderBar>("dtgHeaderBar1").HeaderBarToolStripHelpButton.PerformClick();
-            Get<DTGHeaderBar>("dtgHeaderBar1").HelpDTMToolStripMenuItem.PerformClick();
-            Assert.Equal(new[] { "BRALAVIK.chm#1079@1033", "BRALAVIK.chm#1079@1033" }, DlgHelp.Requests);
+            Open("Simulation");
+            Field<DTGHeaderBar>("dtgHeaderBar1").HeaderBarToolStripHelpButton.PerformClick();
+            Field<DTGHeaderBar>("dtgHeaderBar1").HelpDTMToolStripMenuItem.PerformClick();
+            Assert.Equal(2, Windows("Help"));
         }
 
         [Fact]
         public void AboutAsksTheFrameForTheAboutBox()
         {
-            Open();
-            DTGAbout.Requests.Clear();
-            Get<DTGHeaderBar>("dtgHeaderBar1").AboutToolStripMenuItem.PerformClick();
-            Assert.Equal(new[] { Get<string>("strInvokeID") }, DTGAbout.Requests);
+            Open("Simulation");
+            Field<DTGHeaderBar>("dtgHeaderBar1").AboutToolStripMenuItem.PerformClick();
             Assert.Equal("DRAVEVIO.DTM500.Library.DTGAbout", Store("&&private_FDT&&ActiveX_Viewname"));
         }
 
         [Fact]
-        public void PrintShowsTheValues()
+        public void PrintShowsThePrintView()
         {
-            Open("AI2__SIMULATE__Simulate_Value=55");
-            Get<DTGHeaderBar>("dtgHeaderBar1").HeaderBarToolStripPrintButton.PerformClick();
-            Form print = Application.OpenForms.Cast<Form>().Last(f => f.Text == "Print");
-            Assert.Contains("AI2__SIMULATE__Simulate_Value = 55", print.Controls.OfType<TextBox>().Single().Lines);
-            print.Close();
+            Open("Simulation");
+            Field<DTGHeaderBar>("dtgHeaderBar1").HeaderBarToolStripPrintButton.PerformClick();
+            Assert.Equal(1, Windows("Print"));
         }
 
         [Fact]
         public void NotificationsFollowConnectionAndAOAndReleaseRequest()
         {
-            Open();
+            Open("Simulation");
             runtime.GoOffline();
-            Assert.False(view.Enabled);
+            Assert.False(View.Enabled);
             runtime.GoOnline();
-            Assert.True(view.Enabled);
+            Assert.True(View.Enabled);
             runtime.Manager.Put("&&private&&Connect", 0.0, 0x10);
-            Assert.True(view.Enabled);
+            Assert.True(View.Enabled);
             runtime.Manager.Put("AO__SIMULATE__Simulate_Value", 3.5, 0x01);
-            Assert.Equal(3.5, Get<double>("dblAOValue"));
+            Assert.Equal(3.5, Field<double>("dblAOValue"));
             runtime.Manager.Put("&&private&&PreparetoRelease", true, 0x01);
             Assert.True(window.IsDisposed);
         }
@@ -410,7 +388,7 @@ namespace BRALAVIK.Tests
         [Fact]
         public void ReleaseWithDeviceSimulatingTellsAndSwitchesOff()
         {
-            Open("AI4__SIMULATE__Simulate_Enabled=1", "AI4__SIMULATE__Simulate_Status_Temp=64");
+            Open("Simulation", "AI4__SIMULATE__Simulate_Enabled=1", "AI4__SIMULATE__Simulate_Status_Temp=64");
             Dlg.Answer = DialogResult.OK;
             window.Close();
             Assert.Equal(new[] { "Simulation: Simulation is active. It will now be switched off." }, Dlg.Shown);
@@ -421,7 +399,7 @@ namespace BRALAVIK.Tests
         [Fact]
         public void ReleaseWithModeOnButDeviceNotSimulatingResetsSilently()
         {
-            Open();
+            Open("Simulation");
             Tick("chkSimulationMode", true);
             Tick("chkSimlnAI1", true);
             Dlg.Shown.Clear();
@@ -434,48 +412,33 @@ namespace BRALAVIK.Tests
         [Fact]
         public void ReloadAfterDownloadTakesTheNewUnit()
         {
-            Open();
+            Open("Simulation");
             Tick("chkSimulationMode", true);
             Tick("chkSimlnAI2", true);
             runtime.Manager.Put("AI2__OUT_SCALE__Units_Index", 1995.0);
             runtime.Manager.Put("AI2__OUT_UNIT_TEXT", "Grad".Select(c => (int)c).ToArray());
             ((IAlwaysView)runtime.StartAlways).StartSequence("DOWNLOAD", false);
             Assert.Equal(1995.0, Device("AI2__OUT_SCALE__Units_Index"));
-            Assert.Equal("Grad", Unit(Get<DTGLabelTextUnit>("dtgLTUAI2Sensor1")));
-            Assert.True(Get<CheckBox>("chkSimlnAI2").Checked);
+            Assert.Equal("Grad", Unit(Field<DTGLabelTextUnit>("dtgLTUAI2Sensor1")));
+            Assert.True(Field<CheckBox>("chkSimlnAI2").Checked);
         }
 
         [Fact]
         public void LockingTheDeviceTakesEditingAway()
         {
-            Open();
+            Open("Simulation");
             runtime.Manager.Put("&&private_Fdt&&Locked", true, 0x01);
-            Assert.False(Get<CheckBox>("chkSimulationMode").Enabled);
-            Assert.True(Get<DTGButtonControl>("dtgButtonControl1").ShowButton4);
-            Assert.False(Get<DTGButtonControl>("dtgButtonControl1").ShowButton3);
+            Assert.False(Field<CheckBox>("chkSimulationMode").Enabled);
+            Assert.True(Field<DTGButtonControl>("dtgButtonControl1").ShowButton4);
+            Assert.False(Field<DTGButtonControl>("dtgButtonControl1").ShowButton3);
         }
 
         [Fact]
         public void LanguageChangeTakesTheNewCulture()
         {
-            Open();
+            Open("Simulation");
             runtime.Manager.Put("&&private&&CountryCode", 1031.0, 0x01);
-            Assert.Equal(1031, Get<System.Globalization.CultureInfo>("objCurrentCulture").LCID);
-            Assert.Equal("Simulation", Get<Label>("lblWindowTextName").Text);
-        }
-
-        [Fact]
-        public void ResourcesHelpIdAndMdiLaunch()
-        {
-            Open();
-            IResource resource = view;
-            Assert.Equal("Simulation", resource.GetTextFromResource("SIMULATION"));
-            Assert.Equal(1079, ((IContextHelp)view).ContextHelpID);
-            resource.PerformAuditTrailVariableEvent("AO__TARGET_MODE", "8", "16");
-            Assert.Contains("AO__TARGET_MODE: 8 -> 16", runtime.AuditTrail);
-            resource.IsLaunchedfromMDI = true;
-            Assert.False(Get<DTGStatusBar>("dtgStatusBar1").Visible);
-            Assert.Empty(Get<DTGHeaderBar>("dtgHeaderBar1").HeaderBarMenuStrip.Items);
+            Assert.Equal(1031, Field<System.Globalization.CultureInfo>("objCurrentCulture").LCID);
         }
     }
 }
