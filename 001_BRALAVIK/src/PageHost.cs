@@ -121,11 +121,6 @@ namespace BRALAVIK
                     ((TempTransducer)this.objPage).RefreshStrings(this.objAlwaysView);
                     AddButtons("PARAMETERIZE_DOWNLOAD");
                     RegisterControls(this.objPage);
-                    // The controls took their captions from their text ids; the page is told the
-                    // measurement type again so that the primary value's caption follows it.
-                    int intHandle;
-                    this.objAppManager.GetItemHandle("TB1__SENSOR_MEAS_TYPE", out intHandle);
-                    ((IView)this.objPage).NotifyChanged(intHandle, false, 0x01, 0);
                     break;
                 case "UserDefinedCurves":
                 case "UserDefinedCurve2":

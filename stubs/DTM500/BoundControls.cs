@@ -87,6 +87,12 @@ namespace DRAVEVIO.DTM500.Library
             return e.Value != null || e.Type == DataTypeId.DataUnknown ? e.Value : store.GetValue(name);
         }
 
+        /// <summary>The value the item holds; null when it holds none (no start value).</summary>
+        internal object Held(string name)
+        {
+            return store == null ? null : store.Find(name)?.Value;
+        }
+
         /// <summary>An accepted edit: into the store at once; the first value before it is kept.</summary>
         internal void Accept(string name, object value)
         {
@@ -377,7 +383,7 @@ namespace DRAVEVIO.DTM500.Library
             unit.Text = text ?? captionUnit ?? string.Empty;
         }
 
-        /// <summary>The typed text: a valid value (of the item's kind, within MinLimt..MaxLimt) goes to the store, any other is invalid.</summary>
+        /// <summary>The typed text: a valid value (of the item's kind, within MinLimt..MaxLimt and the current limits its &&CurrentLimitMin&& / &&CurrentLimitMax&& items hold) goes to the store, any other is invalid.</summary>
         private void TakeEdit()
         {
             if (binding.Showing || ReadOnly || !binding.Registered || objectNameText.Length == 0 || box.Text == shown) return;
@@ -395,6 +401,8 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (!(value is double)) return true;
             double limit, number = (double)value;
+            if (binding.Held("&&CurrentLimitMin&&" + objectNameText) is double min && number < min) return false;
+            if (binding.Held("&&CurrentLimitMax&&" + objectNameText) is double max && number > max) return false;
             if (double.TryParse(MinLimt, NumberStyles.Float, CultureInfo.InvariantCulture, out limit) && number < limit) return false;
             return !double.TryParse(MaxLimt, NumberStyles.Float, CultureInfo.InvariantCulture, out limit) || number <= limit;
         }
@@ -442,6 +450,9 @@ namespace DRAVEVIO.DTM500.Library
         private string objectNameUnit = string.Empty;
         private string captionLabel;
         private string captionUnit;
+        private string labelTextId;
+        private bool captionIsId;
+        private bool byCode;
         private ComboParameterIcon iconBeforeEdit;
         private int leftLabel, leftCombo, leftUnit, widthLabel = 100, comboWidth = 100, widthUnit = 40;
 
@@ -451,16 +462,16 @@ namespace DRAVEVIO.DTM500.Library
         {
             binding = new ItemBinding(this, ShowValue, MarkEdited);
             Controls.AddRange(new Control[] { label, combo, unit });
-            combo.SelectionChangeCommitted += (s, e) => TakeSelection();
-            combo.SelectedIndexChanged += (s, e) => SelectedIndexChanged?.Invoke(this, e);
+            combo.SelectedIndexChanged += (s, e) => { TakeSelection(); SelectedIndexChanged?.Invoke(this, e); };
             DoLayout();
         }
 
         public string ObjectNameCombo { get { return objectNameCombo; } set { objectNameCombo = value ?? string.Empty; } }
         public string ObjectNameUnit { get { return objectNameUnit; } set { objectNameUnit = value ?? string.Empty; } }
-        public string CaptionLabel { get { return captionLabel; } set { captionLabel = value; label.Text = value; } }
+        public string CaptionLabel { get { return captionLabel; } set { captionLabel = value; label.Text = value; captionIsId = false; } }
         public string CaptionUnit { get { return captionUnit; } set { captionUnit = value; ShowUnit(); } }
-        public string LabelTextId { get; set; }
+        /// <summary>The caption's text id; its text replaces the caption the designers set before it, not one set after.</summary>
+        public string LabelTextId { get { return labelTextId; } set { labelTextId = value; captionIsId = true; } }
         public string UnitTextId { get; set; }
         public string ToolTipText { get; set; }
         public Image ToolTipIcon { get; set; }
@@ -501,11 +512,12 @@ namespace DRAVEVIO.DTM500.Library
         public FlatStyle FlatStyle { get { return combo.FlatStyle; } set { combo.FlatStyle = value; } }
         public bool FormattingEnabled { get { return combo.FormattingEnabled; } set { combo.FormattingEnabled = value; } }
         public bool IntegralHeight { get { return combo.IntegralHeight; } set { combo.IntegralHeight = value; } }
-        public int ItemHeight { get { return combo.ItemHeight; } set { combo.ItemHeight = value; } }
+        /// <summary>Kept only: passed on, it leaves Mono's drop-down list blank.</summary>
+        public int ItemHeight { get; set; }
         public int MaxDropDownItems { get { return combo.MaxDropDownItems; } set { combo.MaxDropDownItems = value; } }
         public int MaxLength { get { return combo.MaxLength; } set { combo.MaxLength = value; } }
-        public int SelectedIndex { get { return combo.SelectedIndex; } set { combo.SelectedIndex = value; } }
-        public object SelectedItem { get { return combo.SelectedItem; } set { combo.SelectedItem = value; } }
+        public int SelectedIndex { get { return combo.SelectedIndex; } set { byCode = true; combo.SelectedIndex = value; byCode = false; } }
+        public object SelectedItem { get { return combo.SelectedItem; } set { byCode = true; combo.SelectedItem = value; byCode = false; } }
 
         private void DoLayout()
         {
@@ -543,10 +555,10 @@ namespace DRAVEVIO.DTM500.Library
             unit.Text = text ?? captionUnit ?? string.Empty;
         }
 
-        /// <summary>The user's choice: the entry's value goes to the store.</summary>
+        /// <summary>The user's choice (by mouse or keyboard; not one made by code): the entry's value goes to the store.</summary>
         private void TakeSelection()
         {
-            if (binding.Showing || combo.SelectedIndex < 0 || combo.SelectedIndex >= entries.Count) return;
+            if (binding.Showing || byCode || combo.SelectedIndex < 0 || combo.SelectedIndex >= entries.Count) return;
             binding.Accept(objectNameCombo, (double)entries[combo.SelectedIndex].Key);
         }
 
@@ -574,7 +586,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public bool RefreshResourceString()
         {
-            if (!string.IsNullOrEmpty(LabelTextId)) label.Text = binding.Text(LabelTextId);
+            if (captionIsId && !string.IsNullOrEmpty(LabelTextId)) label.Text = binding.Text(LabelTextId);
             binding.SetToolTip(combo, ToolTipText);
             ShowUnit();
             return true;

@@ -83,6 +83,14 @@ namespace BRALAVIK.Tests
         }
 
         [Fact]
+        public void TempTransducerRefusesAFixedReferenceJunctionTemperatureOutsideTheRangeOfTheSensorType()
+        {
+            Open("TempTransducer", "TB1__LIN_TYPE=134", "MEASTYPE_SENSOR1=1", "TB1__RJ_TYPE=2", "TB1__EXTERNAL_RJ_VALUE=20");
+            Type("dtgLTUColdJuncTemp1", Number(500));
+            Assert.Equal(20.0, Store("TB1__EXTERNAL_RJ_VALUE"));
+        }
+
+        [Fact]
         public void TempTransducerUserCurveRowsFollowTheCurveUnits()
         {
             Open("TempTransducer", "TB1__LIN_TYPE=240", "MEASTYPE_SENSOR1=3", "TB1__FIXPOINT_IN_UNIT_1=1243", "TB1__FIXPOINT_OUT_UNIT_1=1001", "TB1__RJ_TYPE=2");
