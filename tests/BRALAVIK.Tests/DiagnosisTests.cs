@@ -206,6 +206,7 @@ namespace BRALAVIK.Tests
 
         [Theory]
         [InlineData("DiagnosisOutput1", "TB3__MASK1__", "Diagnosis mask output 1")]
+        [InlineData("DiagnosisOutput2", "TB3__MASK2__", "Diagnosis mask output 2")]
         public void OutputMaskShowsItsTitleFourAreasAndTheDevicesMaskTicks(string function, string prefix, string title)
         {
             DiagnosisTree tree = OpenTree(function, prefix + "SENSOR1_WIRE_BREAK=true", "HW_FAILURE=1");

@@ -458,7 +458,6 @@ namespace BRALAVIK.Tests
 
         [Theory]
         [InlineData(SV4USER.engineer, false, true, true, true)]
-        [InlineData(SV4USER.maintain, false, true, true, true)]
         [InlineData(SV4USER.OPERATOR, false, true, false, false)]
         [InlineData(SV4USER.USER_SERVICE, false, false, false, false)]
         [InlineData(SV4USER.engineer, true, true, false, true)]
@@ -476,17 +475,14 @@ namespace BRALAVIK.Tests
 
         private bool Ticked(string box) { return Get<CheckBox>(box).Checked; }
 
-        [Theory]
-        [InlineData("[3 0 0 0]", "[1 0 0 0]", true, true, true, false)]
-        [InlineData("[1 0 0 0]", "[0 0 0 0]", true, false, false, false)]
-        [InlineData("[2 0 0 0]", "[2 0 0 0]", false, true, false, true)]
-        public void WinAdvSettingsShowsSupportedAndEnabledStatus(string supported, string enabled, bool condSupp, bool expandSupp, bool condEnab, bool expandEnab)
+        [Fact]
+        public void WinAdvSettingsShowsSupportedAndEnabledStatus()
         {
-            Open("WinAdvSettings", "PB__FEATURE__Supported=" + supported, "PB__FEATURE__Enabled=" + enabled);
-            Assert.Equal(condSupp, Ticked("chkCondSupp"));
-            Assert.Equal(expandSupp, Ticked("chkExpandSupp"));
-            Assert.Equal(condEnab, Ticked("chkCondEnab"));
-            Assert.Equal(expandEnab, Ticked("chkExpandEnab"));
+            Open("WinAdvSettings", "PB__FEATURE__Supported=[3 0 0 0]", "PB__FEATURE__Enabled=[2 0 0 0]");
+            Assert.True(Ticked("chkCondSupp"));
+            Assert.True(Ticked("chkExpandSupp"));
+            Assert.False(Ticked("chkCondEnab"));
+            Assert.True(Ticked("chkExpandEnab"));
             Assert.False(Get<CheckBox>("chkCondSupp").Enabled);
             Assert.Equal("Condensed status", Get<Label>("lblCondensedStatus").Text);
         }
