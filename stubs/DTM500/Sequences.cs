@@ -52,8 +52,8 @@ namespace DRAVEVIO.DTM500.Library
                 Post(() =>
                 {
                     var failures = Records.Where(r => RecordErrors.ContainsKey(r) && r.Contains(read ? "_Read" : "_Write")).ToDictionary(r => r, r => RecordErrors[r]);
-                    string refused = Records.FirstOrDefault(r => r.Contains("_Write") && Find(r) != null && Find(r).Views.Count > 0);
-                    if (!read && failures.Count == 0 && refused != null && WriteLocked()) failures[refused] = 182;
+                    string refused = read || failures.Count > 0 || !WriteLocked() ? null : Records.FirstOrDefault(r => r.Contains("_Write") && Find(r)?.Views.Count > 0);
+                    if (refused != null) failures[refused] = 182;
                     foreach (var failure in failures)
                     {
                         ResponseCodes[failure.Key] = new[] { 0, 0, failure.Value };

@@ -25,29 +25,16 @@ namespace BRALAVIK.Tests
 
         private DTGHeaderBar Header { get { return Get<DTGHeaderBar>("dtgHeaderBar1"); } }
 
-        private static TextBox Box(DTGLabelTextUnit field) { return field.Controls.OfType<TextBox>().Single(); }
-
-        private string Shown(string field) { return Box(Get<DTGLabelTextUnit>(field)).Text; }
-
-        private static string Unit(DTGLabelTextUnit field) { return field.Controls.OfType<Label>().Last().Text; }
-
         /// <summary>Types a text into a value field and leaves it, as a user who goes on to a button.</summary>
         private void Type(string field, string text)
         {
-            TextBox box = Box(Get<DTGLabelTextUnit>(field));
+            TextBox box = Get<DTGLabelTextUnit>(field).Controls.OfType<TextBox>().Single();
             box.Text = text;
             typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
         }
 
         private void Press(string button) { Get<Button>(button).PerformClick(); }
 
-        private void PressClose()
-        {
-            Get<DTGButtonControl>("dtgButtonControl1").Controls[0].Controls.OfType<Button>().Single(b => b.Text == "Close").PerformClick();
-        }
-
-        private object Device(string name) { return runtime.Manager.Device[name]; }
-        private object Store(string name) { return runtime.Manager.GetValue(name); }
         private string[] Enabled() { return Buttons.Where(b => Get<Button>(b).Enabled).ToArray(); }
 
         [Fact]
@@ -196,7 +183,7 @@ namespace BRALAVIK.Tests
             Type("dtgLTUTrimHigh1", "99");
             Assert.Equal(99.0, Store("TB1__CAL_POINT_HI1"));
 
-            PressClose();
+            PressBar("Close");
 
             Assert.True(window.IsDisposed);
             Assert.Equal(120.0, Store("TB1__CAL_POINT_HI1"));

@@ -178,7 +178,7 @@ namespace BRALAVIK.Tests
             Open("DiagnosisSimulation");
             Node("Electronics failure").Checked = true;
 
-            PageTests.Press(window, "Apply");
+            PressBar("Apply");
 
             Assert.Equal(new[] { "READ_FEATURE", "READ_DIAG_SIMLN", "WRITE_DIAG_SIMLN" }, runtime.Manager.SequenceLog);
             Assert.Equal(true, runtime.Manager.Device["PB__DIAG_SIMUL__HW_FAILURE"]);
@@ -194,7 +194,7 @@ namespace BRALAVIK.Tests
             failure.Checked = false;
             notCalibrated.Checked = true;
 
-            PageTests.Press(window, "Cancel");
+            PressBar("Cancel");
 
             Assert.True(failure.Checked);
             Assert.False(notCalibrated.Checked);

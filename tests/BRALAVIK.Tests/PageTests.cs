@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -56,10 +57,32 @@ namespace BRALAVIK.Tests
 
         protected T Get<T>(string name) where T : Control { return (T)window.Controls.Find(name, true).Single(); }
 
-        /// <summary>Clicks a button (by its text) of the page host's OK / Cancel / Apply bar.</summary>
-        internal static void Press(Form window, string button)
+        protected object Device(string name) { return runtime.Manager.Device[name]; }
+
+        protected object Store(string name) { return runtime.Manager.GetValue(name); }
+
+        /// <summary>The text the named control shows: its own, or its inner combo's or text box's.</summary>
+        protected string Shown(string name)
         {
-            window.Controls[0].Controls.OfType<DTGButtonControl>().Single().Controls[0].Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
+            Control control = Get<Control>(name);
+            Control inner = control.Controls.Cast<Control>().FirstOrDefault(c => c is ComboBox || c is TextBox);
+            return (inner ?? control).Text;
+        }
+
+        protected static string Unit(DTGLabelTextUnit field) { return field.Controls.OfType<Label>().Last().Text; }
+
+        protected static string Number(double value, int decimals = 2) { return value.ToString("F" + decimals, CultureInfo.CurrentCulture); }
+
+        /// <summary>Clicks a button (by its text) of the view's button bar (OK / Cancel / Apply, or Close).</summary>
+        protected void PressBar(string button)
+        {
+            DTGButtonControl bar = All(window).OfType<DTGButtonControl>().Single();
+            bar.Controls[0].Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
 
         protected static ComboBox Combo(DTGLblCmbUnit field) { return field.Controls.OfType<ComboBox>().Single(); }

@@ -20,13 +20,6 @@ namespace BRALAVIK.Tests
 
         private bool Visible(string name) { return Get<Control>(name).Visible; }
 
-        /// <summary>The text the named bound control shows (its combo's or text box's).</summary>
-        private string Shown(string name)
-        {
-            Control control = Get<Control>(name);
-            return control.Controls.Cast<Control>().First(c => c is ComboBox || c is TextBox).Text;
-        }
-
         /// <summary>The caption of a bound control (its first label).</summary>
         private string Caption(string name) { return Get<Control>(name).Controls.OfType<Label>().First().Text; }
 
@@ -37,10 +30,6 @@ namespace BRALAVIK.Tests
             box.Text = text;
             typeof(TextBox).GetMethod("OnKeyDown", Private).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
         }
-
-        private object Store(string name) { return runtime.Manager.GetValue(name); }
-
-        private static string Number(double value, int decimals = 2) { return value.ToString("F" + decimals, CultureInfo.CurrentCulture); }
 
         // ---- TempTransducer ----
 
@@ -201,7 +190,7 @@ namespace BRALAVIK.Tests
             Type("dtgLTUoffset1Offline", Number(1.5));
             Assert.Equal(0.25, runtime.Manager.Device["TB1__BIAS_1"]);
 
-            Press(window, "Apply");
+            PressBar("Apply");
 
             Assert.Equal(new[] { "READ_FEATURE", "PARAMETERIZE_DOWNLOAD" }, runtime.Manager.SequenceLog);
             Assert.Equal(1.5, runtime.Manager.Device["TB1__BIAS_1"]);
@@ -216,7 +205,7 @@ namespace BRALAVIK.Tests
             Choose("dtgLCUconnection1", "3-wire");
             Type("dtgLTUoffset1Offline", "abc");
 
-            Press(window, "OK");
+            PressBar("OK");
 
             Assert.Equal(new[] { "Invalid data: Some entries are invalid. Do you want to discard the changes?" }, Dlg.Shown);
             Assert.DoesNotContain("PARAMETERIZE_DOWNLOAD", runtime.Manager.SequenceLog);

@@ -15,14 +15,13 @@ namespace BRALAVIK.Tests
     {
         public SimulationTests() { Dlg.Answer = DialogResult.Yes; }
 
-        private Simulation view;
+        private Simulation View { get { return (Simulation)window.Controls[0]; } }
 
-        /// <summary>The open view (kept after its window closed).</summary>
-        private Simulation View { get { return view ?? (view = (Simulation)window.Controls[0]); } }
+        private T Field<T>(string field) { return Field<T>(View, field); }
 
-        private T Field<T>(string field)
+        private static T Field<T>(Simulation view, string field)
         {
-            return (T)typeof(Simulation).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(View);
+            return (T)typeof(Simulation).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
         }
 
         /// <summary>Ticks or clears a box as a click does (CheckState, so both CheckedChanged and CheckStateChanged come).</summary>
@@ -35,16 +34,6 @@ namespace BRALAVIK.Tests
             control.Controls.OfType<TextBox>().Single().Text = text;
             typeof(DTGLabelTextUnit).GetMethod("TakeEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, null);
         }
-
-        private static string Unit(DTGLabelTextUnit control) { return control.Controls.OfType<Label>().Last().Text; }
-
-        private void Press(string text)
-        {
-            Field<DTGButtonControl>("dtgButtonControl1").Controls[0].Controls.OfType<Button>().Single(b => b.Text == text).PerformClick();
-        }
-
-        private object Device(string name) { return runtime.Manager.Device[name]; }
-        private object Store(string name) { return runtime.Manager.GetValue(name); }
 
         [Fact]
         public void OpeningRegistersItemsReadsSimulationAndSuspendsLiveValues()
@@ -145,11 +134,11 @@ namespace BRALAVIK.Tests
             Assert.Equal(ParameterIcon.Cyclic, Field<DTGLabelTextUnit>("dtgAI3_value").SetIcon);
             Assert.Equal("98.60", Field<DTGLabelTextUnit>("dtgAI3_value").Controls.OfType<TextBox>().Single().Text);
             Assert.Equal("°F", Unit(Field<DTGLabelTextUnit>("dtgAI3_value")));
-            Press("Apply");
+            PressBar("Apply");
             Assert.Equal(1.0, Device("AI3__SIMULATE__Simulate_Enabled"));
             Tick("chkSimlnAI3", false);
             Assert.Equal(ParameterIcon.Suspend, Field<DTGLabelTextUnit>("dtgAI3_value").SetIcon);
-            Press("Apply");
+            PressBar("Apply");
             Assert.Equal(0.0, Device("AI3__SIMULATE__Simulate_Enabled"));
         }
 
@@ -225,7 +214,7 @@ namespace BRALAVIK.Tests
             Tick("chkSimulationMode", true);
             Tick("chkSimlnAI1", true);
             Type("dtgLTUAI1Value", "42.5");
-            Press("Apply");
+            PressBar("Apply");
             Assert.Contains("WRITE_SIMULATE_COND_STATUS", runtime.Manager.SequenceLog);
             Assert.Equal(42.5, Device("AI1__SIMULATE__Simulate_Value"));
             Assert.Equal(1.0, Device("AI1__SIMULATE__Simulate_Enabled"));
@@ -239,7 +228,7 @@ namespace BRALAVIK.Tests
             Tick("chkSimulationMode", true);
             Tick("chkSimlnAI1", true);
             Type("dtgLTUAI1Value", "7");
-            Press("Apply");
+            PressBar("Apply");
             Assert.Contains("WRITE_SIMULATE", runtime.Manager.SequenceLog);
             Assert.DoesNotContain("WRITE_SIMULATE_COND_STATUS", runtime.Manager.SequenceLog);
             Assert.Equal(7.0, Device("AI1__SIMULATE__Simulate_Value"));
@@ -252,7 +241,7 @@ namespace BRALAVIK.Tests
             Tick("chkSimulationMode", true);
             Tick("chkSimlnAO", true);
             Type("dtgLTUAOSensor1", "12.5");
-            Press("Apply");
+            PressBar("Apply");
             Assert.Equal(12.5, Device("AO__SIMULATE__Simulate_Value"));
             Assert.Equal(12.5, Device("AO__OUT__value"));
         }
@@ -263,10 +252,10 @@ namespace BRALAVIK.Tests
             Open("Simulation");
             Tick("chkSimulationMode", true);
             Tick("chkSimlnAI1", true);
-            Press("Apply");
+            PressBar("Apply");
             Type("dtgLTUAI1Value", "abc");
             Dlg.Shown.Clear();
-            Press("Apply");
+            PressBar("Apply");
             Assert.Equal(new[] { "Invalid data: Some entries are invalid. Do you want to discard the changes?" }, Dlg.Shown);
             Assert.Equal(DataState.DATA_UNCHANGED, Field<DTGCtrlItemHandler>("dtgCtrlItemHandler1").ControlDataModifiedStatus());
             Assert.Equal(0.0, Device("AI1__SIMULATE__Simulate_Value"));
@@ -280,7 +269,7 @@ namespace BRALAVIK.Tests
             Tick("chkSimlnAI1", true);
             Type("dtgLTUAI1Value", "abc");
             Dlg.Answer = DialogResult.No;
-            Press("Apply");
+            PressBar("Apply");
             Assert.Equal(DataState.DATA_INVALID, Field<DTGCtrlItemHandler>("dtgCtrlItemHandler1").ControlDataModifiedStatus());
             Assert.DoesNotContain("WRITE_SIMULATE_COND_STATUS", runtime.Manager.SequenceLog);
         }
@@ -289,16 +278,17 @@ namespace BRALAVIK.Tests
         public void CancelWithModeOffClosesTheView()
         {
             Open("Simulation");
-            Press("Cancel");
+            Simulation view = View;
+            PressBar("Cancel");
             Assert.True(window.IsDisposed);
-            Assert.Null(Field<DTGSVItems>("objSvItems"));
+            Assert.Null(Field<DTGSVItems>(view, "objSvItems"));
         }
 
         [Fact]
         public void OkWithDeviceSimulatingAsksSwitchesOffAndCloses()
         {
             Open("Simulation", "DI1__SIMULATE__Simulate_Enabled=1", "DI1__SIMULATE__Simulate_Value=1");
-            Press("OK");
+            PressBar("OK");
             Assert.Equal(new[] { "Simulation: Do you want to switch off the simulation?" }, Dlg.Shown);
             Assert.Equal(0.0, Device("DI1__SIMULATE__Simulate_Enabled"));
             Assert.Equal(0.0, Device("DI1__SIMULATE__Simulate_Value"));

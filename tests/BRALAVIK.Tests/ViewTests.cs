@@ -1,6 +1,3 @@
-using System.Globalization;
-using System.Linq;
-using System.Windows.Forms;
 using Xunit;
 
 namespace BRALAVIK.Tests
@@ -9,19 +6,6 @@ namespace BRALAVIK.Tests
     [Collection("Dlg")]
     public class ViewTests : PageTests
     {
-        /// <summary>The text the named control of the open view shows: its own, or its inner combo's or text box's.</summary>
-        private string Shown(string name)
-        {
-            Control control = window.Controls.Find(name, true).Single();
-            Control inner = control.Controls.Cast<Control>().FirstOrDefault(c => c is ComboBox || c is TextBox);
-            return (inner ?? control).Text;
-        }
-
-        private static string Number(double value)
-        {
-            return value.ToString("F2", CultureInfo.CurrentCulture);
-        }
-
         [Fact]
         public void SimulationShowsTheDevicesPrimaryValue()
         {
