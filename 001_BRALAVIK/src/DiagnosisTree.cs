@@ -781,6 +781,10 @@ namespace BRALAVIK
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Some objects failed to register in Diagnosis tree");
                 }
+                else
+                {
+                    vvReturn = ViewResult.OK;
+                }
             }
             catch (NullReferenceException ex)
             {
