@@ -243,16 +243,9 @@ namespace BRALAVIK
                                     // Any nonzero value counts as connected.
                                     strValue = ( Convert.ToDouble( strValue, objCurrentCulture.NumberFormat ) );
 
-                                    // The control is enabled or disabled to match the connection
-                                    // before the display refresh is queued.
+                                    // The control is enabled or disabled on the UI thread to match
+                                    // the connection, just before the display refresh runs.
                                     blnConnected = Convert.ToBoolean( strValue, objCurrentCulture.NumberFormat );
-
-                                    if( blnConnected == true )
-                                    { this.Enabled = true; }
-                                    else
-                                    {
-                                        this.Enabled = false;
-                                    }
 
                                     // Notifications can arrive off the UI thread. In that case the
                                     // refresh is posted with BeginInvoke, so NotifyChanged returns
@@ -261,12 +254,14 @@ namespace BRALAVIK
                                     {
                                         MethodInvoker objMethodInvoker = delegate
                                         {
+                                            this.Enabled = blnConnected;
                                             UpdateDisplay();
                                         };
                                         this.BeginInvoke( objMethodInvoker );
                                     }
                                     else
                                     {
+                                        this.Enabled = blnConnected;
                                         UpdateDisplay();
                                     }
 
