@@ -687,11 +687,12 @@ namespace BRALAVIK
                     // field. The mode selector's own visibility depends on voltage input alone, so
                     // it is left unchanged.
                     case "TB1__RJ_TYPE":
-                        // Unlike the measuring-type case, curve 1 or 2 is picked by sensor index
-                        // here, not by the linearisation type.
+                        // Curve 1 or 2 is picked by the sensor's linearisation type, as in the
+                        // measuring-type case.
                         if (IsFreestyle(intIndex))
                         {
-                            if (intIndex == 0)
+                            dblLinType = Convert.ToDouble(objDtgItems.GetItemCurrentValue(intIndex == 0 ? "TB1__LIN_TYPE" : "TB1__LIN_TYPE2"), objCurrentCulture.NumberFormat);
+                            if (dblLinType == 240)
                             {
                                 dblTmp = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_IN_UNIT_1"), objCurrentCulture.NumberFormat);
                                 dblTmp2 = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_1"), objCurrentCulture.NumberFormat);

@@ -93,6 +93,14 @@ namespace BRALAVIK.Tests
             Assert.True(Visible("dtgLCUconnection1"));
             Assert.False(Visible("dtgLCUcoldJunction1"));
             Assert.False(Visible("dtgLTUColdJuncTemp1"));
+
+            // Sensor 1 on curve 2, mV in: a fixed cold junction shows its temperature.
+            runtime.Manager.Put("TB1__FIXPOINT_IN_UNIT_2", 1243.0);
+            runtime.Manager.Put("TB1__FIXPOINT_OUT_UNIT_2", 1001.0);
+            runtime.Manager.Put("TB1__LIN_TYPE", 241.0);
+            runtime.Manager.Put("TB1__RJ_TYPE", 0.0);
+            runtime.Manager.Put("TB1__RJ_TYPE", 2.0);
+            Assert.True(Visible("dtgLTUColdJuncTemp1"));
         }
 
         [Fact]
