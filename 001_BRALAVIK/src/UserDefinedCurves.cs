@@ -303,7 +303,7 @@ namespace BRALAVIK
                                 intPrecison = 2;
                             }
                             strValue = DTGHelper.ConvertToCultureSpecificNumericValue(objCurrentCultureInfo, strValue, intPrecison);
-                            arrGrdView[iLoop - 1][0, jLoop].Value = strValue;
+                            SetGridCell(iLoop - 1, 0, jLoop, strValue);
                         }
                         else if (dtgCurrentItem.ItemName.Equals("TB1__FIXPOINT_" + iLoop + "_Y[" + jLoop + "]"))
                         {
@@ -329,7 +329,7 @@ namespace BRALAVIK
                                 intPrecison = 2;
                             }
                             strValue = DTGHelper.ConvertToCultureSpecificNumericValue(objCurrentCultureInfo, strValue, intPrecison);
-                            arrGrdView[iLoop - 1][1, jLoop].Value = strValue;
+                            SetGridCell(iLoop - 1, 1, jLoop, strValue);
                         }
                     }
                 }
@@ -776,6 +776,28 @@ namespace BRALAVIK
         }
 
         /// <summary>
+        /// Writes a cell value on the UI thread.
+        /// </summary>
+        /// <param name="intGrid">Grid index.</param>
+        /// <param name="intCol">Column index.</param>
+        /// <param name="intRow">Row index.</param>
+        /// <param name="strCell">Cell text.</param>
+        private void SetGridCell(int intGrid, int intCol, int intRow, string strCell)
+        {
+            if (this.InvokeRequired)
+            {
+                MethodInvoker method = delegate {
+                    arrGrdView[intGrid][intCol, intRow].Value = strCell;
+                };
+                this.BeginInvoke(method);
+            }
+            else
+            {
+                arrGrdView[intGrid][intCol, intRow].Value = strCell;
+            }
+        }
+
+        /// <summary>
         /// Set Buttons Display.
         /// </summary>
         /// <param name="value">Button Value.</param>
@@ -1113,11 +1135,16 @@ namespace BRALAVIK
                 // An empty cell becomes 0. Text that does not parse in the current culture is
                 // reset to the text saved in CellBeginEdit. Only a parsed value is stored as a
                 // double and written to its item. NumberStyles.Number accepts sign, decimal point
-                // and group separators, but no exponent.
+                // and group separators, but no exponent. The key filter takes ',' or '.' as the
+                // separator, so without the culture's own the other one is read as it.
                 if (!string.IsNullOrEmpty(arrGrdView[intIndex][e.ColumnIndex, e.RowIndex].Value.ToString()))
                 {
                     string strVal1 = arrGrdView[intIndex][e.ColumnIndex, e.RowIndex].Value.ToString();
-                    if (double.TryParse(arrGrdView[intIndex][e.ColumnIndex, e.RowIndex].Value.ToString(), NumberStyles.Number, objCurrentCultureInfo.NumberFormat, out dblVal))
+                    if (strVal1.IndexOf(objCurrentCultureInfo.NumberFormat.NumberDecimalSeparator) < 0)
+                    {
+                        strVal1 = strVal1.Replace(objCurrentCultureInfo.NumberFormat.NumberDecimalSeparator == "," ? "." : ",", objCurrentCultureInfo.NumberFormat.NumberDecimalSeparator);
+                    }
+                    if (double.TryParse(strVal1, NumberStyles.Number, objCurrentCultureInfo.NumberFormat, out dblVal))
                     {
                         arrGrdView[intIndex].CurrentCell.Value = System.Convert.ToDouble(strVal1, objCurrentCultureInfo.NumberFormat);
                         OnCellChanged(intIndex + 1, e.ColumnIndex, e.RowIndex);

@@ -371,6 +371,14 @@ namespace BRALAVIK.Tests
             grid.EndEdit();
             Assert.Equal(Number(390.48), Cell(1, 0, 3));
             Assert.Equal(390.48, Store("TB1__FIXPOINT_1_X[3]"));
+
+            // In German a typed period is the decimal separator too, not a group separator.
+            runtime.Manager.Put("&&private&&CountryCode", 1031.0, 0x01);
+            grid.CurrentCell = grid[1, 3];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "849.25";
+            grid.EndEdit();
+            Assert.Equal(849.25, Store("TB1__FIXPOINT_1_Y[3]"));
         }
 
         [Fact]
