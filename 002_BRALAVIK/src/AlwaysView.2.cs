@@ -2086,9 +2086,9 @@ namespace BRALAVIK
                         dblPrimaryUnits = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("PRIMARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat));
                         dblNewCategory = Convert.ToDouble(fncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(objValue, objCurrentCulture.NumberFormat)), objCurrentCulture.NumberFormat);
                         dblValueCategory = Convert.ToDouble(fncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(dblPrimaryValueUnit, objCurrentCulture.NumberFormat)), objCurrentCulture.NumberFormat);
-                        // The bit 8 term equals 8 or more on any value, so this branch is always
-                        // taken, and the primary unit follows the new sensor unit.
-                        if (dblNewCategory != dblValueCategory || (lStateInfo & 8 | 8) > 0)
+                        // A category change, or bit 8, makes the primary unit follow the new
+                        // sensor unit.
+                        if (dblNewCategory != dblValueCategory || (lStateInfo & 8) > 0)
                         {
                             fncAllowPrimaryUnits(fncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(objValue, objCurrentCulture.NumberFormat)));
                             objDtgItems.PutItemValue("TB1__PRIMARY_VALUE_UNIT", Convert.ToInt32(objValue, objCurrentCulture.NumberFormat));

@@ -209,7 +209,10 @@ namespace BRALAVIK.Tests
         {
             store.Put("TB1__SENSOR_MEAS_TYPE", 0);
             store.Put("PRIMARY_SENSOR_UNITS", 1003);
-            Assert.Equal(1003.0, store.GetValue("TB1__PRIMARY_VALUE_UNIT"));
+            Assert.Equal(1001.0, store.GetValue("TB1__PRIMARY_VALUE_UNIT"));
+            Assert.Equal(1001.0, store.GetValue("PRIMARY_SENSOR_UNITS"));
+            store.Put("PRIMARY_SENSOR_UNITS", 1281);
+            Assert.Equal(1281.0, store.GetValue("TB1__PRIMARY_VALUE_UNIT"));
 
             store.Put("AI1__OUT_SCALE__Units_Index", 1001);
             store.Put("AI1__OUT_SCALE__EU_at_100", 100.0);
