@@ -181,7 +181,7 @@ namespace BRALAVIK
                 {
                     case Sequence.Idle:
                         // Guards against repeated Idle notifications. Only the first Idle after an
-                        // Active or ReadActive state runs the completion logic below.
+                        // Active, ReadActive or AdjustActive state runs the completion logic below.
                         if (blnReadWriteActive == false)
                         {
                             return;
@@ -193,10 +193,12 @@ namespace BRALAVIK
                             blnRead = false;
                             DebugTrace.LogError(SeqCurrentSequence.Identifier, "Starting Adjust..");
                             // READ_SENSOR2 skips the adjust step, so no AdjustActive/Idle pair
-                            // follows it and blnAdjustActive stays false.
+                            // follows it and blnAdjustActive stays false. Any other read completes
+                            // at the Idle that ends its adjust step.
                             if (strSequenceName != "READ_SENSOR2")
                             {
                                 objDtgItems.StartAdjust(SeqCurrentSequence.Identifier);
+                                break;
                             }
                         }
                         // strSequenceName is compared with Equals and is never checked for null
@@ -248,6 +250,7 @@ namespace BRALAVIK
                         break;
                     case Sequence.AdjustActive:
                         blnAdjustActive = true;
+                        blnReadWriteActive = true;
                         break;
                     default:
                         break;
