@@ -174,15 +174,15 @@ namespace BRALAVIK
                     {
                         this.bytarrDiagExtbytes[i] = Convert.ToByte(intarrDiagExtTmp[i]);
                     }
-                    ulTempErrValue = BitConverter.ToUInt32(bytarrDiagExtbytes, 0);
-                    if (this.lDiagValue != ulTempErrValue)
+                    // All six bytes form the value, so bits 32 to 47 are tested too.
+                    TempErrValue = BitConverter.ToUInt32(bytarrDiagExtbytes, 0) | (Int64)BitConverter.ToUInt16(bytarrDiagExtbytes, 4) << 32;
+                    if (this.lDiagValue != TempErrValue)
                     {
                         this.enmStr = this.objDtgItems.FncEnumFromDdm2String("DiagnosisExtension");
 
                         //Now the diagnosis Ext has changed
-                        this.lDiagValue = ulTempErrValue;
+                        this.lDiagValue = TempErrValue;
                         this.ulErrValue = 1;
-                        TempErrValue = ulTempErrValue;
 
                         for (int i = 0; i <= 47; i++)
                         {

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using BRALAVIK;
 using DRAVEVIO.DTM500.Library;
@@ -50,6 +51,14 @@ namespace BRALAVIK.Tests
             Assert.True(Dtm.GetOnlineDeviceStatus(ref status, ref info));
             Assert.Equal(DeviceStatusFlag.CRITICAL, status);
             Assert.Equal("Electronics hardware failure", Assert.Single(info, i => i.name != null).name);
+
+            // An extension alarm in the upper two of its six bytes.
+            runtime.Manager.Device["PB__DIAGNOSIS"] = new[] { 0, 0, 0, 0 };
+            runtime.Manager.Device["PB__DIAGNOSIS_EXTENSION"] = new[] { 0, 0, 0, 0, 0, 1 };
+            runtime.Manager.Enumerations["DiagnosisExtension"].Add(new KeyValuePair<int, string>(40, "Extension bit 40"));
+            Assert.True(Dtm.GetOnlineDeviceStatus(ref status, ref info));
+            Assert.Equal(DeviceStatusFlag.CRITICAL, status);
+            Assert.Equal("Extension bit 40", Assert.Single(info, i => i.name != null).name);
         }
 
         [Fact]
