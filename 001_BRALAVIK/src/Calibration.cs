@@ -235,22 +235,16 @@ namespace BRALAVIK
                         // "0" can become a bool. Convert.ToBoolean on such a string throws, while
                         // any nonzero double gives true and 0.0 gives false.
                         argValue = Convert.ToDouble(argValue, objCurrentCulture.NumberFormat);
-                        // The whole control is enabled only while connected; the per-button rules
-                        // act inside that.
+                        // The whole control is enabled only while connected, on the UI thread; the
+                        // per-button rules act inside that.
                         blnConnected=Convert.ToBoolean(argValue, objCurrentCulture.NumberFormat);
-                        if (blnConnected == true)
-                        {
-                            this.Enabled = true;
-                        }
-                        else {
-                            this.Enabled = false;
-                        }                                
 							// UpdateDisplay touches controls, so off the UI thread it is posted
 							// with BeginInvoke and runs later, after this method has returned.
 							if(this.InvokeRequired == true)
 							{
 								MethodInvoker objDelegate = delegate            
 	                            {
+	                              this.Enabled = blnConnected;
 	                              UpdateDisplay();	
 	                            };
 							    this.BeginInvoke(objDelegate);
@@ -258,6 +252,7 @@ namespace BRALAVIK
 							}
 							else
 							{
+								this.Enabled = blnConnected;
 								UpdateDisplay();
 							}
 						
