@@ -22,7 +22,7 @@ namespace BRALAVIK
             this.gbPNO_ID = new System.Windows.Forms.GroupBox();
             this.dtgLCUidentNo = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
             this.btnResetToDefault = new System.Windows.Forms.Button();
-            this.bTNaPPLY = new System.Windows.Forms.Button();
+            this.btnApply = new System.Windows.Forms.Button();
             this.dtgCtrlItemHandler1 = new DRAVEVIO.DTM500.Library.DTGCtrlItemHandler();
             this.gbPNO_ID.SuspendLayout();
             this.SuspendLayout();
@@ -31,7 +31,7 @@ namespace BRALAVIK
             // 
             this.gbPNO_ID.Controls.Add(this.dtgLCUidentNo);
             this.gbPNO_ID.Controls.Add(this.btnResetToDefault);
-            this.gbPNO_ID.Controls.Add(this.bTNaPPLY);
+            this.gbPNO_ID.Controls.Add(this.btnApply);
             this.gbPNO_ID.Location = new System.Drawing.Point(18, 13);
             this.gbPNO_ID.Name = "gbPNO_ID";
             this.gbPNO_ID.Size = new System.Drawing.Size(539, 97);
@@ -100,15 +100,15 @@ namespace BRALAVIK
             this.btnResetToDefault.UseVisualStyleBackColor = true;
             this.btnResetToDefault.Click += new System.EventHandler(this.btnResetToDefault_Click);
             // 
-            // bTNaPPLY
+            // btnApply
             // 
-            this.bTNaPPLY.Location = new System.Drawing.Point(374, 48);
-            this.bTNaPPLY.Name = "bTNaPPLY";
-            this.bTNaPPLY.Size = new System.Drawing.Size(122, 23);
-            this.bTNaPPLY.TabIndex = 2;
-            this.bTNaPPLY.Text = "APPLY";
-            this.bTNaPPLY.UseVisualStyleBackColor = true;
-            this.bTNaPPLY.Click += new System.EventHandler(this.bTNaPPLY_Click);
+            this.btnApply.Location = new System.Drawing.Point(374, 48);
+            this.btnApply.Name = "btnApply";
+            this.btnApply.Size = new System.Drawing.Size(122, 23);
+            this.btnApply.TabIndex = 2;
+            this.btnApply.Text = "APPLY";
+            this.btnApply.UseVisualStyleBackColor = true;
+            this.btnApply.Click += new System.EventHandler(this.btnApply_Click);
             // 
             // dtgCtrlItemHandler1
             // 
@@ -138,7 +138,7 @@ namespace BRALAVIK
         private System.Windows.Forms.GroupBox gbPNO_ID;
         private DRAVEVIO.DTM500.Library.DTGLblCmbUnit dtgLCUidentNo;
         internal System.Windows.Forms.Button btnResetToDefault;
-        internal System.Windows.Forms.Button bTNaPPLY;
+        internal System.Windows.Forms.Button btnApply;
         private DRAVEVIO.DTM500.Library.DTGCtrlItemHandler dtgCtrlItemHandler1;
     }
 }

@@ -97,12 +97,12 @@ namespace BRALAVIK
             if (objAlwaysView.GetFDTLockStatus || (objAlwaysView.UserLevel != SV4USER.ROLE_SERVICE && objAlwaysView.UserLevel != SV4USER.ROLE_ENGINEER))
             {
                 btnResetToDefault.Enabled = false;
-                bTNaPPLY.Enabled = false;
+                btnApply.Enabled = false;
             }
             else
             {
                 btnResetToDefault.Enabled = true;
-                bTNaPPLY.Enabled = true;
+                btnApply.Enabled = true;
             }            
 
             // UnRegisterEvents removes this handler. A new delegate with the same target and
@@ -138,7 +138,7 @@ namespace BRALAVIK
         {
             objAlwaysView.OnProfileRead -= new EventHandler<EventArgs>(objAlwaysView_OnProfileRead);            
         }
-        private void bTNaPPLY_Click(object sender,EventArgs e)
+        private void btnApply_Click(object sender,EventArgs e)
         {
             DataState dataSt = dtgCtrlItemHandler1.ControlDataModifiedStatus();
 
@@ -271,7 +271,7 @@ namespace BRALAVIK
             // Each control's Text holds a resource ID at this point and is replaced by the loaded
             // string.
             btnResetToDefault.Text = objAlwaysView.LoadResString(btnResetToDefault.Text);
-            bTNaPPLY.Text = objAlwaysView.LoadResString(bTNaPPLY.Text);
+            btnApply.Text = objAlwaysView.LoadResString(btnApply.Text);
             gbPNO_ID.Text = objAlwaysView.LoadResString(gbPNO_ID.Text);
         }
 

@@ -153,7 +153,7 @@ namespace BRALAVIK.Tests
         {
             Open("PNO_ID");
             Assert.Equal("Reset to default", Get<Button>("btnResetToDefault").Text);
-            Assert.Equal("Apply", Get<Button>("bTNaPPLY").Text);
+            Assert.Equal("Apply", Get<Button>("btnApply").Text);
             Assert.Equal("Ident number setting", Get<GroupBox>("gbPNO_ID").Text);
             Assert.Equal("Manufacturer specific", Combo(Get<DTGLblCmbUnit>("dtgLCUidentNo")).Text);
         }
@@ -167,7 +167,7 @@ namespace BRALAVIK.Tests
             DriveProgress(Page<PNO_ID>());
             Dlg.Answer = DialogResult.OK;
             Choose("dtgLCUidentNo", "Profile specific");
-            Get<Button>("bTNaPPLY").PerformClick();
+            Get<Button>("btnApply").PerformClick();
 
             Assert.Equal(new[] { "Change ident number: The ident number selection will be written to the device. Do you want to continue?" }, Dlg.Shown);
             // The new selection restarted the transmitter: communication had dropped when the wait began.
@@ -187,7 +187,7 @@ namespace BRALAVIK.Tests
             DriveProgress(Page<PNO_ID>());
             Dlg.Answer = DialogResult.Cancel;
             Choose("dtgLCUidentNo", "Profile specific");
-            Get<Button>("bTNaPPLY").PerformClick();
+            Get<Button>("btnApply").PerformClick();
 
             Assert.Single(Dlg.Shown);
             Assert.Equal(1.0, runtime.Manager.Device["PB__IDENT_NUMBER_SELECTOR"]);
@@ -203,7 +203,7 @@ namespace BRALAVIK.Tests
             Choose("dtgLCUidentNo", "Profile specific");
             runtime.GoOffline();
             connects.Clear();
-            Get<Button>("bTNaPPLY").PerformClick();
+            Get<Button>("btnApply").PerformClick();
 
             Assert.Empty(Dlg.Shown);
             Assert.Equal(0.0, runtime.Manager.GetValue("PB__IDENT_NUMBER_SELECTOR"));
@@ -249,7 +249,7 @@ namespace BRALAVIK.Tests
             runtime.Manager.Device["PB__WRITE_LOCKING"] = 0.0;
             Dlg.Answer = DialogResult.OK;
             Choose("dtgLCUidentNo", "Profile specific");
-            Get<Button>("bTNaPPLY").PerformClick();
+            Get<Button>("btnApply").PerformClick();
 
             Assert.Contains("Write protection: The device is write protected.", Dlg.Shown);
             Assert.Equal(1.0, runtime.Manager.Device["PB__IDENT_NUMBER_SELECTOR"]);
@@ -265,7 +265,7 @@ namespace BRALAVIK.Tests
         public void PnoIdButtonsFollowLockAndUserLevel(SV4USER level, bool locked, bool enabled)
         {
             Open("PNO_ID", level, locked);
-            Assert.Equal(enabled, Get<Button>("bTNaPPLY").Enabled);
+            Assert.Equal(enabled, Get<Button>("btnApply").Enabled);
             Assert.Equal(enabled, Get<Button>("btnResetToDefault").Enabled);
         }
     }
