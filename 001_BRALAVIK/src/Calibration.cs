@@ -304,7 +304,7 @@ namespace BRALAVIK
         private void EnableDisableSensor2() 
         {
             //Based on the type of the sensor2 value, the Gui is disabled.
-            if (dblSensor2Value == 251d)
+            if (dblSensor2Value == Constants.LT_OFF)
             {
                 grpbxSensor2.Enabled = false;
                 btnSensorMatch.Enabled = false;
@@ -1211,7 +1211,7 @@ namespace BRALAVIK
                         	
 					        btnResetTrim1.Enabled = true;
 					        btnResetTrim2.Enabled = true;
-					        btnSensorMatch.Enabled = dblSensor2Value != 251d;
+					        btnSensorMatch.Enabled = dblSensor2Value != Constants.LT_OFF;
 					        btnTrimHigh1.Enabled = true;
 					        btnTrimHigh2.Enabled = true;
 					        btnTrimLow1.Enabled = true;

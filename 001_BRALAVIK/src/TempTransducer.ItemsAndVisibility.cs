@@ -248,7 +248,7 @@ namespace BRALAVIK
         private void EnableDiasbleBias2(double value)
         {
             // Only exactly 251 hides the sensor 2 offset; every other value shows it.
-            if (value == 251.0)
+            if (value == Constants.LT_OFF)
             {
                 this.dtgLTUoffset2Offline.Visible = false;
             }

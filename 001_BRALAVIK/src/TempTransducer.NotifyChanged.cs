@@ -72,12 +72,12 @@ namespace BRALAVIK
                         {
                             if (intIndex == 0)
                             {
-                                if (dblLinType == 240)
+                                if (dblLinType == Constants.LT_FIXPOINTTABLE1)
                                 {
                                     dblTmp = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_IN_UNIT_1"), objCurrentCulture.NumberFormat);
                                     dblTmp2 = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_1"), objCurrentCulture.NumberFormat);
                                 }
-                                else if (dblLinType == 241)
+                                else if (dblLinType == Constants.LT_FIXPOINTTABLE2)
                                 {
                                     dblTmp = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_IN_UNIT_2"), objCurrentCulture.NumberFormat);
                                     dblTmp2 = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_2"), objCurrentCulture.NumberFormat);
@@ -85,12 +85,12 @@ namespace BRALAVIK
                             }
                             else
                             {
-                                if (dblSensor2 == 240)
+                                if (dblSensor2 == Constants.LT_FIXPOINTTABLE1)
                                 {
                                     dblTmp = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_IN_UNIT_1"), objCurrentCulture.NumberFormat);
                                     dblTmp2 = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_1"), objCurrentCulture.NumberFormat);
                                 }
-                                else if (dblSensor2 == 241)
+                                else if (dblSensor2 == Constants.LT_FIXPOINTTABLE2)
                                 {
                                     dblTmp = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_IN_UNIT_2"), objCurrentCulture.NumberFormat);
                                     dblTmp2 = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_2"), objCurrentCulture.NumberFormat);
@@ -260,7 +260,7 @@ namespace BRALAVIK
                         blnIsVoltage = (IsVolUnit(Convert.ToInt16(dblTmp)) && IsTempUnit(Convert.ToInt16(dblTmp2)));
                         // Sensor 1 is refreshed only when it actually uses curve 1 (type 240).
                         // Otherwise its controls stay as they are.
-                        if (dblLinType == 240)
+                        if (dblLinType == Constants.LT_FIXPOINTTABLE1)
                         {
                             if (this.InvokeRequired)
                             {
@@ -326,7 +326,7 @@ namespace BRALAVIK
                         }
                         // Sensor 2 gets the same units-derived flags as sensor 1, because both
                         // read curve 1 in this case.
-                        if (dblSensor2 == 240)
+                        if (dblSensor2 == Constants.LT_FIXPOINTTABLE1)
                         {
                             if (this.InvokeRequired)
                             {
@@ -404,7 +404,7 @@ namespace BRALAVIK
                         blnIsResistor = IsResUnit(Convert.ToInt16(dblTmp));
                         blnIsVoltage = (IsVolUnit(Convert.ToInt16(dblTmp)) && IsTempUnit(Convert.ToInt16(dblTmp2)));
                         // Sensor 1 follows curve 2 only when its type is 241.
-                        if (dblLinType == 241)
+                        if (dblLinType == Constants.LT_FIXPOINTTABLE2)
                         {
                             if (this.InvokeRequired)
                             {
@@ -469,7 +469,7 @@ namespace BRALAVIK
                             }
                         }
                         // Sensor 2 follows curve 2 only when its type is 241.
-                        if (dblSensor2 == 241)
+                        if (dblSensor2 == Constants.LT_FIXPOINTTABLE2)
                         {
                             if (this.InvokeRequired)
                             {
@@ -590,7 +590,7 @@ namespace BRALAVIK
                             {
                                 // Here any type other than 240 reads curve 2's input unit. The
                                 // measuring-type case matches only 241 for curve 2.
-                                if (dblTmp2 == 240)
+                                if (dblTmp2 == Constants.LT_FIXPOINTTABLE1)
                                 {
                                     dblTmp = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_IN_UNIT_1"), objCurrentCulture.NumberFormat);
                                 }
@@ -601,7 +601,7 @@ namespace BRALAVIK
                             }
                             else
                             {
-                                if (dblSensor2 == 240)
+                                if (dblSensor2 == Constants.LT_FIXPOINTTABLE1)
                                 {
                                     dblTmp = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_IN_UNIT_1"), objCurrentCulture.NumberFormat);
                                 }
@@ -692,7 +692,7 @@ namespace BRALAVIK
                         if (IsFreestyle(intIndex))
                         {
                             dblLinType = Convert.ToDouble(objDtgItems.GetItemCurrentValue(intIndex == 0 ? "TB1__LIN_TYPE" : "TB1__LIN_TYPE2"), objCurrentCulture.NumberFormat);
-                            if (dblLinType == 240)
+                            if (dblLinType == Constants.LT_FIXPOINTTABLE1)
                             {
                                 dblTmp = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_IN_UNIT_1"), objCurrentCulture.NumberFormat);
                                 dblTmp2 = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_1"), objCurrentCulture.NumberFormat);

@@ -370,23 +370,23 @@ namespace BRALAVIK
                         enmLinType1MeasurmentCategories = fncGetMeasurmentCategoryFromSensor((int)dblSensorEnum1); //Linearisation Type
                         enmLinType2MeasurmentCategories = fncGetMeasurmentCategoryFromSensor((int)dblSensorEnum2); //Linearisation Type2
                         // Free Math for Unit
-                        if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree && dblSensorEnum1 == 240)
+                        if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree && dblSensorEnum1 == Constants.LT_FIXPOINTTABLE1)
                         {
                             dblFixpoint1 = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_1"), objCurrentCulture.NumberFormat));
                             enmLinType1MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit((int)dblFixpoint1);
                         }
-                        else if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree && dblSensorEnum1 == 241)
+                        else if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree && dblSensorEnum1 == Constants.LT_FIXPOINTTABLE2)
                         {
                             dblFixpoint1 = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_2"), objCurrentCulture.NumberFormat));
                             enmLinType1MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit((int)dblFixpoint1);
                         }
                         // Free Math for Unit
-                        if (enmLinType2MeasurmentCategories == EnmMeasurementCategory.MCFree && dblSensorEnum2 == 240)
+                        if (enmLinType2MeasurmentCategories == EnmMeasurementCategory.MCFree && dblSensorEnum2 == Constants.LT_FIXPOINTTABLE1)
                         {
                             dblFixpoint1 = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_1"), objCurrentCulture.NumberFormat));
                             enmLinType2MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit((int)dblFixpoint1);
                         }
-                        else if (enmLinType2MeasurmentCategories == EnmMeasurementCategory.MCFree && dblSensorEnum2 == 241)
+                        else if (enmLinType2MeasurmentCategories == EnmMeasurementCategory.MCFree && dblSensorEnum2 == Constants.LT_FIXPOINTTABLE2)
                         {
                             dblFixpoint1 = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_2"), objCurrentCulture.NumberFormat));
                             enmLinType2MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit((int)dblFixpoint1);
@@ -402,7 +402,7 @@ namespace BRALAVIK
                             AllowOnlySingleVars();
                             allowDriftDetection = false;
                         }
-                        else if (enmLinType1MeasurmentCategories != enmLinType2MeasurmentCategories && (dblSensorEnum2 == 240 || dblSensorEnum2 == 241))
+                        else if (enmLinType1MeasurmentCategories != enmLinType2MeasurmentCategories && (dblSensorEnum2 == Constants.LT_FIXPOINTTABLE1 || dblSensorEnum2 == Constants.LT_FIXPOINTTABLE2))
                         {
                             AllowOnlySingleVars();
                             allowDriftDetection = false;
@@ -438,7 +438,7 @@ namespace BRALAVIK
                                 {
                                     // 240 reads output unit 1, and any other free type reads
                                     // output unit 2.
-                                    if (dblSensorEnum1 == 240)
+                                    if (dblSensorEnum1 == Constants.LT_FIXPOINTTABLE1)
                                     {
                                         dblFixpoint1 = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_1"), objCurrentCulture.NumberFormat);
                                     }
@@ -476,33 +476,33 @@ namespace BRALAVIK
                         }
                         else if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree && enmLinType2MeasurmentCategories == EnmMeasurementCategory.MCFree)
                         { //Free UNIT -> Content
-                            if (dblUpperSensorLimit == 240)
+                            if (dblUpperSensorLimit == Constants.LT_FIXPOINTTABLE1)
                             {
                                 dblNewUnit = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_1"), objCurrentCulture.NumberFormat));
                             }
-                            else if (dblUpperSensorLimit == 241)
+                            else if (dblUpperSensorLimit == Constants.LT_FIXPOINTTABLE2)
                             {
                                 dblNewUnit = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_2"), objCurrentCulture.NumberFormat));
                             }
                         }
                         // Free categories are resolved to their output unit's category once more,
                         // so the comparisons below use real unit categories.
-                        if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree && dblUpperSensorLimit == 240)
+                        if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree && dblUpperSensorLimit == Constants.LT_FIXPOINTTABLE1)
                         {
                             intvalue = Convert.ToInt32(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_1"), objCurrentCulture.NumberFormat);
                             enmLinType1MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit(intvalue);
                         }
-                        else if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree && dblUpperSensorLimit == 241)
+                        else if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree && dblUpperSensorLimit == Constants.LT_FIXPOINTTABLE2)
                         {
                             intvalue = Convert.ToInt32(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_2"), objCurrentCulture.NumberFormat);
                             enmLinType1MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit(intvalue);
                         }
-                        if (enmLinType2MeasurmentCategories == EnmMeasurementCategory.MCFree && dblOldSensorType == 240)
+                        if (enmLinType2MeasurmentCategories == EnmMeasurementCategory.MCFree && dblOldSensorType == Constants.LT_FIXPOINTTABLE1)
                         {
                             intvalue = Convert.ToInt32(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_1"), objCurrentCulture.NumberFormat);
                             enmLinType2MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit(intvalue);
                         }
-                        else if (enmLinType2MeasurmentCategories == EnmMeasurementCategory.MCFree && dblOldSensorType == 241)
+                        else if (enmLinType2MeasurmentCategories == EnmMeasurementCategory.MCFree && dblOldSensorType == Constants.LT_FIXPOINTTABLE2)
                         {
                             intvalue = Convert.ToInt32(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_2"), objCurrentCulture.NumberFormat);
                             enmLinType2MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit(intvalue);
@@ -623,7 +623,7 @@ namespace BRALAVIK
                                     }
                                     else if (fncGetMeasurmentCategoryFromSensor(Convert.ToInt32(dblUpperSensorLimit)) == EnmMeasurementCategory.MCFree)
                                     {
-                                        if (dblSensorEnum1 == 240)
+                                        if (dblSensorEnum1 == Constants.LT_FIXPOINTTABLE1)
                                         {
                                             enmLinType1MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_1"), objCurrentCulture.NumberFormat));
                                         }
@@ -655,7 +655,7 @@ namespace BRALAVIK
                                 else if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree)
                                 {
                                     // if measurment type changes from linear to standard resource file unit
-                                    if (dblSensorEnum1 == 240)
+                                    if (dblSensorEnum1 == Constants.LT_FIXPOINTTABLE1)
                                     {
                                         enmLinType1MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_1"), objCurrentCulture.NumberFormat));
                                     }
@@ -694,7 +694,7 @@ namespace BRALAVIK
                                     }
                                     else if (fncGetMeasurmentCategoryFromSensor(Convert.ToInt32(dblUpperSensorLimit)) == EnmMeasurementCategory.MCFree)
                                     {
-                                        if (dblSensorEnum2 == 240)
+                                        if (dblSensorEnum2 == Constants.LT_FIXPOINTTABLE1)
                                         {
                                             enmLinType2MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_1"), objCurrentCulture.NumberFormat));
                                         }
@@ -724,7 +724,7 @@ namespace BRALAVIK
                                 else if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree)
                                 {
                                     // if measurment type changes from linear to standard resource file unit
-                                    if (dblSensorEnum2 == 240)
+                                    if (dblSensorEnum2 == Constants.LT_FIXPOINTTABLE1)
                                     {
                                         enmLinType1MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_1"), objCurrentCulture.NumberFormat));
                                     }
@@ -1078,7 +1078,7 @@ namespace BRALAVIK
                         AllowFreeStyleForSensor2();
                         // The direct cast needs the value to be boxed as a double. Any other boxed
                         // type throws InvalidCastException, which the outer catch swallows.
-                        if ((Double)objValue == 1281 && dblSensorEnum1 == 240)
+                        if ((Double)objValue == 1281 && dblSensorEnum1 == Constants.LT_FIXPOINTTABLE1)
                         { //but not Free Math
                             AllowVoltageForSensor2();
                             AllowResistorForSensor2();
@@ -1125,7 +1125,7 @@ namespace BRALAVIK
 
                         AllowFreeStyleForSensor2();
                         
-                        if ((Double)objValue == 1281 && dblSensorEnum1 == 241)
+                        if ((Double)objValue == 1281 && dblSensorEnum1 == Constants.LT_FIXPOINTTABLE2)
                         {
                             AllowVoltageForSensor2();
                             AllowResistorForSensor2();
@@ -1188,7 +1188,7 @@ namespace BRALAVIK
                                 ForbidSensor2ExternalCJC();
                         }
                         // Sensor 1 is affected only when it uses 240.
-                        if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree && dblSensorEnum1 == 240)
+                        if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree && dblSensorEnum1 == Constants.LT_FIXPOINTTABLE1)
                         {
                             // Defaults in the base unit 1001. The temperature branch converts
                             // them.
@@ -1230,7 +1230,7 @@ namespace BRALAVIK
                         }
                         // The same steps for sensor 2 with type 240, using the secondary unit and
                         // the limits with suffix 2.
-                        if (enmLinType2MeasurmentCategories == EnmMeasurementCategory.MCFree && dblSensorEnum2 == 240)
+                        if (enmLinType2MeasurmentCategories == EnmMeasurementCategory.MCFree && dblSensorEnum2 == Constants.LT_FIXPOINTTABLE1)
                         {
                             dblLowerSensorLimit = fncGetSensorLowLimit(Convert.ToInt32(dblSensorEnum2, objCurrentCulture.NumberFormat));
                             dblUpperSensorLimit = fncGetSensorHighLimit(Convert.ToInt32(dblSensorEnum2, objCurrentCulture.NumberFormat));
@@ -1268,7 +1268,7 @@ namespace BRALAVIK
                         {
                             AllowAllDevVars();
                         }
-                        else if (enmLinType2MeasurmentCategories == EnmMeasurementCategory.MCOff && dblSensorEnum2 == 251)
+                        else if (enmLinType2MeasurmentCategories == EnmMeasurementCategory.MCOff && dblSensorEnum2 == Constants.LT_OFF)
                         {
                             AllowOnlySensor1Vars();
                         }
@@ -1288,7 +1288,7 @@ namespace BRALAVIK
                         {
                             case 0:
                                 PrimaryTB = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("PRIMARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat));
-                                if (dblSensorEnum1 == 240)
+                                if (dblSensorEnum1 == Constants.LT_FIXPOINTTABLE1)
                                 {
                                     fncAllowPrimaryUnits(fncGetMeasurmentCategoryFromSensorFromUnit((Int32)dblFixpoint1));
                                     // The primary unit is reset to the output unit only when the
@@ -1304,7 +1304,7 @@ namespace BRALAVIK
                                 break;
                             case 1:
                                 SecondaryTB = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("SECONDARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat));
-                                if (dblSensorEnum2 == 240)
+                                if (dblSensorEnum2 == Constants.LT_FIXPOINTTABLE1)
                                 {
                                     fncAllowPrimaryUnits(fncGetMeasurmentCategoryFromSensorFromUnit((Int32)dblFixpoint1));
                                     if (fncGetMeasurmentCategoryFromSensorFromUnit((Int32)dblPrimaryValueUnit) != fncGetMeasurmentCategoryFromSensorFromUnit((Int32)dblFixpoint1))
@@ -1317,13 +1317,13 @@ namespace BRALAVIK
                                     fncAllowPrimaryUnits(fncGetMeasurmentCategoryFromSensorFromUnit((Int32)SecondaryTB));
                                 // With type 1 and sensor 1 also on 240, the primary sensor unit is
                                 // set to the output unit as well.
-                                if (dblSensorEnum1 == 240)
+                                if (dblSensorEnum1 == Constants.LT_FIXPOINTTABLE1)
                                     objDtgItems.PutItemValue("PRIMARY_SENSOR_UNITS", dblFixpoint1);
                                 break;
                             default:
                                 // In the combined types, both sensors must be 240 for the output
                                 // unit to drive the units.
-                                if (dblSensorEnum1 == 240 && dblSensorEnum2 == 240)
+                                if (dblSensorEnum1 == Constants.LT_FIXPOINTTABLE1 && dblSensorEnum2 == Constants.LT_FIXPOINTTABLE1)
                                 {
                                     fncAllowPrimaryUnits(fncGetMeasurmentCategoryFromSensorFromUnit((Int32)dblFixpoint1));
                                     if (fncGetMeasurmentCategoryFromSensorFromUnit((Int32)dblPrimaryValueUnit) != fncGetMeasurmentCategoryFromSensorFromUnit((Int32)dblFixpoint1))
@@ -1357,7 +1357,7 @@ namespace BRALAVIK
                             else
                                 ForbidSensor2ExternalCJC();
                         }
-                        if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree && dblSensorEnum1 == 241)
+                        if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree && dblSensorEnum1 == Constants.LT_FIXPOINTTABLE2)
                         {
                             dblLowerSensorLimit = fncGetSensorLowLimit(Convert.ToInt32(dblSensorEnum1, objCurrentCulture.NumberFormat));
                             dblUpperSensorLimit = fncGetSensorHighLimit(Convert.ToInt32(dblSensorEnum1, objCurrentCulture.NumberFormat));
@@ -1392,7 +1392,7 @@ namespace BRALAVIK
                                 objDtgItems.PutItemValue("PRIMARY_SENSOR_UNITS", dblFixpoint1);
                             }
                         }
-                        if (enmLinType2MeasurmentCategories == EnmMeasurementCategory.MCFree && dblSensorEnum2 == 241)
+                        if (enmLinType2MeasurmentCategories == EnmMeasurementCategory.MCFree && dblSensorEnum2 == Constants.LT_FIXPOINTTABLE2)
                         {
                             dblLowerSensorLimit = fncGetSensorLowLimit(Convert.ToInt32(dblSensorEnum2, objCurrentCulture.NumberFormat));
                             dblUpperSensorLimit = fncGetSensorHighLimit(Convert.ToInt32(dblSensorEnum2, objCurrentCulture.NumberFormat));
@@ -1429,7 +1429,7 @@ namespace BRALAVIK
                         {
                             AllowAllDevVars();
                         }
-                        else if (enmLinType2MeasurmentCategories == EnmMeasurementCategory.MCOff && dblSensorEnum2 == 251)
+                        else if (enmLinType2MeasurmentCategories == EnmMeasurementCategory.MCOff && dblSensorEnum2 == Constants.LT_OFF)
                         {
                             AllowOnlySensor1Vars();
                         }
@@ -1447,7 +1447,7 @@ namespace BRALAVIK
                         {
                             case 0:
                                 PrimaryTB = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("PRIMARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat));
-                                if (dblSensorEnum1 == 241)
+                                if (dblSensorEnum1 == Constants.LT_FIXPOINTTABLE2)
                                 {
                                     fncAllowPrimaryUnits(fncGetMeasurmentCategoryFromSensorFromUnit((Int32)dblFixpoint1));
                                     if (fncGetMeasurmentCategoryFromSensorFromUnit((Int32)dblPrimaryValueUnit) != fncGetMeasurmentCategoryFromSensorFromUnit((Int32)dblFixpoint1))
@@ -1461,7 +1461,7 @@ namespace BRALAVIK
                                 break;
                             case 1:
                                 SecondaryTB = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("SECONDARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat));
-                                if (dblSensorEnum2 == 241)
+                                if (dblSensorEnum2 == Constants.LT_FIXPOINTTABLE2)
                                 {
                                     fncAllowPrimaryUnits(fncGetMeasurmentCategoryFromSensorFromUnit((Int32)dblFixpoint1));
                                     if (fncGetMeasurmentCategoryFromSensorFromUnit((Int32)dblPrimaryValueUnit) != fncGetMeasurmentCategoryFromSensorFromUnit((Int32)dblFixpoint1))
@@ -1474,7 +1474,7 @@ namespace BRALAVIK
                                     fncAllowPrimaryUnits(fncGetMeasurmentCategoryFromSensorFromUnit((Int32)SecondaryTB));
                                 break;
                             default:
-                                if (dblSensorEnum1 == 241 && dblSensorEnum2 == 241)
+                                if (dblSensorEnum1 == Constants.LT_FIXPOINTTABLE2 && dblSensorEnum2 == Constants.LT_FIXPOINTTABLE2)
                                 {
                                     fncAllowPrimaryUnits(fncGetMeasurmentCategoryFromSensorFromUnit((Int32)dblFixpoint1));
                                     if (fncGetMeasurmentCategoryFromSensorFromUnit((Int32)dblPrimaryValueUnit) != fncGetMeasurmentCategoryFromSensorFromUnit((Int32)dblFixpoint1))
@@ -1500,7 +1500,7 @@ namespace BRALAVIK
                         dblSensorEnum1 = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__LIN_TYPE"), objCurrentCulture.NumberFormat);
                         dblSensorEnum2 = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__LIN_TYPE2"), objCurrentCulture.NumberFormat);
 
-                        if (dblSensorEnum1 == 240)
+                        if (dblSensorEnum1 == Constants.LT_FIXPOINTTABLE1)
                         {
                             dblUnitValue = Convert.ToDouble(objDtgItems.GetItemCurrentValue("PRIMARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat);
                             dblLowerSensorLimit = fncGetSensorLowLimit(Convert.ToInt32(dblSensorEnum1, objCurrentCulture.NumberFormat));
@@ -1512,7 +1512,7 @@ namespace BRALAVIK
                             objDtgItems.PutItemValue("TB1__LOWER_SENSOR_LIMIT", dblLowerSensorLimit);
                             objDtgItems.PutItemValue("TB1__UPPER_SENSOR_LIMIT", dblUpperSensorLimit);
                         }
-                        if (dblSensorEnum2 == 240)
+                        if (dblSensorEnum2 == Constants.LT_FIXPOINTTABLE1)
                         {
                             dblUnitValue = Convert.ToDouble(objDtgItems.GetItemCurrentValue("SECONDARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat);
                             dblLowerSensorLimit = fncGetSensorLowLimit(Convert.ToInt32(dblSensorEnum2, objCurrentCulture.NumberFormat));
@@ -1532,7 +1532,7 @@ namespace BRALAVIK
                         dblSensorEnum1 = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__LIN_TYPE"), objCurrentCulture.NumberFormat);
                         dblSensorEnum2 = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__LIN_TYPE2"), objCurrentCulture.NumberFormat);
 
-                        if (dblSensorEnum1 == 241)
+                        if (dblSensorEnum1 == Constants.LT_FIXPOINTTABLE2)
                         {
                             dblUnitValue = Convert.ToDouble(objDtgItems.GetItemCurrentValue("PRIMARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat);
                             dblLowerSensorLimit = fncGetSensorLowLimit(Convert.ToInt32(dblSensorEnum1, objCurrentCulture.NumberFormat));
@@ -1542,7 +1542,7 @@ namespace BRALAVIK
                             objDtgItems.PutItemValue("TB1__LOWER_SENSOR_LIMIT", dblLowerSensorLimit);
                             objDtgItems.PutItemValue("TB1__UPPER_SENSOR_LIMIT", dblUpperSensorLimit);
                         }
-                        if (dblSensorEnum2 == 241)
+                        if (dblSensorEnum2 == Constants.LT_FIXPOINTTABLE2)
                         {
                             dblUnitValue = Convert.ToDouble(objDtgItems.GetItemCurrentValue("SECONDARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat);
                             dblLowerSensorLimit = fncGetSensorLowLimit(Convert.ToInt32(dblSensorEnum2, objCurrentCulture.NumberFormat));
@@ -1794,12 +1794,12 @@ namespace BRALAVIK
 
                                 // Freemath
                                 enmLinType1MeasurmentCategories = fncGetMeasurmentCategoryFromSensor((Int32)dblUpperSensorLimit);
-                                if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree && dblUpperSensorLimit == 240)
+                                if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree && dblUpperSensorLimit == Constants.LT_FIXPOINTTABLE1)
                                 {
                                     dblFixpoint1 = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_1"), objCurrentCulture.NumberFormat));
                                     enmLinType1MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit((Int32)dblFixpoint1);
                                 }
-                                else if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree && dblUpperSensorLimit == 241)
+                                else if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree && dblUpperSensorLimit == Constants.LT_FIXPOINTTABLE2)
                                 {
                                     dblFixpoint1 = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_2"), objCurrentCulture.NumberFormat));
                                     enmLinType1MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit((Int32)dblFixpoint1);
@@ -1892,12 +1892,12 @@ namespace BRALAVIK
 
                                 // Freemath
                                 enmLinType1MeasurmentCategories = fncGetMeasurmentCategoryFromSensor((Int32)dblUpperSensorLimit);
-                                if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree && dblUpperSensorLimit == 240)
+                                if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree && dblUpperSensorLimit == Constants.LT_FIXPOINTTABLE1)
                                 {
                                     dblFixpoint1 = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_1"), objCurrentCulture.NumberFormat));
                                     enmLinType1MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit((Int32)dblFixpoint1);
                                 }
-                                else if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree && dblUpperSensorLimit == 241)
+                                else if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree && dblUpperSensorLimit == Constants.LT_FIXPOINTTABLE2)
                                 {
                                     dblFixpoint1 = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_2"), objCurrentCulture.NumberFormat));
                                     enmLinType1MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit((Int32)dblFixpoint1);

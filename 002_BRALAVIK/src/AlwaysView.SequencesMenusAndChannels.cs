@@ -291,7 +291,7 @@ namespace BRALAVIK
             // The value is read through the current culture's number format, so the same culture
             // must have been used when it was stored.
             LINTYPE2 = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__LIN_TYPE2"), objCurrentCulture.NumberFormat);
-            if (LINTYPE2 == 251)
+            if (LINTYPE2 == Constants.LT_OFF)
             {
                 objDtgItems.PutItemValue("&&private&&PRINT_FILE", "ABB DTM TTX300-PA Print_S2Off.xml");
             }
@@ -919,9 +919,9 @@ namespace BRALAVIK
             }
             else if ((SensorType >= 100 && SensorType <= 106) || SensorType == 109)
                 return Constants.EnmMeasurementType.MTResistor;
-            else if (SensorType == 251)
+            else if (SensorType == Constants.LT_OFF)
                 return Constants.EnmMeasurementType.MTOff;
-            else if (SensorType == 240 || SensorType == 241)
+            else if (SensorType == Constants.LT_FIXPOINTTABLE1 || SensorType == Constants.LT_FIXPOINTTABLE2)
                 return Constants.EnmMeasurementType.MTFree;
             else
                 return Constants.EnmMeasurementType.MTVoltage;
@@ -961,12 +961,12 @@ namespace BRALAVIK
             {
                 return Constants.EnmMeasurementCategory.MCTemperature;
             }
-            else if (intSensorTypeNumber == 251)	//Sensorunit OFF
+            else if (intSensorTypeNumber == Constants.LT_OFF)	//Sensorunit OFF
             {
                 return Constants.EnmMeasurementCategory.MCOff;
             }
-            else if (intSensorTypeNumber == 240     //Sensorunit free
-                || intSensorTypeNumber == 241)	//Sensorunit free
+            else if (intSensorTypeNumber == Constants.LT_FIXPOINTTABLE1     //Sensorunit free
+                || intSensorTypeNumber == Constants.LT_FIXPOINTTABLE2)	//Sensorunit free
             {
                 return Constants.EnmMeasurementCategory.MCFree;
             }
