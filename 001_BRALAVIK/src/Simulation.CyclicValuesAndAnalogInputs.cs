@@ -24,7 +24,7 @@ namespace BRALAVIK
                 double dblValue;
                 //Get AI1__OUT SCALE Unit value of SV Items Manger
                 dblValue = Convert.ToDouble(objSvItems.GetItemCurrentValue("AI1__OUT_SCALE__Units_Index", true), objCurrentCulture.NumberFormat);
-                if (dblValue == 1995)//If Header is '1995'(Definable[User defined])
+                if (dblValue == Constants.TEXT_UNIT_DEF)//If Header is '1995'(Definable[User defined])
                 {
                     //Get the User Defined Unit Text
                     intarrOutUnitText = (int[])objSvItems.GetItemCurrentValue("AI1__OUT_UNIT_TEXT");
@@ -88,7 +88,7 @@ namespace BRALAVIK
 
                 //Get AI2__OUT SCALE Unit value of SV Items Manger
                 dblValue = Convert.ToDouble(objSvItems.GetItemCurrentValue("AI2__OUT_SCALE__Units_Index", true), objCurrentCulture.NumberFormat);
-                if (dblValue == 1995)//If Header is '1995'(Definable[User defined])
+                if (dblValue == Constants.TEXT_UNIT_DEF)//If Header is '1995'(Definable[User defined])
                 {
                     //Get the User Defined Unit Text
                     intarrOutUnitText = (int[])objSvItems.GetItemCurrentValue("AI2__OUT_UNIT_TEXT");
@@ -136,7 +136,7 @@ namespace BRALAVIK
 
                 //Get AI3__OUT SCALE Unit value of SV Items Manger
                 dblValue = Convert.ToDouble(objSvItems.GetItemCurrentValue("AI3__OUT_SCALE__Units_Index", true), objCurrentCulture.NumberFormat);
-                if (dblValue == 1995)//If Header is '1995'(Definable[User defined])
+                if (dblValue == Constants.TEXT_UNIT_DEF)//If Header is '1995'(Definable[User defined])
                 {
                     //Get the User Defined Unit Text
                     intarrOutUnitText = (int[])objSvItems.GetItemCurrentValue("AI3__OUT_UNIT_TEXT");
@@ -184,7 +184,7 @@ namespace BRALAVIK
 
                 //Get AI4__OUT SCALE Unit value of SV Items Manger
                 dblValue = Convert.ToDouble(objSvItems.GetItemCurrentValue("AI4__OUT_SCALE__Units_Index", true), objCurrentCulture.NumberFormat);
-                if (dblValue == 1995)//If Header is '1995'(Definable[User defined])
+                if (dblValue == Constants.TEXT_UNIT_DEF)//If Header is '1995'(Definable[User defined])
                 {
                     //Get the User Defined Unit Text
                     intarrOutUnitText = (int[])objSvItems.GetItemCurrentValue("AI4__OUT_UNIT_TEXT");
@@ -346,7 +346,7 @@ namespace BRALAVIK
                     dblValue = Convert.ToDouble(objSvItems.GetItemCurrentValue("AI1__OUT_SCALE__Units_Index", true), objCurrentCulture.NumberFormat);
                     // This is the same user-defined test as in RegisterCycleValues, done again so
                     // a change in the device's unit since loading is picked up.
-                    if (dblValue == 1995)//If Header is '1995'(Definable[User defined])
+                    if (dblValue == Constants.TEXT_UNIT_DEF)//If Header is '1995'(Definable[User defined])
                     {
                         //Get the User Defined Unit Text
                         intarrOutUnitText = (int[])objSvItems.GetItemCurrentValue("AI1__OUT_UNIT_TEXT");
@@ -471,7 +471,7 @@ namespace BRALAVIK
                     //Get AI2__OUT SCALE Unit value of SV Items Manger
                     dblValue = Convert.ToDouble(objSvItems.GetItemCurrentValue("AI2__OUT_SCALE__Units_Index", true), objCurrentCulture.NumberFormat);
                     // A null units item converts to 0, which takes the standard-unit branch.
-                    if (dblValue == 1995)//If Header is '1995'(Definable[User defined])
+                    if (dblValue == Constants.TEXT_UNIT_DEF)//If Header is '1995'(Definable[User defined])
                     {
                         //Get the User Defined Unit Text
                         intarrOutUnitText = (int[])objSvItems.GetItemCurrentValue("AI2__OUT_UNIT_TEXT");
@@ -577,7 +577,7 @@ namespace BRALAVIK
                     double dblValue;
                     //Get AI3__OUT SCALE Unit value of SV Items Manger
                     dblValue = Convert.ToDouble(objSvItems.GetItemCurrentValue("AI3__OUT_SCALE__Units_Index", true), objCurrentCulture.NumberFormat);
-                    if (dblValue == 1995)//If Header is '1995'(Definable[User defined])
+                    if (dblValue == Constants.TEXT_UNIT_DEF)//If Header is '1995'(Definable[User defined])
                     {
                         //Get the User Defined Unit Text
                         intarrOutUnitText = (int[])objSvItems.GetItemCurrentValue("AI3__OUT_UNIT_TEXT");
@@ -686,7 +686,7 @@ namespace BRALAVIK
                     double dblValue;
                     //Get AI4__OUT SCALE Unit value of SV Items Manger
                     dblValue = Convert.ToDouble(objSvItems.GetItemCurrentValue("AI4__OUT_SCALE__Units_Index", true), objCurrentCulture.NumberFormat);
-                    if (dblValue == 1995)//If Header is '1995'(Definable[User defined])
+                    if (dblValue == Constants.TEXT_UNIT_DEF)//If Header is '1995'(Definable[User defined])
                     {
                         //Get the User Defined Unit Text
                         intarrOutUnitText = (int[])objSvItems.GetItemCurrentValue("AI4__OUT_UNIT_TEXT");

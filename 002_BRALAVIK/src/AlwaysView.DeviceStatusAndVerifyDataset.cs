@@ -710,7 +710,7 @@ namespace BRALAVIK
             {
                 Double dblTmpValue = Convert.ToDouble(this.objDtgItems.GetItemCurrentValue("CONSTANT_UNIT_DEG_CELSIUS"), objCurrentCulture.NumberFormat);
                 // This item must equal 1001 exactly. Any other value, including NaN, fails.
-                if (dblTmpValue != 1001)
+                if (dblTmpValue != Constants.UNIT_C)
                 {
                     DebugTrace.LogError("VerifyDataset failed--", "CONSTANT_UNIT_DEG_CELSIUS");
                     blnRetVal = false;

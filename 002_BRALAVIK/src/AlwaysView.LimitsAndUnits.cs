@@ -21,16 +21,16 @@ namespace BRALAVIK
 			switch (fncGetMeasurmentCategoryFromSensor(intSensorTypeNumber))
 			{
 				case Constants.EnmMeasurementCategory.MCResistance:
-                    dblReturnEngineeringUnit = 1281;
+                    dblReturnEngineeringUnit = Constants.UNIT_OHM;
 					break;
 				case Constants.EnmMeasurementCategory.MCTemperature:
-                    dblReturnEngineeringUnit = 1001;
+                    dblReturnEngineeringUnit = Constants.UNIT_C;
 					break;
 				case Constants.EnmMeasurementCategory.MCVoltage:
-                    dblReturnEngineeringUnit = 1243;
+                    dblReturnEngineeringUnit = Constants.UNIT_MV;
 					break;
 				case Constants.EnmMeasurementCategory.MCOff:
-                    dblReturnEngineeringUnit = 1997;
+                    dblReturnEngineeringUnit = Constants.UNIT_NONE;
 					break;
 				case Constants.EnmMeasurementCategory.MCFree:
 					object freeStyleUnit;
@@ -51,11 +51,11 @@ namespace BRALAVIK
                         dblReturnEngineeringUnit = (double)freeStyleUnit;
 					}
 					else {
-                        dblReturnEngineeringUnit = 1999;
+                        dblReturnEngineeringUnit = Constants.UNIT_SPL;
 					}
 					break;
 				default:
-                    dblReturnEngineeringUnit = 1999;
+                    dblReturnEngineeringUnit = Constants.UNIT_SPL;
 					break;
 			}
 			return (dblReturnEngineeringUnit);
@@ -259,7 +259,7 @@ namespace BRALAVIK
         private static bool isResUnit(double dblUnit)
         {
             // 1281 is the code returned for the resistance category in fncGetSensorLimitUnit.
-            if (dblUnit == 1281)
+            if (dblUnit == Constants.UNIT_OHM)
                 return (true);
             else
                 return (false);
@@ -289,7 +289,7 @@ namespace BRALAVIK
         private static bool isVolUnit(double dblUnit)
         {
             // 1243 is the code returned for the voltage category in fncGetSensorLimitUnit.
-            if (dblUnit == 1243)
+            if (dblUnit == Constants.UNIT_MV)
                 return (true);
             else
                 return (false);
@@ -393,17 +393,17 @@ namespace BRALAVIK
 					// unchanged.
 					switch (Convert.ToInt32(ConvFrom, this.objCurrentCulture.NumberFormat))
 					{
-						case 1000:
-							if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == 1001)
+						case Constants.UNIT_K:
+							if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == Constants.UNIT_C)
 							{
 								// 300 K - 273.15 = 26.85 °C.
 								siTemp = InitialTemp - 273.15;
 							}
-							else if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == 1002)
+							else if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == Constants.UNIT_F)
 							{
                                 siTemp = (InitialTemp - 273.15) * (9d / 5d) + 32d;
 							}
-							else if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == 1003)
+							else if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == Constants.UNIT_R)
 							{
                                 siTemp = InitialTemp * (9d / 5d);
 							}
@@ -411,17 +411,17 @@ namespace BRALAVIK
 								siTemp = InitialTemp;
 							}
 							break;
-						case 1001:
-							if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == 1000)
+						case Constants.UNIT_C:
+							if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == Constants.UNIT_K)
 							{
 								siTemp = InitialTemp + 273.15;
 							}
-							else if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == 1002)
+							else if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == Constants.UNIT_F)
 							{
                                 // 25 °C * 1.8 + 32 = 77 °F.
                                 siTemp = InitialTemp * (9d / 5d) + 32;
 							}
-							else if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == 1003)
+							else if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == Constants.UNIT_R)
 							{
                                 // 0 °C gives 491.67 °R, the Rankine value of the ice point.
                                 siTemp = InitialTemp * (9d / 5d) + 491.67;
@@ -431,16 +431,16 @@ namespace BRALAVIK
 							}
 							break;
 
-						case 1002:
-							if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == 1001)
+						case Constants.UNIT_F:
+							if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == Constants.UNIT_C)
 							{
 								siTemp = (InitialTemp - 32) / 1.8;
 							}
-							else if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == 1000)
+							else if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == Constants.UNIT_K)
 							{
 								siTemp = ((InitialTemp - 32) / 1.8) + 273.15;
 							}
-							else if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == 1003)
+							else if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == Constants.UNIT_R)
 							{
                                 // 32 °F + 459.67 = 491.67 °R.
                                 siTemp = InitialTemp + 459.67;
@@ -450,17 +450,17 @@ namespace BRALAVIK
 							}
 							break;
 
-						case 1003:
-							if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == 1001)
+						case Constants.UNIT_R:
+							if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == Constants.UNIT_C)
 							{
                                 // 491.67 °R gives 0 °C.
                                 siTemp = (InitialTemp - 491.67) * (5d / 9d);
 							}
-							else if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == 1000)
+							else if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == Constants.UNIT_K)
 							{
                                 siTemp = InitialTemp * (5d / 9d);
 							}
-							else if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == 1002)
+							else if (Convert.ToInt32(ConvTo, this.objCurrentCulture.NumberFormat) == Constants.UNIT_F)
 							{
                                 siTemp = InitialTemp - 459.67;
 							}

@@ -617,8 +617,8 @@ namespace BRALAVIK
                                         // Both limits are converted from 1001 into the current
                                         // primary unit, and the sensor unit then follows the
                                         // primary unit.
-                                        TempLowLimit = ConvertTemp(TempLowLimit, 1001, dblUnitValue);
-                                        TempHighLimit = ConvertTemp(TempHighLimit, 1001, dblUnitValue);
+                                        TempLowLimit = ConvertTemp(TempLowLimit, Constants.UNIT_C, dblUnitValue);
+                                        TempHighLimit = ConvertTemp(TempHighLimit, Constants.UNIT_C, dblUnitValue);
                                         objDtgItems.PutItemValue("PRIMARY_SENSOR_UNITS", dblUnitValue);
                                     }
                                     else if (fncGetMeasurmentCategoryFromSensor(Convert.ToInt32(dblUpperSensorLimit)) == EnmMeasurementCategory.MCFree)
@@ -633,8 +633,8 @@ namespace BRALAVIK
                                         }
                                         if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCTemperature)
                                         {
-                                            TempLowLimit = ConvertTemp(TempLowLimit, 1001, dblUnitValue);
-                                            TempHighLimit = ConvertTemp(TempHighLimit, 1001, dblUnitValue);
+                                            TempLowLimit = ConvertTemp(TempLowLimit, Constants.UNIT_C, dblUnitValue);
+                                            TempHighLimit = ConvertTemp(TempHighLimit, Constants.UNIT_C, dblUnitValue);
                                         }
                                         else
                                         {
@@ -650,7 +650,7 @@ namespace BRALAVIK
                                 {
                                     // if measurment type changes from linear to temperature
                                     if (dblSensorEnum1 != dblOldSensorType)
-                                        objDtgItems.PutItemValue("PRIMARY_SENSOR_UNITS", 1001);
+                                        objDtgItems.PutItemValue("PRIMARY_SENSOR_UNITS", Constants.UNIT_C);
                                 }
                                 else if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree)
                                 {
@@ -664,7 +664,7 @@ namespace BRALAVIK
                                         enmLinType1MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_2"), objCurrentCulture.NumberFormat));
                                     }
                                     if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCTemperature && dblSensorEnum1 != dblOldSensorType)
-                                        objDtgItems.PutItemValue("PRIMARY_SENSOR_UNITS", 1001);
+                                        objDtgItems.PutItemValue("PRIMARY_SENSOR_UNITS", Constants.UNIT_C);
                                 }
                                 else
                                 {
@@ -688,8 +688,8 @@ namespace BRALAVIK
                                 {
                                     if ((fncGetMeasurmentCategoryFromSensor(Convert.ToInt32(dblUpperSensorLimit))) == EnmMeasurementCategory.MCTemperature)
                                     {
-                                        TempLowLimit = ConvertTemp(TempLowLimit, 1001, dblUnitValue);
-                                        TempHighLimit = ConvertTemp(TempHighLimit, 1001, dblUnitValue);
+                                        TempLowLimit = ConvertTemp(TempLowLimit, Constants.UNIT_C, dblUnitValue);
+                                        TempHighLimit = ConvertTemp(TempHighLimit, Constants.UNIT_C, dblUnitValue);
                                         objDtgItems.PutItemValue("SECONDARY_SENSOR_UNITS", dblUnitValue);
                                     }
                                     else if (fncGetMeasurmentCategoryFromSensor(Convert.ToInt32(dblUpperSensorLimit)) == EnmMeasurementCategory.MCFree)
@@ -704,8 +704,8 @@ namespace BRALAVIK
                                         }
                                         if (enmLinType2MeasurmentCategories == EnmMeasurementCategory.MCTemperature)
                                         {
-                                            TempLowLimit = ConvertTemp(TempLowLimit, 1001, dblUnitValue);
-                                            TempHighLimit = ConvertTemp(TempHighLimit, 1001, dblUnitValue);
+                                            TempLowLimit = ConvertTemp(TempLowLimit, Constants.UNIT_C, dblUnitValue);
+                                            TempHighLimit = ConvertTemp(TempHighLimit, Constants.UNIT_C, dblUnitValue);
                                         }
                                         else
                                         {
@@ -719,7 +719,7 @@ namespace BRALAVIK
                                 {
                                     // if measurment type changes from linear to temperature
                                     if (dblSensorEnum2 != dblOldSensorType)
-                                        objDtgItems.PutItemValue("SECONDARY_SENSOR_UNITS", 1001);
+                                        objDtgItems.PutItemValue("SECONDARY_SENSOR_UNITS", Constants.UNIT_C);
                                 }
                                 else if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCFree)
                                 {
@@ -733,7 +733,7 @@ namespace BRALAVIK
                                         enmLinType1MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_2"), objCurrentCulture.NumberFormat));
                                     }
                                     if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCTemperature && dblSensorEnum2 != dblOldSensorType)
-                                        objDtgItems.PutItemValue("SECONDARY_SENSOR_UNITS", 1001);
+                                        objDtgItems.PutItemValue("SECONDARY_SENSOR_UNITS", Constants.UNIT_C);
                                 }
                                 else
                                     objDtgItems.PutItemValue("SECONDARY_SENSOR_UNITS", dblNewUnit);
@@ -897,7 +897,7 @@ namespace BRALAVIK
                                     AllowSensor2WireAll();
                                     // Input unit 1243 or connection 2 on sensor 1 rules out a
                                     // resistor on sensor 2.
-                                    if (dblFixpointInUnit == 1243 || dblSensorConnection == 2)
+                                    if (dblFixpointInUnit == Constants.UNIT_MV || dblSensorConnection == 2)
                                     {
                                         AllowVoltageForSensor2();
                                         ForbidResistorsForSensor2();
@@ -913,7 +913,7 @@ namespace BRALAVIK
                                     // For sensor 2, input unit 1243 opens all wiring. Otherwise
                                     // sensor 1's connection picks the two-wire or three-wire
                                     // option.
-                                    if (dblFixpointInUnit == 1243)
+                                    if (dblFixpointInUnit == Constants.UNIT_MV)
                                     {
                                         AllowSensor2WireAll();
                                     }
@@ -947,7 +947,7 @@ namespace BRALAVIK
                                     dblFixpointInUnit = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_IN_UNIT_1"), objCurrentCulture.NumberFormat);
                                     // Input unit 1243 returns early, so the four-wire check at the
                                     // end of this case does not run.
-                                    if (dblFixpointInUnit == 1243)
+                                    if (dblFixpointInUnit == Constants.UNIT_MV)
                                     {
                                         AllowSensor2WireAll();
                                         AllowVoltageForSensor2();
@@ -1044,7 +1044,7 @@ namespace BRALAVIK
                         {
                             case EnmMeasurementType.MTFree:
                                 dblFixpointInUnit = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_IN_UNIT_1"), objCurrentCulture.NumberFormat);
-                                if (dblFixpointInUnit == 1243)
+                                if (dblFixpointInUnit == Constants.UNIT_MV)
                                 {
                                     AllowSensor2WireAll();
                                     AllowVoltageForSensor2();
@@ -1078,7 +1078,7 @@ namespace BRALAVIK
                         AllowFreeStyleForSensor2();
                         // The direct cast needs the value to be boxed as a double. Any other boxed
                         // type throws InvalidCastException, which the outer catch swallows.
-                        if ((Double)objValue == 1281 && dblSensorEnum1 == Constants.LT_FIXPOINTTABLE1)
+                        if ((Double)objValue == Constants.UNIT_OHM && dblSensorEnum1 == Constants.LT_FIXPOINTTABLE1)
                         { //but not Free Math
                             AllowVoltageForSensor2();
                             AllowResistorForSensor2();
@@ -1097,7 +1097,7 @@ namespace BRALAVIK
                                 AllowSensor2WireAll();
                             }
                         }
-                        else if ((Double)objValue == 1281 && isFreeStyle("MEASTYPE_SENSOR1") || (Double)objValue == 1281 && isFreeStyle("MEASTYPE_SENSOR2"))
+                        else if ((Double)objValue == Constants.UNIT_OHM && isFreeStyle("MEASTYPE_SENSOR1") || (Double)objValue == Constants.UNIT_OHM && isFreeStyle("MEASTYPE_SENSOR2"))
                         { //but not Free Math
                             AllowVoltageForSensor2();
                             AllowResistorForSensor2();
@@ -1125,7 +1125,7 @@ namespace BRALAVIK
 
                         AllowFreeStyleForSensor2();
                         
-                        if ((Double)objValue == 1281 && dblSensorEnum1 == Constants.LT_FIXPOINTTABLE2)
+                        if ((Double)objValue == Constants.UNIT_OHM && dblSensorEnum1 == Constants.LT_FIXPOINTTABLE2)
                         {
                             AllowVoltageForSensor2();
                             AllowResistorForSensor2();
@@ -1144,7 +1144,7 @@ namespace BRALAVIK
                                 AllowSensor2WireAll();
                             }
                         }
-                        else if ((Double)objValue == 1281 && isFreeStyle("MEASTYPE_SENSOR1") || (Double)objValue == 1281 && isFreeStyle("MEASTYPE_SENSOR2"))
+                        else if ((Double)objValue == Constants.UNIT_OHM && isFreeStyle("MEASTYPE_SENSOR1") || (Double)objValue == Constants.UNIT_OHM && isFreeStyle("MEASTYPE_SENSOR2"))
                         {
                             AllowVoltageForSensor2();
                             AllowResistorForSensor2();
@@ -1203,17 +1203,17 @@ namespace BRALAVIK
                                     dblSensorType == 129 || dblSensorType == 192 ||
                                     dblSensorType == 193)
                                 {
-                                    dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, 1001, dblUnitValue);
-                                    dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, 1001, dblUnitValue);
+                                    dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, Constants.UNIT_C, dblUnitValue);
+                                    dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, Constants.UNIT_C, dblUnitValue);
                                 }
                                 else
                                 {
                                     dblPrimaryUnits = Convert.ToInt32(objDtgItems.GetItemCurrentValue("PRIMARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat);
-                                    dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, 1001, dblPrimaryUnits);
-                                    dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, 1001, dblPrimaryUnits);
+                                    dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, Constants.UNIT_C, dblPrimaryUnits);
+                                    dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, Constants.UNIT_C, dblPrimaryUnits);
                                     // The sensor unit is replaced only when the old output unit
                                     // was not 1001.
-                                    if (dblOldFixpoint != 1001)
+                                    if (dblOldFixpoint != Constants.UNIT_C)
                                         objDtgItems.PutItemValue("PRIMARY_SENSOR_UNITS", dblFixpoint1);
                                 }
                                 objDtgItems.PutItemValue("TB1__LOWER_SENSOR_LIMIT", dblLowerSensorLimit);
@@ -1241,15 +1241,15 @@ namespace BRALAVIK
                                     dblSensorType == 129 || dblSensorType == 192 ||
                                     dblSensorType == 193)
                                 {
-                                    dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, 1001, dblUnitValue);
-                                    dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, 1001, dblUnitValue);
+                                    dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, Constants.UNIT_C, dblUnitValue);
+                                    dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, Constants.UNIT_C, dblUnitValue);
                                 }
                                 else
                                 {
                                     dblSecondaryUnits = Convert.ToInt32(objDtgItems.GetItemCurrentValue("SECONDARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat);
-                                    dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, 1001, dblSecondaryUnits);
-                                    dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, 1001, dblSecondaryUnits);
-                                    if (dblOldFixpoint != 1001)
+                                    dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, Constants.UNIT_C, dblSecondaryUnits);
+                                    dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, Constants.UNIT_C, dblSecondaryUnits);
+                                    if (dblOldFixpoint != Constants.UNIT_C)
                                         objDtgItems.PutItemValue("SECONDARY_SENSOR_UNITS", dblFixpoint1);
                                 }
                                 objDtgItems.PutItemValue("TB1__LOWER_SENSOR_LIMIT_2", dblLowerSensorLimit);
@@ -1368,8 +1368,8 @@ namespace BRALAVIK
                                     dblSensorType == 129 || dblSensorType == 192 ||
                                     dblSensorType == 193)
                                 {
-                                    dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, 1001, dblUnitValue);
-                                    dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, 1001, dblUnitValue);
+                                    dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, Constants.UNIT_C, dblUnitValue);
+                                    dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, Constants.UNIT_C, dblUnitValue);
                                 }
                                 else
                                 {
@@ -1377,9 +1377,9 @@ namespace BRALAVIK
                                     // whether the sensor unit is replaced.
                                     dblOldFixpoint = Math.Round(Convert.ToDouble(objDtgItems.GetItemOldValue("TB1__FIXPOINT_OUT_UNIT_2"), objCurrentCulture.NumberFormat));
                                     dblPrimaryUnits = Convert.ToInt32(objDtgItems.GetItemCurrentValue("PRIMARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat);
-                                    dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, 1001, dblPrimaryUnits);
-                                    dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, 1001, dblPrimaryUnits);
-                                    if (dblOldFixpoint != 1001)
+                                    dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, Constants.UNIT_C, dblPrimaryUnits);
+                                    dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, Constants.UNIT_C, dblPrimaryUnits);
+                                    if (dblOldFixpoint != Constants.UNIT_C)
                                         objDtgItems.PutItemValue("PRIMARY_SENSOR_UNITS", dblFixpoint1);
                                 }
                                 objDtgItems.PutItemValue("TB1__LOWER_SENSOR_LIMIT", dblLowerSensorLimit);
@@ -1403,16 +1403,16 @@ namespace BRALAVIK
                                     dblSensorType == 129 || dblSensorType == 192 ||
                                     dblSensorType == 193)
                                 {
-                                    dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, 1001, dblUnitValue);
-                                    dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, 1001, dblUnitValue);
+                                    dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, Constants.UNIT_C, dblUnitValue);
+                                    dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, Constants.UNIT_C, dblUnitValue);
                                 }
                                 else
                                 {
                                     dblOldFixpoint = Math.Round(Convert.ToDouble(objDtgItems.GetItemOldValue("TB1__FIXPOINT_OUT_UNIT_2"), objCurrentCulture.NumberFormat));
                                     dblSecondaryUnits = Convert.ToInt32(objDtgItems.GetItemCurrentValue("SECONDARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat);
-                                    dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, 1001, dblSecondaryUnits);
-                                    dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, 1001, dblSecondaryUnits);
-                                    if (dblOldFixpoint != 1001)
+                                    dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, Constants.UNIT_C, dblSecondaryUnits);
+                                    dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, Constants.UNIT_C, dblSecondaryUnits);
+                                    if (dblOldFixpoint != Constants.UNIT_C)
                                         objDtgItems.PutItemValue("SECONDARY_SENSOR_UNITS", dblFixpoint1);
                                 }
                                 objDtgItems.PutItemValue("TB1__LOWER_SENSOR_LIMIT_2", dblLowerSensorLimit);
@@ -1507,8 +1507,8 @@ namespace BRALAVIK
                             dblUpperSensorLimit = fncGetSensorHighLimit(Convert.ToInt32(dblSensorEnum1, objCurrentCulture.NumberFormat));
                             // Always converted from 1001 into the sensor's own unit, whatever the
                             // output unit's category.
-                            dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, 1001, dblUnitValue);
-                            dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, 1001, dblUnitValue);
+                            dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, Constants.UNIT_C, dblUnitValue);
+                            dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, Constants.UNIT_C, dblUnitValue);
                             objDtgItems.PutItemValue("TB1__LOWER_SENSOR_LIMIT", dblLowerSensorLimit);
                             objDtgItems.PutItemValue("TB1__UPPER_SENSOR_LIMIT", dblUpperSensorLimit);
                         }
@@ -1517,8 +1517,8 @@ namespace BRALAVIK
                             dblUnitValue = Convert.ToDouble(objDtgItems.GetItemCurrentValue("SECONDARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat);
                             dblLowerSensorLimit = fncGetSensorLowLimit(Convert.ToInt32(dblSensorEnum2, objCurrentCulture.NumberFormat));
                             dblUpperSensorLimit = fncGetSensorHighLimit(Convert.ToInt32(dblSensorEnum2, objCurrentCulture.NumberFormat));
-                            dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, 1001, dblUnitValue);
-                            dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, 1001, dblUnitValue);
+                            dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, Constants.UNIT_C, dblUnitValue);
+                            dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, Constants.UNIT_C, dblUnitValue);
                             objDtgItems.PutItemValue("TB1__LOWER_SENSOR_LIMIT_2", dblLowerSensorLimit);
                             objDtgItems.PutItemValue("TB1__UPPER_SENSOR_LIMIT_2", dblUpperSensorLimit);
                         }
@@ -1537,8 +1537,8 @@ namespace BRALAVIK
                             dblUnitValue = Convert.ToDouble(objDtgItems.GetItemCurrentValue("PRIMARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat);
                             dblLowerSensorLimit = fncGetSensorLowLimit(Convert.ToInt32(dblSensorEnum1, objCurrentCulture.NumberFormat));
                             dblUpperSensorLimit = fncGetSensorHighLimit(Convert.ToInt32(dblSensorEnum1, objCurrentCulture.NumberFormat));
-                            dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, 1001, dblUnitValue);
-                            dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, 1001, dblUnitValue);
+                            dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, Constants.UNIT_C, dblUnitValue);
+                            dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, Constants.UNIT_C, dblUnitValue);
                             objDtgItems.PutItemValue("TB1__LOWER_SENSOR_LIMIT", dblLowerSensorLimit);
                             objDtgItems.PutItemValue("TB1__UPPER_SENSOR_LIMIT", dblUpperSensorLimit);
                         }
@@ -1547,8 +1547,8 @@ namespace BRALAVIK
                             dblUnitValue = Convert.ToDouble(objDtgItems.GetItemCurrentValue("SECONDARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat);
                             dblLowerSensorLimit = fncGetSensorLowLimit(Convert.ToInt32(dblSensorEnum2, objCurrentCulture.NumberFormat));
                             dblUpperSensorLimit = fncGetSensorHighLimit(Convert.ToInt32(dblSensorEnum2, objCurrentCulture.NumberFormat));
-                            dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, 1001, dblUnitValue);
-                            dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, 1001, dblUnitValue);
+                            dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, Constants.UNIT_C, dblUnitValue);
+                            dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, Constants.UNIT_C, dblUnitValue);
                             objDtgItems.PutItemValue("TB1__LOWER_SENSOR_LIMIT_2", dblLowerSensorLimit);
                             objDtgItems.PutItemValue("TB1__UPPER_SENSOR_LIMIT_2", dblUpperSensorLimit);
                         }
@@ -1566,7 +1566,7 @@ namespace BRALAVIK
                                 if (isResUnit((Double)objValue) || isVolUnit((Double)objValue))
                                     objDtgItems.PutItemValue("DRIFTLIMIT_UNIT", objValue);
                                 else
-                                    objDtgItems.PutItemValue("DRIFTLIMIT_UNIT", 1001);
+                                    objDtgItems.PutItemValue("DRIFTLIMIT_UNIT", Constants.UNIT_C);
                             }
                         }
 
@@ -1627,19 +1627,19 @@ namespace BRALAVIK
                             switch ((Int32)dblValue)
                             {
                                 // For example, code 1001 gives a range from -50 to 100.
-                                case 1001:
+                                case Constants.UNIT_C:
                                     objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE", -50);
                                     objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE", 100);
                                     break;
-                                case 1002:
+                                case Constants.UNIT_F:
                                     objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE", -58);
                                     objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE", 212);
                                     break;
-                                case 1000:
+                                case Constants.UNIT_K:
                                     objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE", 223.15);
                                     objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE", 373.15);
                                     break;
-                                case 1003:
+                                case Constants.UNIT_R:
                                     objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE", 401.67);
                                     objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE", 671.67);
                                     break;
@@ -1668,19 +1668,19 @@ namespace BRALAVIK
                         { //Sensor 2
                             switch ((Int32)dblValue)
                             {
-                                case 1001:
+                                case Constants.UNIT_C:
                                     objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE2", -50);
                                     objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE2", 100);
                                     break;
-                                case 1002:
+                                case Constants.UNIT_F:
                                     objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE2", -58);
                                     objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE2", 212);
                                     break;
-                                case 1000:
+                                case Constants.UNIT_K:
                                     objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE2", 223.15);
                                     objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE2", 373.15);
                                     break;
-                                case 1003:
+                                case Constants.UNIT_R:
                                     objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE2", 401.67);
                                     objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE2", 671.67);
                                     break;
@@ -1709,25 +1709,25 @@ namespace BRALAVIK
                             // are updated to the same unit.
                             switch ((Int32)dblValue)
                             {
-                                case 1001:
+                                case Constants.UNIT_C:
                                     objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE", -50);
                                     objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE", 100);
                                     objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE2", -50);
                                     objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE2", 100);
                                     break;
-                                case 1002:
+                                case Constants.UNIT_F:
                                     objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE", -58);
                                     objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE", 212);
                                     objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE2", -58);
                                     objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE2", 212);
                                     break;
-                                case 1000:
+                                case Constants.UNIT_K:
                                     objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE", 223.15);
                                     objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE", 373.15);
                                     objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE2", 223.15);
                                     objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE2", 373.15);
                                     break;
-                                case 1003:
+                                case Constants.UNIT_R:
                                     objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE", 401.67);
                                     objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE", 671.67);
                                     objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE2", 401.67);
@@ -1821,22 +1821,22 @@ namespace BRALAVIK
                                 // When the sensor unit is a temperature unit and the primary unit
                                 // is not, conversion targets 1001.
                                 if (enmLinType1MeasurmentCategories != enmLinType2MeasurmentCategories && enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCTemperature)
-                                    dblValue = 1001;
+                                    dblValue = Constants.UNIT_C;
                                 switch ((Int32)dblValue)
                                 {
-                                    case 1001:
+                                    case Constants.UNIT_C:
                                         objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE", -50);
                                         objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE", 100);
                                         break;
-                                    case 1002:
+                                    case Constants.UNIT_F:
                                         objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE", -58);
                                         objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE", 212);
                                         break;
-                                    case 1000:
+                                    case Constants.UNIT_K:
                                         objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE", 223.15);
                                         objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE", 373.15);
                                         break;
-                                    case 1003:
+                                    case Constants.UNIT_R:
                                         objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE", 401.67);
                                         objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE", 671.67);
                                         break;
@@ -1915,22 +1915,22 @@ namespace BRALAVIK
                                 enmLinType1MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit((Int32)dblUnitValue);
                                 enmLinType2MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit((Int32)dblValue);
                                 if (enmLinType1MeasurmentCategories != enmLinType2MeasurmentCategories && enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCTemperature)
-                                    dblValue = 1001;
+                                    dblValue = Constants.UNIT_C;
                                 switch ((Int32)dblValue)
                                 {
-                                    case 1001:
+                                    case Constants.UNIT_C:
                                         objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE2", -50);
                                         objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE2", 100);
                                         break;
-                                    case 1002:
+                                    case Constants.UNIT_F:
                                         objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE2", -58);
                                         objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE2", 212);
                                         break;
-                                    case 1000:
+                                    case Constants.UNIT_K:
                                         objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE2", 223.15);
                                         objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE2", 373.15);
                                         break;
-                                    case 1003:
+                                    case Constants.UNIT_R:
                                         objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE2", 401.67);
                                         objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE2", 671.67);
                                         break;
@@ -1999,25 +1999,25 @@ namespace BRALAVIK
                                 {
                                     switch (Convert.ToInt32(dblValue))
                                     {
-                                        case 1001:
+                                        case Constants.UNIT_C:
                                             objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE", -50);
                                             objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE", 100);
                                             objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE2", -50);
                                             objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE2", 100);
                                             break;
-                                        case 1002:
+                                        case Constants.UNIT_F:
                                             objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE", -58);
                                             objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE", 212);
                                             objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE2", -58);
                                             objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE2", 212);
                                             break;
-                                        case 1000:
+                                        case Constants.UNIT_K:
                                             objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE", 223.15);
                                             objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE", 373.15);
                                             objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE2", 223.15);
                                             objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE2", 373.15);
                                             break;
-                                        case 1003:
+                                        case Constants.UNIT_R:
                                             objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE", 401.67);
                                             objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE", 671.67);
                                             objDtgItems.PutItemValue("&&CurrentLimitMin&&TB1__EXTERNAL_RJ_VALUE2", 401.67);

@@ -832,19 +832,19 @@ namespace BRALAVIK
                     // table enables nothing.
                     switch (Convert.ToInt32(dbUnit, objCurrentCulture.NumberFormat))
                     {
-                        case 1001:
+                        case Constants.UNIT_C:
                             tb1__primaryValueUnit_selElems[0] = 0xFF;
                             tb1__primaryValueUnit_selElems[1] = 0xFF;
                             tb1__primaryValueUnit_selElems[2] = 0xFF;
                             tb1__primaryValueUnit_selElems[3] = 0xFF;
                             break;
-                        case 1243:
+                        case Constants.UNIT_MV:
                             tb1__primaryValueUnit_selElems[5] = 0xFF;
                             break;
-                        case 1281:
+                        case Constants.UNIT_OHM:
                             tb1__primaryValueUnit_selElems[6] = 0xFF;
                             break;
-                        case 1997:
+                        case Constants.UNIT_NONE:
                             tb1__primaryValueUnit_selElems[10] = 0xFF;
                             break;
                     }
@@ -880,18 +880,18 @@ namespace BRALAVIK
         {
             switch (UnitNumber)
             {
-                case 1000:
-                case 1001:
-                case 1002:
-                case 1003:
+                case Constants.UNIT_K:
+                case Constants.UNIT_C:
+                case Constants.UNIT_F:
+                case Constants.UNIT_R:
                     return Constants.EnmMeasurementCategory.MCTemperature;
-                case 1243:
+                case Constants.UNIT_MV:
                     return Constants.EnmMeasurementCategory.MCVoltage;
-                case 1281:
+                case Constants.UNIT_OHM:
                     return Constants.EnmMeasurementCategory.MCResistance;
-                case 1997:
+                case Constants.UNIT_NONE:
                     return Constants.EnmMeasurementCategory.MCOff;
-                case 1999:
+                case Constants.UNIT_SPL:
                     return Constants.EnmMeasurementCategory.MCUser;
                 default:
                     return Constants.EnmMeasurementCategory.MCOther;
