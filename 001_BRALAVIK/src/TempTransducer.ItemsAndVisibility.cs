@@ -451,27 +451,27 @@ namespace BRALAVIK
         private void SetPrimaryValueText(double dblTmp)
         {
             // Any value not listed leaves the current caption untouched.
-            if (dblTmp == 0.0)
+            if (dblTmp == Constants.SMT_PV_SV1)
             {
                 this.dtgLCUPriVar.CaptionLabel = this.objAlwView.LoadResString("PV_SENSOR1");
             }
-            else if (dblTmp == 1.0)
+            else if (dblTmp == Constants.SMT_PV_SV2)
             {
                 this.dtgLCUPriVar.CaptionLabel = this.objAlwView.LoadResString("PV_SENSOR2");
             }
-            else if (dblTmp == 128.0)
+            else if (dblTmp == Constants.SMT_PV_SV1_SV2)
             {
                 this.dtgLCUPriVar.CaptionLabel = this.objAlwView.LoadResString("PV_SEN1-SEN2");
             }
-            else if (dblTmp == 129.0)
+            else if (dblTmp == Constants.SMT_PV_SV2_SV1)
             {
                 this.dtgLCUPriVar.CaptionLabel = this.objAlwView.LoadResString("PV_SEN2-SEN1");
             }
-            else if (dblTmp == 192.0)
+            else if (dblTmp == Constants.SMT_AVERAGE)
             {
                 this.dtgLCUPriVar.CaptionLabel = this.objAlwView.LoadResString("PV_AVG_S1_S2");
             }
-            else if (dblTmp == 193.0)
+            else if (dblTmp == Constants.SMT_REDUNDANCY)
             {
                 this.dtgLCUPriVar.CaptionLabel = this.objAlwView.LoadResString("PV_RED_S1_S2");
             }

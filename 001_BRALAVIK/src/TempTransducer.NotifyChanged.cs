@@ -728,7 +728,7 @@ namespace BRALAVIK
                         // Drift monitoring is allowed only when the enable value is 1 and the
                         // sensor measuring type is 192 or 193. Both conditions are needed, so
                         // turning the enable off hides it even for those types.
-                        if (dblTmp == 1 && (dblSensor2 == 192 || dblSensor2 == 193))
+                        if (dblTmp == 1 && (dblSensor2 == Constants.SMT_AVERAGE || dblSensor2 == Constants.SMT_REDUNDANCY))
                         {
                             if (this.InvokeRequired)
                             {
@@ -780,7 +780,7 @@ namespace BRALAVIK
                         }
                         // The same 192/193 rule as the drift case above, but without the enable
                         // check.
-                        if (dblTmp == 192 || dblTmp == 193)
+                        if (dblTmp == Constants.SMT_AVERAGE || dblTmp == Constants.SMT_REDUNDANCY)
                         {
                             if (this.InvokeRequired)
                             {

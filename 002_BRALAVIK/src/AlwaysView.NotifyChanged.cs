@@ -516,8 +516,8 @@ namespace BRALAVIK
                         // the default branch, which treats sensor 1 as the source.
                         switch (intvalue)
                         {
-                            case 0:
-                            case 1:
+                            case Constants.SMT_PV_SV1:
+                            case Constants.SMT_PV_SV2:
                                 //set right unit to a valid state
                                 if (objCurrentAppletItem.ItemName.Equals("TB1__LIN_TYPE"))
                                 {
@@ -608,9 +608,9 @@ namespace BRALAVIK
                             {
                                 // These measurement types use sensor 1 for the primary value: 0
                                 // alone, or the combined types 128, 129, 192 and 193.
-                                if (dblSensorType == 0 || dblSensorType == 128 ||
-                                    dblSensorType == 129 || dblSensorType == 192 ||
-                                    dblSensorType == 193)
+                                if (dblSensorType == Constants.SMT_PV_SV1 || dblSensorType == Constants.SMT_PV_SV1_SV2 ||
+                                    dblSensorType == Constants.SMT_PV_SV2_SV1 || dblSensorType == Constants.SMT_AVERAGE ||
+                                    dblSensorType == Constants.SMT_REDUNDANCY)
                                 {
                                     if ((fncGetMeasurmentCategoryFromSensor(Convert.ToInt32(dblUpperSensorLimit))) == EnmMeasurementCategory.MCTemperature)
                                     {
@@ -682,9 +682,9 @@ namespace BRALAVIK
                             {
                                 // The same rules for sensor 2: type 1 alone or the combined types
                                 // mean sensor 2 feeds the primary value.
-                                if (dblSensorType == 1 || dblSensorType == 128 ||
-                                    dblSensorType == 129 || dblSensorType == 192 ||
-                                    dblSensorType == 193)
+                                if (dblSensorType == Constants.SMT_PV_SV2 || dblSensorType == Constants.SMT_PV_SV1_SV2 ||
+                                    dblSensorType == Constants.SMT_PV_SV2_SV1 || dblSensorType == Constants.SMT_AVERAGE ||
+                                    dblSensorType == Constants.SMT_REDUNDANCY)
                                 {
                                     if ((fncGetMeasurmentCategoryFromSensor(Convert.ToInt32(dblUpperSensorLimit))) == EnmMeasurementCategory.MCTemperature)
                                     {
@@ -1199,9 +1199,9 @@ namespace BRALAVIK
                             {
                                 // When sensor 1 feeds the primary value, the limits follow the
                                 // primary value unit. Otherwise they follow sensor 1's own unit.
-                                if (dblSensorType == 0 || dblSensorType == 128 ||
-                                    dblSensorType == 129 || dblSensorType == 192 ||
-                                    dblSensorType == 193)
+                                if (dblSensorType == Constants.SMT_PV_SV1 || dblSensorType == Constants.SMT_PV_SV1_SV2 ||
+                                    dblSensorType == Constants.SMT_PV_SV2_SV1 || dblSensorType == Constants.SMT_AVERAGE ||
+                                    dblSensorType == Constants.SMT_REDUNDANCY)
                                 {
                                     dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, Constants.UNIT_C, dblUnitValue);
                                     dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, Constants.UNIT_C, dblUnitValue);
@@ -1237,9 +1237,9 @@ namespace BRALAVIK
                             enmLinType2MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_1"), objCurrentCulture.NumberFormat));
                             if (enmLinType2MeasurmentCategories == EnmMeasurementCategory.MCTemperature)
                             {
-                                if (dblSensorType == 1 || dblSensorType == 128 ||
-                                    dblSensorType == 129 || dblSensorType == 192 ||
-                                    dblSensorType == 193)
+                                if (dblSensorType == Constants.SMT_PV_SV2 || dblSensorType == Constants.SMT_PV_SV1_SV2 ||
+                                    dblSensorType == Constants.SMT_PV_SV2_SV1 || dblSensorType == Constants.SMT_AVERAGE ||
+                                    dblSensorType == Constants.SMT_REDUNDANCY)
                                 {
                                     dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, Constants.UNIT_C, dblUnitValue);
                                     dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, Constants.UNIT_C, dblUnitValue);
@@ -1286,7 +1286,7 @@ namespace BRALAVIK
                         // value.
                         switch (intvalue)
                         {
-                            case 0:
+                            case Constants.SMT_PV_SV1:
                                 PrimaryTB = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("PRIMARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat));
                                 if (dblSensorEnum1 == Constants.LT_FIXPOINTTABLE1)
                                 {
@@ -1302,7 +1302,7 @@ namespace BRALAVIK
                                 else
                                     fncAllowPrimaryUnits(fncGetMeasurmentCategoryFromSensorFromUnit((Int32)PrimaryTB));
                                 break;
-                            case 1:
+                            case Constants.SMT_PV_SV2:
                                 SecondaryTB = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("SECONDARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat));
                                 if (dblSensorEnum2 == Constants.LT_FIXPOINTTABLE1)
                                 {
@@ -1364,9 +1364,9 @@ namespace BRALAVIK
                             enmLinType1MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_2"), objCurrentCulture.NumberFormat));
                             if (enmLinType1MeasurmentCategories == EnmMeasurementCategory.MCTemperature)
                             {
-                                if (dblSensorType == 0 || dblSensorType == 128 ||
-                                    dblSensorType == 129 || dblSensorType == 192 ||
-                                    dblSensorType == 193)
+                                if (dblSensorType == Constants.SMT_PV_SV1 || dblSensorType == Constants.SMT_PV_SV1_SV2 ||
+                                    dblSensorType == Constants.SMT_PV_SV2_SV1 || dblSensorType == Constants.SMT_AVERAGE ||
+                                    dblSensorType == Constants.SMT_REDUNDANCY)
                                 {
                                     dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, Constants.UNIT_C, dblUnitValue);
                                     dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, Constants.UNIT_C, dblUnitValue);
@@ -1399,9 +1399,9 @@ namespace BRALAVIK
                             enmLinType2MeasurmentCategories = fncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(objDtgItems.GetItemCurrentValue("TB1__FIXPOINT_OUT_UNIT_2"), objCurrentCulture.NumberFormat));
                             if (enmLinType2MeasurmentCategories == EnmMeasurementCategory.MCTemperature)
                             {
-                                if (dblSensorType == 1 || dblSensorType == 128 ||
-                                    dblSensorType == 129 || dblSensorType == 192 ||
-                                    dblSensorType == 193)
+                                if (dblSensorType == Constants.SMT_PV_SV2 || dblSensorType == Constants.SMT_PV_SV1_SV2 ||
+                                    dblSensorType == Constants.SMT_PV_SV2_SV1 || dblSensorType == Constants.SMT_AVERAGE ||
+                                    dblSensorType == Constants.SMT_REDUNDANCY)
                                 {
                                     dblLowerSensorLimit = ConvertTemp(dblLowerSensorLimit, Constants.UNIT_C, dblUnitValue);
                                     dblUpperSensorLimit = ConvertTemp(dblUpperSensorLimit, Constants.UNIT_C, dblUnitValue);
@@ -1445,7 +1445,7 @@ namespace BRALAVIK
                         intvalue = Convert.ToInt32(dblSensorType, objCurrentCulture.NumberFormat);
                         switch (intvalue)
                         {
-                            case 0:
+                            case Constants.SMT_PV_SV1:
                                 PrimaryTB = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("PRIMARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat));
                                 if (dblSensorEnum1 == Constants.LT_FIXPOINTTABLE2)
                                 {
@@ -1459,7 +1459,7 @@ namespace BRALAVIK
                                 else
                                     fncAllowPrimaryUnits(fncGetMeasurmentCategoryFromSensorFromUnit((Int32)PrimaryTB));
                                 break;
-                            case 1:
+                            case Constants.SMT_PV_SV2:
                                 SecondaryTB = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("SECONDARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat));
                                 if (dblSensorEnum2 == Constants.LT_FIXPOINTTABLE2)
                                 {
@@ -1577,13 +1577,13 @@ namespace BRALAVIK
                         dblSensorType = Convert.ToInt32(objDtgItems.GetItemCurrentValue("TB1__SENSOR_MEAS_TYPE"), objCurrentCulture.NumberFormat);
                         // First the sensor units that feed the primary value are synced. The
                         // comparison is against the previous sensor unit.
-                        if (dblSensorType == 0)
+                        if (dblSensorType == Constants.SMT_PV_SV1)
                         {
                             dblPrimaryUnits = Convert.ToDouble(objDtgItems.GetItemOldValue("PRIMARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat);
                             if (dblValue != dblPrimaryUnits)
                                 objDtgItems.PutItemValue("PRIMARY_SENSOR_UNITS", dblValue);
                         }
-                        else if (dblSensorType == 1)
+                        else if (dblSensorType == Constants.SMT_PV_SV2)
                         {
                             dblSecondaryUnits = Convert.ToDouble(objDtgItems.GetItemOldValue("SECONDARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat);
                             if (dblValue != dblSecondaryUnits)
@@ -1620,7 +1620,7 @@ namespace BRALAVIK
                         dblMaxDrift = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__MAX_DRIFT"), objCurrentCulture.NumberFormat);
                         // Each branch converts only the values of the sensors that feed the
                         // primary value. Drift is converted only when both sensors do.
-                        if (dblSensorType == 0)
+                        if (dblSensorType == Constants.SMT_PV_SV1)
                         { //Sensor 1
                             // The permitted range for the external reference junction is set by
                             // unit code. Any other code keeps the previous range.
@@ -1664,7 +1664,7 @@ namespace BRALAVIK
                             // Written last so the sensor unit matches the converted values.
                             objDtgItems.PutItemValue("PRIMARY_SENSOR_UNITS", dblValue);
                         }
-                        else if (dblSensorType == 1)
+                        else if (dblSensorType == Constants.SMT_PV_SV2)
                         { //Sensor 2
                             switch ((Int32)dblValue)
                             {
@@ -1778,7 +1778,7 @@ namespace BRALAVIK
                         dblOldMeasType = Convert.ToDouble(objDtgItems.GetItemOldValue("TB1__SENSOR_MEAS_TYPE"), objCurrentCulture.NumberFormat);
                         switch (Convert.ToInt32(dblSensorType, objCurrentCulture.NumberFormat))
                         {
-                            case 0:
+                            case Constants.SMT_PV_SV1:
                                 dblUpperSensorLimit = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__LIN_TYPE"), objCurrentCulture.NumberFormat));
                                 dblBias = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__BIAS_1"), objCurrentCulture.NumberFormat);
                                 dblTempLowerLimit = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__LOWER_SENSOR_LIMIT"), objCurrentCulture.NumberFormat);
@@ -1860,7 +1860,7 @@ namespace BRALAVIK
                                 }
                                 // AI1 scale was last in sensor 2's unit when the old type was 1,
                                 // so that unit is the source.
-                                if (dblOldMeasType == 1)
+                                if (dblOldMeasType == Constants.SMT_PV_SV2)
                                 {
                                     dblSecondaryUnits = Convert.ToDouble(objDtgItems.GetItemCurrentValue("SECONDARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat);
                                     dblTempPrimaryScale0 = ConvertTemp(dblTempPrimaryScale0, dblSecondaryUnits, dblValue);
@@ -1878,7 +1878,7 @@ namespace BRALAVIK
                                 objDtgItems.PutItemValue("PRIMARY_SENSOR_UNITS", dblValue);
                                 break;
                             // The mirror for sensor 2 as the source.
-                            case 1:
+                            case Constants.SMT_PV_SV2:
                                 dblUpperSensorLimit = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__LIN_TYPE2"), objCurrentCulture.NumberFormat));
                                 dblTempBias = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__BIAS_2"), objCurrentCulture.NumberFormat);
                                 lowerLimit = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__LOWER_SENSOR_LIMIT_2"), objCurrentCulture.NumberFormat);
@@ -1953,7 +1953,7 @@ namespace BRALAVIK
                                 }
 
                                 // AI1 scale comes from sensor 1's unit when the old type was 0.
-                                if (dblOldMeasType == 0)
+                                if (dblOldMeasType == Constants.SMT_PV_SV1)
                                 {
                                     dblPrimaryUnits = Convert.ToDouble(objDtgItems.GetItemCurrentValue("PRIMARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat);
                                     dblTempPrimaryScale0 = ConvertTemp(dblTempPrimaryScale0, dblPrimaryUnits, dblValue);
@@ -1971,10 +1971,10 @@ namespace BRALAVIK
                                 objDtgItems.PutItemValue("SECONDARY_SENSOR_UNITS", dblValue);
                                 break;
                             // The combined types show both sensors in the primary unit.
-                            case 128:
-                            case 129:
-                            case 192:
-                            case 193:
+                            case Constants.SMT_PV_SV1_SV2:
+                            case Constants.SMT_PV_SV2_SV1:
+                            case Constants.SMT_AVERAGE:
+                            case Constants.SMT_REDUNDANCY:
                                 dblBias = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__BIAS_1"), objCurrentCulture.NumberFormat);
                                 dblTempLowerLimit = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__LOWER_SENSOR_LIMIT"), objCurrentCulture.NumberFormat);
                                 dblTempUpperLimit = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__UPPER_SENSOR_LIMIT"), objCurrentCulture.NumberFormat);
@@ -1995,7 +1995,7 @@ namespace BRALAVIK
                                 // Conversion and range updates happen only when the old type was a
                                 // single sensor. Between combined types only the units are
                                 // rewritten.
-                                if (dblOldMeasType == 0 || dblOldMeasType == 1)
+                                if (dblOldMeasType == Constants.SMT_PV_SV1 || dblOldMeasType == Constants.SMT_PV_SV2)
                                 {
                                     switch (Convert.ToInt32(dblValue))
                                     {
@@ -2051,14 +2051,14 @@ namespace BRALAVIK
                                         objDtgItems.PutItemValue("AI3__PV_SCALE_1", dblTempAIscale1);
                                         // The AI1 source follows whichever single sensor fed it
                                         // before.
-                                        if (dblOldMeasType == 0)
+                                        if (dblOldMeasType == Constants.SMT_PV_SV1)
                                         {
                                             dblTempPrimaryScale0 = ConvertTemp(dblTempPrimaryScale0, dblPrimaryUnits, dblValue);
                                             objDtgItems.PutItemValue("AI1__PV_SCALE_0", dblTempPrimaryScale0);
                                             dblTempPrimaryScale1 = ConvertTemp(dblTempPrimaryScale1, dblPrimaryUnits, dblValue);
                                             objDtgItems.PutItemValue("AI1__PV_SCALE_1", dblTempPrimaryScale1);
                                         }
-                                        else if (dblOldMeasType == 1)
+                                        else if (dblOldMeasType == Constants.SMT_PV_SV2)
                                         {
                                             dblTempPrimaryScale0 = ConvertTemp(dblTempPrimaryScale0, dblSecondaryUnits, dblValue);
                                             objDtgItems.PutItemValue("AI1__PV_SCALE_0", dblTempPrimaryScale0);
@@ -2080,7 +2080,7 @@ namespace BRALAVIK
                         if ((lStateInfo & 28) > 0)
                             break;
                         dblSensorType = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__SENSOR_MEAS_TYPE"), objCurrentCulture.NumberFormat));
-                        if (dblSensorType != 0)
+                        if (dblSensorType != Constants.SMT_PV_SV1)
                             break;
                         dblPrimaryValueUnit = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__PRIMARY_VALUE_UNIT"), objCurrentCulture.NumberFormat));
                         dblPrimaryUnits = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("PRIMARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat));
@@ -2104,7 +2104,7 @@ namespace BRALAVIK
                         if ((lStateInfo & 28) > 0)
                             break;
                         dblSensorType = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__SENSOR_MEAS_TYPE"), objCurrentCulture.NumberFormat));
-                        if (dblSensorType != 1)
+                        if (dblSensorType != Constants.SMT_PV_SV2)
                             break;
                         dblPrimaryValueUnit = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__PRIMARY_VALUE_UNIT"), objCurrentCulture.NumberFormat));
                         dblSecondaryUnits = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("SECONDARY_SENSOR_UNITS"), objCurrentCulture.NumberFormat));
