@@ -309,7 +309,7 @@ namespace BRALAVIK
                 num = Convert.ToDouble(this.objDtgItems.GetItemCurrentValue("MEASTYPE_SENSOR2"), this.objCurrentCulture.NumberFormat);
             }
             // Both 0 and 2 count as resistor measurement types.
-            if ((num == 0.0) || (num == 2.0))
+            if ((num == Constants.RESISTANCE) || (num == Constants.COMBISENSOR))
             {
                 flag = true;
             }
@@ -332,7 +332,7 @@ namespace BRALAVIK
             {
                 num = Convert.ToDouble(this.objDtgItems.GetItemCurrentValue("MEASTYPE_SENSOR2"), this.objCurrentCulture.NumberFormat);
             }
-            if (num == 1.0)
+            if (num == Constants.VOLTAGE)
             {
                 flag = true;
             }
@@ -355,7 +355,7 @@ namespace BRALAVIK
             {
                 num = Convert.ToDouble(this.objDtgItems.GetItemCurrentValue("MEASTYPE_SENSOR2"), this.objCurrentCulture.NumberFormat);
             }
-            if (num == 3.0)
+            if (num == Constants.FREESTYLE)
             {
                 flag = true;
             }

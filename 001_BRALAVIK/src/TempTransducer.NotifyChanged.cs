@@ -167,7 +167,7 @@ namespace BRALAVIK
                             }
                             // Connection value 0 is the only one that shows the wire-resistance
                             // field. Every other connection value hides it.
-                            if (dblTmp == 0)
+                            if (dblTmp == Constants.SC_2WIRES)
                             {
                                 if (this.InvokeRequired)
                                 {
@@ -217,7 +217,7 @@ namespace BRALAVIK
                             dblTmp = Convert.ToDouble(objDtgItems.GetItemCurrentValue("MEASTYPE_SENSOR2"), objCurrentCulture.NumberFormat);
                             // When sensor 2's measuring type is 5 the secondary limits are hidden.
                             // Any other value shows them.
-                            if (dblTmp == 5)
+                            if (dblTmp == Constants.OFF)
                             {
                                 if (this.InvokeRequired)
                                 {
@@ -280,7 +280,7 @@ namespace BRALAVIK
                         if (blnIsResistor)
                         {
                             dblTmp = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__SENSOR_CONNECTION"), objCurrentCulture.NumberFormat);
-                            if (dblTmp == 0)
+                            if (dblTmp == Constants.SC_2WIRES)
                             {
                                 if (this.InvokeRequired)
                                 {
@@ -424,7 +424,7 @@ namespace BRALAVIK
                             if (blnIsResistor)
                             {
                                 dblTmp = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__SENSOR_CONNECTION"), objCurrentCulture.NumberFormat);
-                                if (dblTmp == 0)
+                                if (dblTmp == Constants.SC_2WIRES)
                                 {
                                     if (this.InvokeRequired)
                                     {
@@ -551,7 +551,7 @@ namespace BRALAVIK
                             {
                                 dblTmp = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__SENSOR_CONNECTION2"), objCurrentCulture.NumberFormat);
                             }
-                            if (dblTmp == 0)
+                            if (dblTmp == Constants.SC_2WIRES)
                             {
                                 if (this.InvokeRequired)
                                 {
@@ -622,7 +622,7 @@ namespace BRALAVIK
                                 {
                                     dblTmp = Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__SENSOR_CONNECTION2"), objCurrentCulture.NumberFormat);
                                 }
-                                if (dblTmp == 0)
+                                if (dblTmp == Constants.SC_2WIRES)
                                 {
                                     if (this.InvokeRequired)
                                     {

@@ -274,7 +274,7 @@ namespace BRALAVIK
             objSensorType = this.objDtgItems.GetItemCurrentValue(rdItem);
             selectedSensorType = Convert.ToDouble(objSensorType, this.objCurrentCulture.NumberFormat);
             // A value of 3 in the named item marks free style. Any other value returns false.
-            if (selectedSensorType == 3)
+            if (selectedSensorType == Constants.FREESTYLE)
                 return (true);
             else
                 return (false);

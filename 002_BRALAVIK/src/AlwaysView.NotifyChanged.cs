@@ -770,7 +770,7 @@ namespace BRALAVIK
                                     // With sensor 1 on connection 0 or 1, sensor 2 may still use a
                                     // resistor. Any other connection leaves sensor 2 with voltage
                                     // only.
-                                    if (dblSensorConnection == 0 || dblSensorConnection == 1)
+                                    if (dblSensorConnection == Constants.SC_2WIRES || dblSensorConnection == Constants.SC_3WIRES)
                                     {
                                         AllowResistorForSensor2();
                                         AllowVoltageForSensor2();
@@ -785,17 +785,17 @@ namespace BRALAVIK
                                 {
                                     // When sensor 2 changed, the sensor 2 wiring follows sensor
                                     // 1's connection. Connection 2 adds no option here.
-                                    if (dblSensorConnection == 0)
+                                    if (dblSensorConnection == Constants.SC_2WIRES)
                                     {
                                         AllowSensor2Wire2();
                                     }
-                                    else if (dblSensorConnection == 1)
+                                    else if (dblSensorConnection == Constants.SC_3WIRES)
                                     {
                                         AllowSensor2Wire3();
                                     }
                                     // Connection 0 on sensor 2 opens all wiring options for sensor
                                     // 1 again.
-                                    if (dblSensorConnection2 == 0)
+                                    if (dblSensorConnection2 == Constants.SC_2WIRES)
                                     {
                                         AllowSensor1WireAll();
                                     }
@@ -897,7 +897,7 @@ namespace BRALAVIK
                                     AllowSensor2WireAll();
                                     // Input unit 1243 or connection 2 on sensor 1 rules out a
                                     // resistor on sensor 2.
-                                    if (dblFixpointInUnit == Constants.UNIT_MV || dblSensorConnection == 2)
+                                    if (dblFixpointInUnit == Constants.UNIT_MV || dblSensorConnection == Constants.SC_4WIRES)
                                     {
                                         AllowVoltageForSensor2();
                                         ForbidResistorsForSensor2();
@@ -917,7 +917,7 @@ namespace BRALAVIK
                                     {
                                         AllowSensor2WireAll();
                                     }
-                                    else if(dblSensorConnection == 0)
+                                    else if(dblSensorConnection == Constants.SC_2WIRES)
                                     {
                                         AllowSensor2Wire2();
                                     }
@@ -960,11 +960,11 @@ namespace BRALAVIK
                                         AllowResistorForSensor2();
                                     }
                                     dblSensorConnection = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__SENSOR_CONNECTION"), objCurrentCulture.NumberFormat));
-                                    if (dblSensorConnection == 0)
+                                    if (dblSensorConnection == Constants.SC_2WIRES)
                                     {
                                         AllowSensor2Wire2();
                                     }
-                                    else if (dblSensorConnection == 1)
+                                    else if (dblSensorConnection == Constants.SC_3WIRES)
                                     {
                                         AllowSensor2Wire3();
                                     }
@@ -981,19 +981,19 @@ namespace BRALAVIK
                                 // choose the matching sensor 2 wiring.
                                 case EnmMeasurementType.MTResistor:
                                     dblSensorConnection = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__SENSOR_CONNECTION"), objCurrentCulture.NumberFormat));
-                                    if (dblSensorConnection == 2)
+                                    if (dblSensorConnection == Constants.SC_4WIRES)
                                     {
                                         AllowSensor2WireAll();
                                         AllowVoltageForSensor2();
                                         ForbidResistorsForSensor2();
                                     }
-                                    else if (dblSensorConnection == 1)
+                                    else if (dblSensorConnection == Constants.SC_3WIRES)
                                     {
                                         AllowSensor2Wire3();
                                         AllowVoltageForSensor2();
                                         AllowResistorForSensor2();
                                     }
-                                    else if (dblSensorConnection == 0)
+                                    else if (dblSensorConnection == Constants.SC_2WIRES)
                                     {
                                         AllowSensor2Wire2();
                                         AllowVoltageForSensor2();
@@ -1026,7 +1026,7 @@ namespace BRALAVIK
                             bln4WireOff = false;
                         // A change to connection 2 outside a download sets sensor 2 to type 251.
                         // The flag is cleared right after writing.
-                        if (dblSensorConnection == 2 && bln4WireOff == true && !checkvalue)
+                        if (dblSensorConnection == Constants.SC_4WIRES && bln4WireOff == true && !checkvalue)
                         {
                             objDtgItems.PutItemValue("TB1__LIN_TYPE2", 251);
                             bln4WireOff = false;
@@ -1062,7 +1062,7 @@ namespace BRALAVIK
                             case EnmMeasurementType.MTResistor:
                                 dblSensorConnection2 = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("TB1__SENSOR_CONNECTION2"), objCurrentCulture.NumberFormat));
                                 // Sensor 2 on connection 2 allows only two-wire on sensor 1.
-                                if (dblSensorConnection2 == 2)
+                                if (dblSensorConnection2 == Constants.SC_4WIRES)
                                 {
                                     AllowSensor1Wire2();
                                 }
