@@ -1644,9 +1644,10 @@ namespace BRALAVIK
                                     objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE", 671.67);
                                     break;
                             }
-                            // Every value is converted from the old unit to the new one. For unit
-                            // codes not in one category, the result depends on ConvertTemp.
-                            dblBias = ConvertTemp(dblBias, dblTB1__PRIMARY_VALUE_UNIT_Old, (Int32)dblValue);
+                            // Every value is converted from the old unit to the new one; the
+                            // offsets (bias, max drift) are differences and take the scale alone.
+                            // For unit codes not in one category, the result depends on ConvertTemp.
+                            dblBias = ConvertTemp(dblBias, dblTB1__PRIMARY_VALUE_UNIT_Old, (Int32)dblValue) - ConvertTemp(0, dblTB1__PRIMARY_VALUE_UNIT_Old, (Int32)dblValue);
                             objDtgItems.PutItemValue("TB1__BIAS_1", dblBias);
                             dblTempLowerLimit = ConvertTemp(dblTempLowerLimit, dblTB1__PRIMARY_VALUE_UNIT_Old, (Int32)dblValue);
                             objDtgItems.PutItemValue("TB1__LOWER_SENSOR_LIMIT", dblTempLowerLimit);
@@ -1685,7 +1686,7 @@ namespace BRALAVIK
                                     objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE2", 671.67);
                                     break;
                             }
-                            dblTempBias = ConvertTemp(dblTempBias, dblTB1__PRIMARY_VALUE_UNIT_Old, (Int32)dblValue);
+                            dblTempBias = ConvertTemp(dblTempBias, dblTB1__PRIMARY_VALUE_UNIT_Old, (Int32)dblValue) - ConvertTemp(0, dblTB1__PRIMARY_VALUE_UNIT_Old, (Int32)dblValue);
                             objDtgItems.PutItemValue("TB1__BIAS_2", dblTempBias);
                             lowerLimit = ConvertTemp(lowerLimit, dblTB1__PRIMARY_VALUE_UNIT_Old, (Int32)dblValue);
                             objDtgItems.PutItemValue("TB1__LOWER_SENSOR_LIMIT_2", lowerLimit);
@@ -1734,12 +1735,12 @@ namespace BRALAVIK
                                     objDtgItems.PutItemValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE2", 671.67);
                                     break;
                             }
-                            dblBias = ConvertTemp(dblBias, dblTB1__PRIMARY_VALUE_UNIT_Old, (Int32)dblValue);
+                            dblBias = ConvertTemp(dblBias, dblTB1__PRIMARY_VALUE_UNIT_Old, (Int32)dblValue) - ConvertTemp(0, dblTB1__PRIMARY_VALUE_UNIT_Old, (Int32)dblValue);
                             objDtgItems.PutItemValue("TB1__BIAS_1", dblBias);
                             dblTempLowerLimit = ConvertTemp(dblTempLowerLimit, dblTB1__PRIMARY_VALUE_UNIT_Old, (Int32)dblValue);
                             objDtgItems.PutItemValue("TB1__LOWER_SENSOR_LIMIT", dblTempLowerLimit);
                             dblTempUpperLimit = ConvertTemp(dblTempUpperLimit, dblTB1__PRIMARY_VALUE_UNIT_Old, (Int32)dblValue); objDtgItems.PutItemValue("TB1__UPPER_SENSOR_LIMIT", dblTempUpperLimit);
-                            dblTempBias = ConvertTemp(dblTempBias, dblTB1__PRIMARY_VALUE_UNIT_Old, (Int32)dblValue);
+                            dblTempBias = ConvertTemp(dblTempBias, dblTB1__PRIMARY_VALUE_UNIT_Old, (Int32)dblValue) - ConvertTemp(0, dblTB1__PRIMARY_VALUE_UNIT_Old, (Int32)dblValue);
                             objDtgItems.PutItemValue("TB1__BIAS_2", dblTempBias);
                             lowerLimit = ConvertTemp(lowerLimit, dblTB1__PRIMARY_VALUE_UNIT_Old, (Int32)dblValue);
                             objDtgItems.PutItemValue("TB1__LOWER_SENSOR_LIMIT_2", lowerLimit);
@@ -1761,7 +1762,7 @@ namespace BRALAVIK
                             dblTB1__EXTERNAL_RJ_VALUE2 = ConvertTemp(dblTB1__EXTERNAL_RJ_VALUE2, dblTB1__PRIMARY_VALUE_UNIT_Old, (Int32)dblValue);
                             objDtgItems.PutItemValue("TB1__EXTERNAL_RJ_VALUE2", dblTB1__EXTERNAL_RJ_VALUE2);
                             // Max drift is converted only in this branch.
-                            dblMaxDrift = ConvertTemp(dblMaxDrift, dblTB1__PRIMARY_VALUE_UNIT_Old, (Int32)dblValue);
+                            dblMaxDrift = ConvertTemp(dblMaxDrift, dblTB1__PRIMARY_VALUE_UNIT_Old, (Int32)dblValue) - ConvertTemp(0, dblTB1__PRIMARY_VALUE_UNIT_Old, (Int32)dblValue);
                             objDtgItems.PutItemValue("TB1__MAX_DRIFT", dblMaxDrift);
                             objDtgItems.PutItemValue("PRIMARY_SENSOR_UNITS", dblValue);
                             objDtgItems.PutItemValue("SECONDARY_SENSOR_UNITS", dblValue);
@@ -1845,7 +1846,7 @@ namespace BRALAVIK
                                 // Sensor values are converted only when the type really changed.
                                 if (dblSensorType != dblOldMeasType)
                                 {
-                                    dblBias = ConvertTemp(dblBias, dblUnitValue, dblValue);
+                                    dblBias = ConvertTemp(dblBias, dblUnitValue, dblValue) - ConvertTemp(0, dblUnitValue, dblValue);
                                     objDtgItems.PutItemValue("TB1__BIAS_1", dblBias);
                                     dblTempLowerLimit = ConvertTemp(dblTempLowerLimit, dblUnitValue, dblValue);
                                     objDtgItems.PutItemValue("TB1__LOWER_SENSOR_LIMIT", dblTempLowerLimit);
@@ -1938,7 +1939,7 @@ namespace BRALAVIK
 
                                 if (dblSensorType != dblOldMeasType)
                                 {
-                                    dblTempBias = ConvertTemp(dblTempBias, dblUnitValue, dblValue);
+                                    dblTempBias = ConvertTemp(dblTempBias, dblUnitValue, dblValue) - ConvertTemp(0, dblUnitValue, dblValue);
                                     objDtgItems.PutItemValue("TB1__BIAS_2", dblTempBias);
                                     lowerLimit = ConvertTemp(lowerLimit, dblUnitValue, dblValue);
                                     objDtgItems.PutItemValue("TB1__LOWER_SENSOR_LIMIT_2", lowerLimit);
@@ -2026,7 +2027,7 @@ namespace BRALAVIK
                                     }
                                     if (dblSensorType != dblOldMeasType)
                                     {
-                                        dblBias = ConvertTemp(dblBias, dblPrimaryUnits, dblValue);
+                                        dblBias = ConvertTemp(dblBias, dblPrimaryUnits, dblValue) - ConvertTemp(0, dblPrimaryUnits, dblValue);
                                         objDtgItems.PutItemValue("TB1__BIAS_1", dblBias);
                                         dblTempLowerLimit = ConvertTemp(dblTempLowerLimit, dblPrimaryUnits, dblValue);
                                         objDtgItems.PutItemValue("TB1__LOWER_SENSOR_LIMIT", dblTempLowerLimit);
@@ -2037,7 +2038,7 @@ namespace BRALAVIK
                                         objDtgItems.PutItemValue("AI2__PV_SCALE_0", dblTempSecondaryScale0);
                                         dblTempSecondaryScale1 = ConvertTemp(dblTempSecondaryScale1, dblPrimaryUnits, dblValue);
                                         objDtgItems.PutItemValue("AI2__PV_SCALE_1", dblTempSecondaryScale1);
-                                        dblTempBias = ConvertTemp(dblTempBias, dblSecondaryUnits, dblValue);
+                                        dblTempBias = ConvertTemp(dblTempBias, dblSecondaryUnits, dblValue) - ConvertTemp(0, dblSecondaryUnits, dblValue);
                                         objDtgItems.PutItemValue("TB1__BIAS_2", dblTempBias);
                                         lowerLimit = ConvertTemp(lowerLimit, dblSecondaryUnits, dblValue);
                                         objDtgItems.PutItemValue("TB1__LOWER_SENSOR_LIMIT_2", lowerLimit);

@@ -40,12 +40,14 @@ namespace BRALAVIK.Tests
             store.Put("TB1__LOWER_SENSOR_LIMIT", -200.0);
             store.Put("TB1__UPPER_SENSOR_LIMIT", 100.0);
             store.Put("AI1__PV_SCALE_1", 100.0);
+            store.Put("TB1__BIAS_1", 0.25);
 
             store.Put("TB1__PRIMARY_VALUE_UNIT", 1002);
 
             Assert.Equal(-328.0, (double)store.GetValue("TB1__LOWER_SENSOR_LIMIT"), 6);
             Assert.Equal(212.0, (double)store.GetValue("TB1__UPPER_SENSOR_LIMIT"), 6);
             Assert.Equal(212.0, (double)store.GetValue("AI1__PV_SCALE_1"), 6);
+            Assert.Equal(0.45, (double)store.GetValue("TB1__BIAS_1"), 6); // an offset: scaled only
             Assert.Equal(212.0, (double)store.GetValue("&&CurrentLimitMax&&TB1__EXTERNAL_RJ_VALUE"), 6);
         }
 
