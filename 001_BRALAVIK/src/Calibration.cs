@@ -825,12 +825,16 @@ namespace BRALAVIK
 		/// </summary>
 		private void CloseOnError(Exception ex)
 		{
-			// This needs objDlg and objAlwaysView, which Cleanup nulls. It closes through the
-			// Cancel handler, which discards changes first.
-			objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Fatal, objAlwaysView.LoadResString("FATAL_ERROR"));
+			// objDlg is set in SetAppletItemManagRef and nulled by Cleanup. Without it (Init failing
+			// before the view has its items, or after Cleanup) there is no view to close and the
+			// error is only logged; else it closes through the Cancel handler, which discards
+			// changes first.
+			if (objDlg != null)
+				objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Fatal, objAlwaysView.LoadResString("FATAL_ERROR"));
 			DebugTrace.LogError(strComponentName, "Exception:" + ex.Message);
 			DebugTrace.LogError(strComponentName, "Stack Trace :" + ex.StackTrace);
-			dtgButtonControl1_CancelButtonClick(new object(), new EventArgs());
+			if (objDlg != null)
+				dtgButtonControl1_CancelButtonClick(new object(), new EventArgs());
 		}
 
 		/// <summary>

@@ -374,10 +374,14 @@ namespace BRALAVIK
 
         private void CloseOnError(System.Exception ex)    //Description : To close with message if exception occurs
         {
-            objDlg.DTGErrorMsg(strComponentName, SeverityLevel.CRITICAL, objAlwaysView.LoadResString("FATAL_ERROR"));
+            // Without objDlg (Init failing before SetAppletItemManagRef, or after Cleanup) there
+            // is no view to close: the error is only logged.
+            if (objDlg != null)
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.CRITICAL, objAlwaysView.LoadResString("FATAL_ERROR"));
             DebugTrace.LogError(strComponentName, "Exception:" + ex.Message);
             DebugTrace.LogError(strComponentName, "Stack Trace :" + ex.StackTrace);
-            dtgButtonControl1_CancelButtonClick(new object(), new EventArgs());
+            if (objDlg != null)
+                dtgButtonControl1_CancelButtonClick(new object(), new EventArgs());
         }
         /// <summary>
         /// Shows the header bar.

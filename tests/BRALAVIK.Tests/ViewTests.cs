@@ -1,3 +1,5 @@
+using System;
+using Jigfdt.Fdt100;
 using Xunit;
 
 namespace BRALAVIK.Tests
@@ -19,6 +21,17 @@ namespace BRALAVIK.Tests
             Open("TempTransducer", "TB1__SENSOR_CONNECTION=2");
             Assert.Equal("4-wire", Shown("dtgLCUconnection1"));
             Assert.Equal("Sensor 1", Shown("gbSensor1_Offline"));
+        }
+
+        /// <summary>A DTM that is not the runtime: an ActiveX view's Init fails (false) before the view has its items.</summary>
+        private sealed class BareDtm : IDtm { }
+
+        [Theory]
+        [InlineData(typeof(Calibration))]
+        [InlineData(typeof(Simulation))]
+        public void InitOnADtmWithoutTheRuntimesCallbackFails(Type view)
+        {
+            Assert.False(((IDtmActiveXControl)Activator.CreateInstance(view)).Init("1", view.Name, new BareDtm()));
         }
     }
 }
