@@ -792,19 +792,19 @@ namespace BRALAVIK
         private void UpdateDisplay()
         {
             //Updates the display
-            lblWindowTextName.Text = objAlwaysView.LoadResString(lblWindowTextName.Text);
-            // Each control's current text is passed as the resource id. Designer texts such as
-            // "BTN_TRIM_LOW" are those ids.
-            btnTrimLow1.Text = objAlwaysView.LoadResString(btnTrimLow1.Text);
-            btnTrimLow2.Text = objAlwaysView.LoadResString(btnTrimLow2.Text);
-            btnTrimHigh1.Text = objAlwaysView.LoadResString(btnTrimHigh1.Text);
-            btnTrimHigh2.Text = objAlwaysView.LoadResString(btnTrimHigh2.Text);
-            btnResetTrim1.Text = objAlwaysView.LoadResString(btnResetTrim1.Text);
-            btnResetTrim2.Text = objAlwaysView.LoadResString(btnResetTrim2.Text);
-            grpbxSensor1.Text = objAlwaysView.LoadResString(grpbxSensor1.Text);
-            grpbxSensor2.Text = objAlwaysView.LoadResString(grpbxSensor2.Text);
-            gbCalibration.Text = objAlwaysView.LoadResString(gbCalibration.Text);
-            btnSensorMatch.Text = objAlwaysView.LoadResString(btnSensorMatch.Text);            
+            lblWindowTextName.Text = objAlwaysView.LoadResString("CALIBRATION");
+            // Each control's text is loaded by its resource id (the designer's text), so a
+            // repeat, e.g. on a culture change, loads the texts again.
+            btnTrimLow1.Text = objAlwaysView.LoadResString("BTN_TRIM_LOW");
+            btnTrimLow2.Text = objAlwaysView.LoadResString("BTN_TRIM_LOW");
+            btnTrimHigh1.Text = objAlwaysView.LoadResString("BTN_TRIM_HIGH");
+            btnTrimHigh2.Text = objAlwaysView.LoadResString("BTN_TRIM_HIGH");
+            btnResetTrim1.Text = objAlwaysView.LoadResString("BTN_RESET_TRIM");
+            btnResetTrim2.Text = objAlwaysView.LoadResString("BTN_RESET_TRIM");
+            grpbxSensor1.Text = objAlwaysView.LoadResString("CALIB_SENSOR1");
+            grpbxSensor2.Text = objAlwaysView.LoadResString("CALIB_SENSOR2");
+            gbCalibration.Text = objAlwaysView.LoadResString("CALIBRATION");
+            btnSensorMatch.Text = objAlwaysView.LoadResString("BTN_MATCH_SENSORS");
         }
 
         #endregion

@@ -280,11 +280,11 @@ namespace BRALAVIK
         /// </summary>
         private void UpdateDisplay()
         {
-            // Each label's current text is used as the resource key, so this works once; after
-            // translation the text no longer holds the key.
-            lblWindowTextName.Text = objAlwaysView.LoadResString(lblWindowTextName.Text); //"Simulation";
-            chkSimulationMode.Text = objAlwaysView.LoadResString(chkSimulationMode.Text); //"Simulation Mode";
-            gbDataSimulation.Text = objAlwaysView.LoadResString(gbDataSimulation.Text); //"Data Simulation";            
+            // Each label is loaded by its resource key (the designer's text), so a repeat, e.g. on
+            // a culture change, loads the texts again.
+            lblWindowTextName.Text = objAlwaysView.LoadResString("SIMULATION"); //"Simulation";
+            chkSimulationMode.Text = objAlwaysView.LoadResString("DTM_SIMULATION_ONOFF"); //"Simulation Mode";
+            gbDataSimulation.Text = objAlwaysView.LoadResString("DATA_SIMULATION"); //"Data Simulation";
         }
 
         /// <summary>
